@@ -1,0 +1,58 @@
+using System;
+using System.Globalization;
+using Xamarin.Forms;
+using LanvaRex.Resources;
+using LanvaRex.ViewModels.Map;
+
+namespace LanvaRex.Converters.Map
+{
+    /// <summary>全体を表示イメージの領域を設定するコンバータクラスを表します。</summary>
+    internal class MFShowEntireImagePaddingConverter : IValueConverter
+    {
+        /// <summary>
+        /// 指定したValue値をターゲットのデータ型に変換します。
+        /// </summary>
+        /// <returns>
+        /// 変換に成功した場合、ターゲットのデータ型に変換された値を返します。変換に失敗した場合はnullを返します。値として有効な変換値が返された場合、バインディングエンジンは<see cref="M:System.Windows.Data.IValueConverter.Convert(System.Object,System.Type,System.Object,System.Globalization.CultureInfo)"/>メソッドを使用します
+        ///。それ以外 の場合は、バインディングエンジンは<see cref="P:System.Windows.Data.Binding.FallbackValue"/>メソッドが使用されます
+        ///。FallbackValueが設定されていない場合は、プロパティの型に基づいた既定値が返されます。
+        /// </returns>
+        /// <param name="value">バインディング ソースによって生成された値です。</param><param name="targetType">バインディングの対象プロパティの型です。</param><param name="parameter">使用するコンバーター パラメーターです。</param><param name="culture">コンバーターで使用するカルチャです。</param>
+        /// <exception cref="System.ArgumentException">パラメータ 'value'の値がMFMapViewModel.MFMapStatusでは無い場合に発生します。</exception>
+        public object Convert(object value, Type targetType, object parameter, CultureInfo culture)
+        {
+            // Null or a value that is not an MFMapStatus throws ArgumentException.
+            if (!(value is MFMapViewModel.MFMapStatus))
+            {
+                throw new System.ArgumentException();
+            }
+
+            var status = (MFMapViewModel.MFMapStatus)value;
+
+            // ルート検索結果の場合
+            if (status.HasFlag(MFMapViewModel.MFMapStatus.RouteSearchResult))
+            {
+                var leftPadding = System.Convert.ToDouble(Dimensions.Padding08);
+                var topPadding = System.Convert.ToDouble(Dimensions.Padding44);
+                // Negative left and top with equal positive right and bottom move the image up and
+                // left without changing its size. Values of 8 and 44 give (-8, -44, 8, 44).
+                return new Thickness(leftPadding * -1, topPadding * -1, leftPadding, topPadding);
+            }
+
+            // Outside the route search result, the image keeps its layout position.
+            return new Thickness(0, 0, 0, 0);
+        }
+
+        /// <summary>
+        /// ターゲットのデータ型をバインディング ソースに変換します。
+        /// </summary>
+        /// <returns>
+        /// 変換したターゲットのデータをバインディング ソース オブジェクトで返します。
+        /// </returns>
+        /// <param name="value">バインディング ターゲットによって生成された値です。</param><param name="targetType">変換のターゲット型です。</param><param name="parameter">使用するコンバーター パラメーターです。</param><param name="culture">コンバーターで使おうとしているカルチャです。</param>
+        public object ConvertBack(object value, Type targetType, object parameter, CultureInfo culture)
+        {
+            throw new NotImplementedException();
+        }
+    }
+}

@@ -1,0 +1,7 @@
+namespace LanvaRex.Models.Billing
+{
+    /// <summary>
+    /// Error event call handler.
+    /// </summary>
+    public delegate void MFErrorEventHandler(object sender, MFErrorEventArgs args);
+}

@@ -1,0 +1,7 @@
+namespace LanvaRex.Models.Bookmark
+{
+    /// <summary>
+    /// Dispatcher of the import destination bookmark's methods in FinishedBookmarkImport event.
+    /// </summary>
+    public delegate void FinishedBookmarkImportEventHandler(object sender, BookmarkImportEventArgs args);
+}

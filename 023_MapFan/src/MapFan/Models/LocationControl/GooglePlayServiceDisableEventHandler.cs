@@ -1,0 +1,7 @@
+namespace MapFan.Models.LocationControl
+{
+    /// <summary>
+    /// Receives an int value rather than sender and EventArgs.
+    /// </summary>
+    public delegate void GooglePlayServiceDisableEventHandler(int args);
+}

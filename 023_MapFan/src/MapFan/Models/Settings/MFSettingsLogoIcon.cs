@@ -1,0 +1,11 @@
+namespace MapFan.Models.Settings
+{
+    /// <summary>
+    /// Off is 0 and On is 1, so the value can be read as a flag.
+    /// </summary>
+    public enum MFSettingsLogoIcon
+    {
+        Off,  //!<ロゴアイコンオフ
+        On    //!<ロゴアイコンオン
+    }
+}
