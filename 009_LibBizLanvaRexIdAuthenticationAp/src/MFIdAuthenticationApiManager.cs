@@ -111,7 +111,7 @@ namespace LibBizLanvaRexIdAuthenticationApi
                 var httpManager = new MFHttpManager
                 {
                     Timeout = Timeout,
-                    MethodType = MFHttpMethodType.POST,
+                    MethodType = MFHttpMethodType.Post,
                 };
                 // A false result means no usable HTTP response; the fall-through block below then
                 // maps the manager's own error kind.
@@ -202,7 +202,7 @@ namespace LibBizLanvaRexIdAuthenticationApi
             var httpManager = new MFHttpManager
             {
                 Timeout = Timeout,
-                MethodType = MFHttpMethodType.GET,
+                MethodType = MFHttpMethodType.Get,
                 AuthenticationScheme = MFAuthenticationSchemeType.Bearer,
                 AuthenticationToken = accessToken,
             };
@@ -288,7 +288,7 @@ namespace LibBizLanvaRexIdAuthenticationApi
                 var httpManager = new MFHttpManager
                 {
                     Timeout = Timeout,
-                    MethodType = MFHttpMethodType.POST,
+                    MethodType = MFHttpMethodType.Post,
                 };
                 // Any result other than a 200 JSON body, including a 401, goes through
                 // CreateErrorResponse with no body parsing.
@@ -393,7 +393,7 @@ namespace LibBizLanvaRexIdAuthenticationApi
                         apiResponse.ErrorType = MFIdAuthenticationApiErrorType.InvalidUrlFormat;
                         return;
                     }
-                    else if (httpResponse.ErrorType == MFResponseErrorType.Timeout)
+                    else if (httpResponse.ErrorType == MFResponseErrorType.RequestTimeout)
                     {
                         apiResponse.ErrorType = MFIdAuthenticationApiErrorType.RequestTimeout;
                         return;

@@ -260,13 +260,13 @@ namespace LibBizSearchOnline
         protected override void Parse(string contentString)
         {
             // ステータスチェック
-            var outer = LibJson.MFJsonManager.ConvertJsonToObject<MFAddressHierarchySearchOnlineResultInner>(HttpManager.ContentString);
+            var outer = (MFAddressHierarchySearchOnlineResultInner)LibJson.MFJsonManager.ConvertJsonToObject<MFAddressHierarchySearchOnlineResultInner>(HttpManager.ContentString);
             // The status is read first with a small contract; any status other than 200 gives an
             // empty item list instead of deserializing the body.
             if (outer.OutputStatusCode == 200)
             {
                 // This parses HttpManager.ContentString, not the contentString argument.
-                SearchResult = LibJson.MFJsonManager.ConvertJsonToObject<MFAddressHierarchySearchOnlineResult>(HttpManager.ContentString);
+                SearchResult = (MFAddressHierarchySearchOnlineResult)LibJson.MFJsonManager.ConvertJsonToObject<MFAddressHierarchySearchOnlineResult>(HttpManager.ContentString);
             }
             else
             {

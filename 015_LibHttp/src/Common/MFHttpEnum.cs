@@ -5,7 +5,8 @@ namespace LibHttp.Common
     /// </summary>
     public enum MFAuthenticationSchemeType
     {
-        Bearer
+        Bearer,
+        OAuthV2
     }
 
     public enum MFHttpMethodType

@@ -1,0 +1,23 @@
+using System;
+using System.IO;
+using System.Runtime.CompilerServices;
+
+namespace Tests
+{
+	/// <summary>
+	/// The app keeps its files in its data folder (the user's Personal folder, as on Android).
+	/// The tests give it a fresh one of their own before any test runs.
+	/// </summary>
+	static class TestSetup
+	{
+		public static string DataFolder { get; private set; }
+
+		[ModuleInitializer]
+		internal static void Init()
+		{
+			DataFolder = Path.Combine(Path.GetTempPath(), "mapfan-tests-" + Guid.NewGuid().ToString("N"));
+			Directory.CreateDirectory(DataFolder);
+			Environment.SetEnvironmentVariable("HOME", DataFolder);
+		}
+	}
+}
