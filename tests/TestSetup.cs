@@ -16,8 +16,9 @@ namespace Tests
 		internal static void Init()
 		{
 			DataFolder = Path.Combine(Path.GetTempPath(), "mapfan-tests-" + Guid.NewGuid().ToString("N"));
-			Directory.CreateDirectory(DataFolder);
 			Environment.SetEnvironmentVariable("HOME", DataFolder);
+			// The Personal folder is HOME/Documents here, as the data folder is on Android.
+			Directory.CreateDirectory(Environment.GetFolderPath(Environment.SpecialFolder.Personal, Environment.SpecialFolderOption.Create));
 		}
 	}
 }

@@ -1,6 +1,6 @@
 using System;
 using System.Runtime.Serialization;
-using SQLite.Net.Attributes;
+using SQLite;
 
 namespace LibBizBookmark
 {

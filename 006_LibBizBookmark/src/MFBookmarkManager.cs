@@ -4,10 +4,10 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Net;
 using System.Threading.Tasks;
-using LibBizLanvaRexPublicApi;
+using LibBizMapFanPublicApi;
 using LibJson;
 using LibSQLite;
-using SQLite.Net.Async;
+using SQLite;
 #endregion
 
 namespace LibBizBookmark
@@ -233,7 +233,7 @@ namespace LibBizBookmark
             try
             {
                 MFPublicApiResponse summaryResponse =
-                    await apiManager.RequestByGet(CreateUrl("summary"), accessToken, null);
+                    await apiManager.RequestByGet(CreateUrl("summary"), accessToken, null, null);
 
                 if (summaryResponse.Success == true)
                 {
@@ -414,13 +414,13 @@ namespace LibBizBookmark
                             // failure in any request therefore leaves the local database
                             // untouched.
                             MFPublicApiResponse homeAndWorkResponse =
-                                await apiManager.RequestByGet(CreateUrl("homeandwork"), accessToken, null);
+                                await apiManager.RequestByGet(CreateUrl("homeandwork"), accessToken, null, null);
                             MFPublicApiResponse foldersResponse = await apiManager.RequestByGet(CreateUrl("folders"),
-                                accessToken, null);
+                                accessToken, null, null);
                             MFPublicApiResponse spotsResponse = await apiManager.RequestByGet(CreateUrl("spots"),
-                                accessToken, null);
+                                accessToken, null, null);
                             MFPublicApiResponse routesResponse = await apiManager.RequestByGet(CreateUrl("routes"),
-                                accessToken, null);
+                                accessToken, null, null);
 
                             // When several requests fail, the error reported is the first one in
                             // the order home/work, folders, spots, routes.
@@ -757,7 +757,7 @@ namespace LibBizBookmark
                     string body = MFJsonManager.ConvertObjectToJson(item);
 
                     MFPublicApiResponse response =
-                        await apiManager.RequestByPost(url, accessToken, body, MFPublicApiCommon.BodyType.HTML);
+                        await apiManager.RequestByPost(url, accessToken, body, MFPublicApiCommon.BodyType.json);
 
                     // A successful response that is not 201 Created still counts as a failure
                     // here.
@@ -1010,7 +1010,7 @@ namespace LibBizBookmark
                     MFPublicApiResponse response =
                         await
                             apiManager.RequestByPatch(url, accessToken, id, body,
-                                MFPublicApiCommon.BodyType.HTML);
+                                MFPublicApiCommon.BodyType.json);
 
                     // Only 200 OK counts as a successful update.
                     if ((response.Success == true) &&
@@ -1262,7 +1262,7 @@ namespace LibBizBookmark
                     // 204 before the local row is removed.
                     string url = CreateUrl(item.Id);
                     MFPublicApiResponse response =
-                        await apiManager.RequestByDelete(url, accessToken, null);
+                        await apiManager.RequestByDelete(url, accessToken, null, null);
 
                     if ((response.Success == true) &&
                         (response.StatusCode == HttpStatusCode.NoContent))
@@ -1319,7 +1319,7 @@ namespace LibBizBookmark
                     string url = CreateUrl(typeof(T));
 
                     MFPublicApiResponse response =
-                        await apiManager.RequestByDelete(url, accessToken, null);
+                        await apiManager.RequestByDelete(url, accessToken, null, null);
 
                     if ((response.Success == true) &&
                         (response.StatusCode == HttpStatusCode.NoContent))

@@ -2,7 +2,7 @@ using System;
 
 using LibSQLite;
 using LibJson;
-using SQLite.Net.Async;
+using SQLite;
 using LibBizMapFanPublicApi;
 
 namespace LibBizBookmark
@@ -51,7 +51,7 @@ namespace LibBizBookmark
         /// Any reason containing "UnauthorizedError" is classed as an API error before reasonType
         /// is looked at, so it wins even when the body is JSON. A null reason throws here.
         /// </summary>
-        internal MFBookmarkResult(Boolean success, String id, String reason, MFPublicApiCommon.BodyType reasonType = MFPublicApiCommon.BodyType.html)
+        internal MFBookmarkResult(Boolean success, String id, String reason, MFPublicApiCommon.BodyType reasonType = MFPublicApiCommon.BodyType.none)
         {
             IsSuccess = success;
             Id = id;
@@ -76,7 +76,7 @@ namespace LibBizBookmark
             {
                 // The JSON body must parse into MFBookmarkError with a non-null Error, or building
                 // the message below fails.
-                MFBookmarkError e = MFJsonManager.ConvertJsonToObject<MFBookmarkError>(reason);
+                MFBookmarkError e = (MFBookmarkError) MFJsonManager.ConvertJsonToObject<MFBookmarkError>(reason);
 
                 Code = MFBookmarkCommon.ErrorCode.MFPublicApiError;
                 ErrorReason = e.Error.Code + ":" + e.Error.Message;
@@ -96,7 +96,7 @@ namespace LibBizBookmark
 
             // Only SQLite exceptions count as database errors. Every other exception is classed as
             // fatal.
-            if (e is SQLite.Net.SQLiteException)
+            if (e is SQLite.SQLiteException)
             {
                 Code = MFBookmarkCommon.ErrorCode.DBError;
             }

@@ -1,7 +1,7 @@
 using System;
 
 using LibSQLite;
-using SQLite.Net.Async;
+using SQLite;
 
 namespace LibBizBookmark
 {

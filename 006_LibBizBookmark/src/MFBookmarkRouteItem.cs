@@ -1,5 +1,5 @@
 using System.Runtime.Serialization;
-using SQLite.Net.Attributes;
+using SQLite;
 
 namespace LibBizBookmark
 {

@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using LibSQLite;
-using SQLite.Net.Async;
+using SQLite;
 using System.Threading.Tasks;
 
 namespace LibBizHistory

@@ -29,7 +29,7 @@ namespace LibLog
 
 		string LogFolder
 		{
-			get { return Environment.GetFolderPath(Environment.SpecialFolder.Personal); }
+			get { return Environment.GetFolderPath(Environment.SpecialFolder.Personal, Environment.SpecialFolderOption.Create); }
 		}
 
 		public string LogFilePath
