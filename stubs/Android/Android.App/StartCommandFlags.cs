@@ -1,0 +1,12 @@
+// Stand-in for Android.App.StartCommandFlags (Xamarin.Android): flags handed to Service.OnStartCommand.
+using System;
+
+namespace Android.App
+{
+	[Flags]
+	public enum StartCommandFlags
+	{
+		Redelivery = 1,
+		Retry = 2,
+	}
+}

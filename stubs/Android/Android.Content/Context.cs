@@ -1,0 +1,135 @@
+// Stand-in for Android.Content.Context (Xamarin.Android): the app's context. Its folders are real folders under the
+// program's data folder; system services report nothing (null), but for the window service, whose display reports nothing.
+using System;
+using System.IO;
+using Android.OS;
+using Android.Runtime;
+
+namespace Android.Content
+{
+	[Register("android/content/Context", DoNotGenerateAcw = true)]
+	public abstract class Context : Java.Lang.Object
+	{
+		public const string ActivityService = "activity";
+		public const string AlarmService = "alarm";
+		public const string AudioService = "audio";
+		public const string ClipboardService = "clipboard";
+		public const string ConnectivityService = "connectivity";
+		public const string InputMethodService = "input_method";
+		public const string LayoutInflaterService = "layout_inflater";
+		public const string LocationService = "location";
+		public const string NotificationService = "notification";
+		public const string PowerService = "power";
+		public const string SensorService = "sensor";
+		public const string TelephonyService = "phone";
+		public const string VibratorService = "vibrator";
+		public const string WifiService = "wifi";
+		public const string WindowService = "window";
+
+		protected Context()
+		{
+		}
+
+		protected Context(IntPtr javaReference, JniHandleOwnership transfer)
+			: base(javaReference, transfer)
+		{
+		}
+
+		public virtual Context ApplicationContext {
+			get { return Android.App.Application.Context; }
+		}
+
+		public virtual string PackageName {
+			get { return "app"; }
+		}
+
+		public virtual Java.IO.File FilesDir {
+			get { return new Java.IO.File(DataFolders.Files); }
+		}
+
+		public virtual Java.IO.File CacheDir {
+			get { return new Java.IO.File(DataFolders.Cache); }
+		}
+
+		public virtual Java.IO.File ExternalCacheDir {
+			get { return new Java.IO.File(DataFolders.Ensure(Path.Combine(DataFolders.ExternalApp, "cache"))); }
+		}
+
+		public virtual Java.IO.File GetExternalFilesDir(string type)
+		{
+			string path = Path.Combine(DataFolders.ExternalApp, "files");
+			if (type != null)
+				path = Path.Combine(path, type);
+			return new Java.IO.File(DataFolders.Ensure(path));
+		}
+
+		public virtual Java.IO.File[] GetExternalFilesDirs(string type)
+		{
+			return new Java.IO.File[] { GetExternalFilesDir(type) };
+		}
+
+		public virtual Java.IO.File GetDir(string name, FileCreationMode mode)
+		{
+			return new Java.IO.File(DataFolders.Ensure(Path.Combine(DataFolders.Personal, "app_" + name)));
+		}
+
+		public virtual Java.IO.File GetDatabasePath(string name)
+		{
+			return new Java.IO.File(Path.Combine(DataFolders.Ensure(Path.Combine(DataFolders.Personal, ".databases")), name));
+		}
+
+		public virtual Java.Lang.Object GetSystemService(string name)
+		{
+			// The window service is always there on a device; its display reports nothing.
+			if (name == WindowService)
+				return new Android.Views.WindowManagerImpl();
+			// So are the audio and sensor services; they report nothing either.
+			if (name == AudioService)
+				return new Android.Media.AudioManager();
+			if (name == SensorService)
+				return new Android.Hardware.SystemSensorManager();
+			return null;
+		}
+
+		public virtual string GetString(int resId)
+		{
+			return null;
+		}
+
+		public virtual void StartActivity(Intent intent)
+		{
+		}
+
+		public virtual ComponentName StartService(Intent service)
+		{
+			return null;
+		}
+
+		public virtual bool StopService(Intent service)
+		{
+			return false;
+		}
+
+		public virtual void SendBroadcast(Intent intent)
+		{
+		}
+
+		public virtual Android.Content.PM.PackageManager PackageManager {
+			get { return new Android.Content.PM.ApplicationPackageManager(); }
+		}
+
+		public virtual ContentResolver ContentResolver {
+			get { return new ApplicationContentResolver(); }
+		}
+
+		// Nothing broadcasts here, so a registered receiver is never called.
+		public virtual Intent RegisterReceiver(BroadcastReceiver receiver, IntentFilter filter)
+		{
+			return null;
+		}
+
+		public virtual void UnregisterReceiver(BroadcastReceiver receiver)
+		{
+		}
+	}
+}

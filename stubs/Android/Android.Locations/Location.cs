@@ -1,0 +1,24 @@
+// Stand-in for Android.Locations.Location (Xamarin.Android): a position fix with its provider, latitude and longitude.
+using System;
+using Android.Runtime;
+
+namespace Android.Locations
+{
+	[Register("android/location/Location", DoNotGenerateAcw = true)]
+	public class Location : Java.Lang.Object
+	{
+		public Location(string provider)
+		{
+			Provider = provider;
+		}
+
+		protected Location(IntPtr javaReference, JniHandleOwnership transfer)
+			: base(javaReference, transfer)
+		{
+		}
+
+		public virtual string Provider { get; set; }
+		public virtual double Latitude { get; set; }
+		public virtual double Longitude { get; set; }
+	}
+}

@@ -1,0 +1,41 @@
+// Helper of the Android stand-in (no Android type): where the app's Android folders live on this machine.
+// Everything is under the program's data folder, Environment.SpecialFolder.Personal (as on Android, where it is
+// the app's files folder), so the parts' file work happens for real.
+using System;
+using System.IO;
+
+namespace Android.OS
+{
+	internal static class DataFolders
+	{
+		public static string Personal {
+			get { return System.Environment.GetFolderPath(System.Environment.SpecialFolder.Personal, System.Environment.SpecialFolderOption.Create); }
+		}
+
+		// The app's internal files folder (Context.FilesDir).
+		public static string Files {
+			get { return Ensure(Personal); }
+		}
+
+		// The app's internal cache folder (Context.CacheDir).
+		public static string Cache {
+			get { return Ensure(Path.Combine(Personal, ".cache")); }
+		}
+
+		// The root of the shared (external) storage (Environment.ExternalStorageDirectory).
+		public static string ExternalRoot {
+			get { return Ensure(Path.Combine(Personal, ".external")); }
+		}
+
+		// The app's folder on the shared storage (Context.GetExternalFilesDir and friends).
+		public static string ExternalApp {
+			get { return Ensure(Path.Combine(ExternalRoot, "Android", "data", "app")); }
+		}
+
+		public static string Ensure(string path)
+		{
+			Directory.CreateDirectory(path);
+			return path;
+		}
+	}
+}

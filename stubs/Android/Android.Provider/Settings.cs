@@ -1,0 +1,23 @@
+// Stand-in for Android.Provider.Settings (Xamarin.Android): the system settings. None is set here, so a setting reads
+// as the default value (0).
+using System;
+using Android.Content;
+using Android.Runtime;
+
+namespace Android.Provider
+{
+	[Register("android/provider/Settings", DoNotGenerateAcw = true)]
+	public sealed class Settings : Java.Lang.Object
+	{
+		[Register("android/provider/Settings$Secure", DoNotGenerateAcw = true)]
+		public sealed class Secure : Java.Lang.Object
+		{
+			public const string LocationMode = "location_mode";
+
+			public static int GetInt(ContentResolver cr, string name)
+			{
+				return 0;
+			}
+		}
+	}
+}

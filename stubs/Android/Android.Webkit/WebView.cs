@@ -1,0 +1,21 @@
+// Stand-in for Android.Webkit.WebView (Xamarin.Android): a web view; it loads nothing. Nothing is drawn; the view keeps its own state.
+using System;
+using Android.Content;
+using Android.Runtime;
+
+namespace Android.Webkit
+{
+	[Register("android/webkit/WebView", DoNotGenerateAcw = true)]
+	public class WebView : Android.Views.ViewGroup
+	{
+		public WebView(Context context)
+			: base(context)
+		{
+		}
+
+		protected WebView(IntPtr javaReference, JniHandleOwnership transfer)
+			: base(javaReference, transfer)
+		{
+		}
+	}
+}

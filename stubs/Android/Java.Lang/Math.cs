@@ -1,0 +1,18 @@
+// Stand-in for Java.Lang.Math (Xamarin.Android): java.lang.Math, with the members the parts call.
+using System;
+
+namespace Java.Lang
+{
+	public sealed class Math
+	{
+		public static double ToDegrees(double angrad)
+		{
+			return angrad * 180.0 / System.Math.PI;
+		}
+
+		public static double ToRadians(double angdeg)
+		{
+			return angdeg * System.Math.PI / 180.0;
+		}
+	}
+}

@@ -1,0 +1,16 @@
+// Stand-in for JP.Garbevia.Mapfan.Smartdk.Android.Route.RouteSection (the route SDK's Java class, not bound by 001):
+// one section of a searched route.
+using System;
+using Android.Runtime;
+
+namespace JP.Garbevia.Mapfan.Smartdk.Android.Route
+{
+	[Register("jp/garbevia/mapfan/smartdk/android/route/RouteSection", DoNotGenerateAcw = true)]
+	public class RouteSection : Java.Lang.Object
+	{
+		protected RouteSection(IntPtr javaReference, JniHandleOwnership transfer)
+			: base(javaReference, transfer)
+		{
+		}
+	}
+}

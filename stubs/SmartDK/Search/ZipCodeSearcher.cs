@@ -1,0 +1,15 @@
+// Stand-in for JP.Garbevia.Mapfan.Smartdk.Android.Search.ZipCodeSearcher (the search SDK's Java class, not bound by 001).
+using System;
+using Android.Runtime;
+
+namespace JP.Garbevia.Mapfan.Smartdk.Android.Search
+{
+	[Register("jp/garbevia/mapfan/smartdk/android/search/ZipCodeSearcher", DoNotGenerateAcw = true)]
+	public sealed class ZipCodeSearcher : Searcher
+	{
+		public ZipCodeSearcher()
+			: base(IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
+		{
+		}
+	}
+}
