@@ -7,7 +7,6 @@ using LibHttp;
 using System.Threading.Tasks;
 using System.Text;
 using LibHttp.Common;
-using LibInAppBilling.Common;
 using System.Security.Cryptography;
 using System.Linq;
 
@@ -295,14 +294,14 @@ namespace LibBizInAppBilling
 		private void OnRestorFailed(object sender, MFStoreErrorEventArgs args)
 		{
 			if (RestoreFailed != null) {
-				RestoreFailed (this, new MFGeneralErrorEventArgs { Code = args.Code, Description = args.Description });
+				RestoreFailed (this, new MFGeneralErrorEventArgs { Code = (long)args.Code, Description = args.Description });
 			}
 		}
 
 		private void OnOtherErrorOccured(object sender, MFStoreErrorEventArgs args)
 		{
 			if (OtherError != null) {
-				OtherError (this, new MFGeneralErrorEventArgs { Code = args.Code, Description = args.Description });
+				OtherError (this, new MFGeneralErrorEventArgs { Code = (long)args.Code, Description = args.Description });
 			}
 		}
 
@@ -364,7 +363,7 @@ namespace LibBizInAppBilling
 						storeManager.ConsumeFailed += (s, a) => {
 							consuming = false;
 							if (ConsumeFailed != null) {
-								ConsumeFailed (this, new MFGeneralErrorEventArgs{ Code = a.Code, Description = a.Description });
+								ConsumeFailed (this, new MFGeneralErrorEventArgs{ Code = (long)a.Code, Description = a.Description });
 							}
 						};
 						storeManager.Consume (receipt);

@@ -106,14 +106,14 @@ namespace LibBizSearchOnlineInfo
 				{
 					this.gasStationListFileUrl = urlInfo [SeverUrlKey.GasStationList];
 				}
-				if (urlInfo.ContainsKey(SeverUrlKey.GenreIcon))
+				if (urlInfo.ContainsKey(SeverUrlKey.GenreIconBase))
 				{
-					this.genreIconZipFileUrl = urlInfo[SeverUrlKey.GenreIcon];
+					this.genreIconZipFileUrl = urlInfo[SeverUrlKey.GenreIconBase];
 				}
 
-				if (urlInfo.ContainsKey(SeverUrlKey.ParkingIcon))
+				if (urlInfo.ContainsKey(SeverUrlKey.ParkingBrandIconBase))
 				{
-					this.parkingIconZipFileUrl = urlInfo[SeverUrlKey.ParkingIcon];
+					this.parkingIconZipFileUrl = urlInfo[SeverUrlKey.ParkingBrandIconBase];
 				}
 			}
 		}

@@ -16,8 +16,6 @@ namespace Xamarin.InAppBilling
 
 		public InAppBillingHandler BillingHandler { get; private set; }
 
-		public bool Connected { get; private set; }
-
 		public InAppBillingServiceConnection(Activity activity, string publicKey)
 		{
 		}
@@ -25,7 +23,6 @@ namespace Xamarin.InAppBilling
 		public void Connect()
 		{
 			BillingHandler = BillingHandler ?? new InAppBillingHandler();
-			Connected = true;
 			OnConnected?.Invoke();
 		}
 	}

@@ -1,21 +1,33 @@
 // Stand-in for JP.Garbevia.Mapfan.Smartdk.Android.SmartDKManager (the SDK's Java class, not bound by 001): the SDK's
-// shared manager.
+// manager, holding its data folders, download settings and map start-up parameter. It keeps what it is given.
 using System;
+using Android.Content;
 using Android.Runtime;
 
 namespace JP.Garbevia.Mapfan.Smartdk.Android
 {
 	[Register("jp/garbevia/mapfan/smartdk/android/SmartDKManager", DoNotGenerateAcw = true)]
-	public sealed class SmartDKManager : Java.Lang.Object
+	public class SmartDKManager : Java.Lang.Object
 	{
-		static readonly SmartDKManager shared = new SmartDKManager();
-
-		SmartDKManager()
+		public SmartDKManager(Context context)
 		{
 		}
 
-		public static SmartDKManager Shared {
-			get { return shared; }
+		protected SmartDKManager(IntPtr javaReference, JniHandleOwnership transfer)
+			: base(javaReference, transfer)
+		{
 		}
+
+		public virtual string MapFolder { get; set; }
+
+		public virtual string RouteFolder { get; set; }
+
+		public virtual string SearchFolder { get; set; }
+
+		public virtual string DownloadUrl { get; set; }
+
+		public virtual string SmartdkId { get; set; }
+
+		public virtual JP.Garbevia.Mapfan.Smartdk.Android.Map.MapStartUpParameter MapStartUpParameter { get; set; }
 	}
 }

@@ -65,7 +65,12 @@ namespace Android.Content
 
 		public virtual Java.IO.File[] GetExternalFilesDirs(string type)
 		{
-			return new Java.IO.File[] { GetExternalFilesDir(type) };
+			if (!Directory.Exists(DataFolders.MemoryCardRoot))
+				return new Java.IO.File[] { GetExternalFilesDir(type) };
+			string card = Path.Combine(DataFolders.MemoryCardRoot, "Android", "data", "app", "files");
+			if (type != null)
+				card = Path.Combine(card, type);
+			return new Java.IO.File[] { GetExternalFilesDir(type), new Java.IO.File(DataFolders.Ensure(card)) };
 		}
 
 		public virtual Java.IO.File GetDir(string name, FileCreationMode mode)

@@ -32,6 +32,12 @@ namespace Android.OS
 			get { return Ensure(Path.Combine(ExternalRoot, "Android", "data", "app")); }
 		}
 
+		// The root of a memory card (a second, removable shared storage volume). The card is in only while this folder
+		// exists; nothing here makes it.
+		public static string MemoryCardRoot {
+			get { return Path.Combine(Personal, ".sdcard"); }
+		}
+
 		public static string Ensure(string path)
 		{
 			Directory.CreateDirectory(path);

@@ -50,6 +50,9 @@ namespace Android.OS
 				return MediaUnknown;
 			string full = path.AbsolutePath;
 			string root = Path.GetFullPath(DataFolders.ExternalRoot);
+			string card = Path.GetFullPath(DataFolders.MemoryCardRoot);
+			if (Directory.Exists(card) && (full == card || full.StartsWith(card + Path.DirectorySeparatorChar, StringComparison.Ordinal)))
+				return MediaMounted;
 			return full == root || full.StartsWith(root + Path.DirectorySeparatorChar, StringComparison.Ordinal) ? MediaMounted : MediaUnknown;
 		}
 	}

@@ -19,6 +19,15 @@ namespace Java.Util
 			time = date;
 		}
 
+		// The old string form: the text is read as a local date and time; text that is no date is refused.
+		public Date(string s)
+		{
+			DateTime parsed;
+			if (s == null || !DateTime.TryParse(s, out parsed))
+				throw new Java.Lang.IllegalArgumentException();
+			time = new DateTimeOffset(parsed).ToUnixTimeMilliseconds();
+		}
+
 		protected Date(IntPtr javaReference, JniHandleOwnership transfer)
 			: base(javaReference, transfer)
 		{

@@ -1,5 +1,5 @@
 // Stand-in for JP.Garbevia.Mapfan.Smartdk.Android.Route.AdvancedLocation (the route SDK's Java class, not bound by
-// 001): a location ahead on the guided route.
+// 001): a location ahead on the guided route and its road type.
 using System;
 using Android.Runtime;
 
@@ -12,5 +12,9 @@ namespace JP.Garbevia.Mapfan.Smartdk.Android.Route
 			: base(javaReference, transfer)
 		{
 		}
+
+		public virtual JP.Garbevia.Mapfan.Smartdk.Android.Map.Location Location { get; }
+
+		public virtual RouteSearch.PointRoadType RoadType { get; }
 	}
 }

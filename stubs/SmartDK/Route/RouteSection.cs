@@ -1,6 +1,7 @@
 // Stand-in for JP.Garbevia.Mapfan.Smartdk.Android.Route.RouteSection (the route SDK's Java class, not bound by 001):
-// one section of a searched route.
+// one section of a searched route, its shape and road type.
 using System;
+using System.Collections.Generic;
 using Android.Runtime;
 
 namespace JP.Garbevia.Mapfan.Smartdk.Android.Route
@@ -12,5 +13,9 @@ namespace JP.Garbevia.Mapfan.Smartdk.Android.Route
 			: base(javaReference, transfer)
 		{
 		}
+
+		public virtual IList<JP.Garbevia.Mapfan.Smartdk.Android.Map.Location> Locations { get; }
+
+		public virtual Road.Type RoadType { get; }
 	}
 }

@@ -1,4 +1,5 @@
-// Stand-in for JP.Garbevia.Mapfan.Smartdk.Android.Search.AddressSearcher (the search SDK's Java class, not bound by 001).
+// Stand-in for JP.Garbevia.Mapfan.Smartdk.Android.Search.AddressSearcher (the search SDK's Java class, not bound by
+// 001): searches addresses by keyword or address code. No search engine here (see Searcher).
 using System;
 using Android.Runtime;
 
@@ -10,6 +11,15 @@ namespace JP.Garbevia.Mapfan.Smartdk.Android.Search
 		public AddressSearcher()
 			: base(IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
 		{
+		}
+
+		public int CheckSearchResultExistence()
+		{
+			return 0;
+		}
+
+		public string ResultByJson {
+			get { return null; }
 		}
 	}
 }

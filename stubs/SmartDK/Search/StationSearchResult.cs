@@ -1,5 +1,5 @@
-// Stand-in for JP.Garbevia.Mapfan.Smartdk.Android.Search.StationSearchResult (the search SDK's Java class, not bound by 001): one
-// search result.
+// Stand-in for JP.Garbevia.Mapfan.Smartdk.Android.Search.StationSearchResult (the search SDK's Java class, not bound
+// by 001): one station search result with its line.
 using System;
 using Android.Runtime;
 
@@ -12,5 +12,9 @@ namespace JP.Garbevia.Mapfan.Smartdk.Android.Search
 			: base(javaReference, transfer)
 		{
 		}
+
+		public virtual string LineName { get; }
+
+		public virtual string LineYomi { get; }
 	}
 }

@@ -1,4 +1,5 @@
-// Stand-in for JP.Garbevia.Mapfan.Smartdk.Android.Search.ZipCodeSearcher (the search SDK's Java class, not bound by 001).
+// Stand-in for JP.Garbevia.Mapfan.Smartdk.Android.Search.ZipCodeSearcher (the search SDK's Java class, not bound by
+// 001): searches zip codes. No search engine here (see Searcher).
 using System;
 using Android.Runtime;
 
@@ -10,6 +11,11 @@ namespace JP.Garbevia.Mapfan.Smartdk.Android.Search
 		public ZipCodeSearcher()
 			: base(IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
 		{
+		}
+
+		public int CheckSearchResultExistence()
+		{
+			return 0;
 		}
 	}
 }
