@@ -28,7 +28,7 @@ namespace LibGoogleAnalytics
 			tracker?.Send(new HitBuilders.ScreenViewBuilder().Build());
 		}
 
-		public void TrackingEvent(string category, string action, string label, int value)
+		public void TrackingEvent(string category, string action, string label, int value = 0)
 		{
 
 			// イベントヒットを送信

@@ -1163,7 +1163,8 @@ namespace LibBizBookmark
                                     .Where(m => m.FolderId.Equals(id))
                                     .ToListAsync()
                                     .ContinueWith<Task>(DeleteSpotsInFolder<T>,
-                                        TaskContinuationOptions.OnlyOnRanToCompletion);
+                                        TaskContinuationOptions.OnlyOnRanToCompletion)
+                                    .Unwrap();
                                 break;
                             case "MFBookmarkRouteItem":
                                 // A route's waypoints share the route's Id and are removed before
@@ -1172,7 +1173,8 @@ namespace LibBizBookmark
                                     .Where(m => m.Id.Equals(id))
                                     .ToListAsync()
                                     .ContinueWith<Task>(DeleteRoutePoints<T>,
-                                        TaskContinuationOptions.OnlyOnRanToCompletion);
+                                        TaskContinuationOptions.OnlyOnRanToCompletion)
+                                    .Unwrap();
                                 break;
                         }
 

@@ -102,12 +102,12 @@ namespace LibLocation
 		/// <returns>ComponentUsefulStatus</returns>
 		public ComponentUsefulStatus IsEnableLocation()
 		{
-			var status = ComponentUsefulStatus.Enable;
+			var status = ComponentUsefulStatus.Usefulness;
 
 			// A location mode of 0 means the user has turned location off.
 			if (Settings.Secure.GetInt(Application.Context.ContentResolver, Settings.Secure.LocationMode) == 0)
             {
-				status = ComponentUsefulStatus.Disable;
+				status = ComponentUsefulStatus.Uselessness;
             }
 
 			return status;
@@ -135,10 +135,10 @@ namespace LibLocation
                 // Success.
                 googlePlayServiceDisable?.Invoke(result);
 
-                return ComponentUsefulStatus.Disable;
+                return ComponentUsefulStatus.Uselessness;
 			}
 
-			return ComponentUsefulStatus.Enable;
+			return ComponentUsefulStatus.Usefulness;
 		}
 
 		/// <summary>
@@ -151,13 +151,13 @@ namespace LibLocation
 			var hasCompass = Application.Context.PackageManager.HasSystemFeature(PackageManager.FeatureSensorCompass);
 
 			// The heading needs both an accelerometer and a compass, so either one alone reports
-			// Disable.
+			// Uselessness.
 			if (hasAccelerometer && hasCompass)
             {
-				return ComponentUsefulStatus.Enable;
+				return ComponentUsefulStatus.Usefulness;
             }
 
-			return ComponentUsefulStatus.Disable;
+			return ComponentUsefulStatus.Uselessness;
 		}
 
 		/// <summary>
@@ -168,10 +168,10 @@ namespace LibLocation
 		{
 			if (Application.Context.PackageManager.HasSystemFeature(PackageManager.FeatureSensorGyroscope))
             {
-				return ComponentUsefulStatus.Enable;
+				return ComponentUsefulStatus.Usefulness;
 			}
 
-			return ComponentUsefulStatus.Disable;
+			return ComponentUsefulStatus.Uselessness;
 		}
 
 		/// <summary>
@@ -182,10 +182,10 @@ namespace LibLocation
 		{
 			if (Application.Context.PackageManager.HasSystemFeature(PackageManager.FeatureSensorAccelerometer))
             {
-				return ComponentUsefulStatus.Enable;
+				return ComponentUsefulStatus.Usefulness;
 			}
 
-			return ComponentUsefulStatus.Disable;
+			return ComponentUsefulStatus.Uselessness;
 		}
 
         /// <summary>
@@ -227,9 +227,9 @@ namespace LibLocation
 
 			// The location client connects only when Play Services and device location are both
 			// available. The sensors below register regardless of either.
-			if (CheckPlayServices() == ComponentUsefulStatus.Enable)
+			if (CheckPlayServices() == ComponentUsefulStatus.Usefulness)
 			{
-				if (IsEnableLocation () == ComponentUsefulStatus.Enable) 
+				if (IsEnableLocation () == ComponentUsefulStatus.Usefulness) 
 				{
 					// The request is built only when not yet connected, so changing
 					// AccurracySetting has no effect until Stop and Start again. It must exist
@@ -246,17 +246,17 @@ namespace LibLocation
 				}
 			}
 
-			if (IsAccelerometerSensorAvailable() == ComponentUsefulStatus.Enable)
+			if (IsAccelerometerSensorAvailable() == ComponentUsefulStatus.Usefulness)
 			{
 				sensorManager.RegisterListener(this, sensorManager.GetDefaultSensor(SensorType.Accelerometer), SensorDelay.Game);
 			}
 
-			if (IsDirectionSensorAvailable() == ComponentUsefulStatus.Enable)
+			if (IsDirectionSensorAvailable() == ComponentUsefulStatus.Usefulness)
 			{
 				sensorManager.RegisterListener(this, sensorManager.GetDefaultSensor(SensorType.MagneticField), SensorDelay.Game);
 			}
 
-			if (IsGyroSensorAvailable() == ComponentUsefulStatus.Enable)
+			if (IsGyroSensorAvailable() == ComponentUsefulStatus.Usefulness)
 			{
 				sensorManager.RegisterListener(this, sensorManager.GetDefaultSensor(SensorType.Gyroscope), SensorDelay.Game);
 			}

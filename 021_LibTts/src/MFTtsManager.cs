@@ -1,6 +1,5 @@
 using Android.Media;
 using Android.Util;
-using Java.Security;
 using Java.Util;
 using System;
 using System.Collections.Generic;
@@ -145,7 +144,9 @@ namespace LibTts
 							}
 							else
 							{
-								if (!MFVoiceControlManager.Instance.ReflectDuckingAndMuteOnMannerModeProperty())
+								// An emptied queue skips the focus request and ends below; dropping
+								// a head it does not have would fail.
+								if (MFTtsManager.textQueueArray.Count > 0 && !MFVoiceControlManager.Instance.ReflectDuckingAndMuteOnMannerModeProperty())
 								{
 									SpeakRestTextQueue();
 									// When ReflectDuckingAndMuteOnMannerModeProperty returns
@@ -183,7 +184,7 @@ namespace LibTts
 						}
 						else
 						{
-							if (!MFVoiceControlManager.Instance.ReflectDuckingAndMuteOnMannerModeProperty())
+							if (MFTtsManager.textQueueArray.Count > 0 && !MFVoiceControlManager.Instance.ReflectDuckingAndMuteOnMannerModeProperty())
 							{
 								SpeakRestTextQueue();
 								break;

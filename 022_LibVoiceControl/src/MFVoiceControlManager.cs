@@ -3,6 +3,7 @@ using System.Linq;
 using Android.App;
 using Android.Content;
 using Android.Media;
+using Android.OS;
 using Android.Telephony;
 using Android.Views;
 
@@ -106,6 +107,18 @@ namespace LibVoiceControl
 
         public void OnAudioFocusChange(AudioFocus focusChange)
         {
+        }
+
+        /// <summary>
+        /// VibrationDuration の間バイブレーションを再生する
+        /// </summary>
+        public void PlayVibration()
+        {
+            var vibrator = (Vibrator)Android.App.Application.Context.GetSystemService(Context.VibratorService);
+            if (vibrator != null)
+            {
+                vibrator.Vibrate(VibrationDuration);
+            }
         }
     }
 }

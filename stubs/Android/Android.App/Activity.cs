@@ -27,9 +27,59 @@ namespace Android.App
 
 		public virtual bool IsFinishing { get; private set; }
 
+		public virtual FragmentManager FragmentManager { get; } = new FragmentManager();
+
 		public virtual bool IsDestroyed { get; private set; }
 
 		public virtual Android.Media.Stream VolumeControlStream { get; set; }
+
+		public virtual Android.Views.Window Window { get; } = new Android.Views.Window();
+
+		// What the Android host does to run the activity (ActivityThread calls these on a device): the host program
+		// and tests call them in the order Android would.
+		public void PerformCreate(Bundle savedInstanceState)
+		{
+			OnCreate(savedInstanceState);
+		}
+
+		public void PerformStart()
+		{
+			OnStart();
+		}
+
+		public void PerformResume()
+		{
+			OnResume();
+		}
+
+		public void PerformPause()
+		{
+			OnPause();
+		}
+
+		public void PerformStop()
+		{
+			OnStop();
+		}
+
+		public void PerformDestroy()
+		{
+			OnDestroy();
+		}
+
+		public void PerformNewIntent(Intent intent)
+		{
+			OnNewIntent(intent);
+		}
+
+		public void PerformActivityResult(int requestCode, Result resultCode, Intent data)
+		{
+			OnActivityResult(requestCode, resultCode, data);
+		}
+
+		protected virtual void OnApplyThemeResource(Android.Content.Res.Resources.Theme theme, int resid, bool first)
+		{
+		}
 
 		protected virtual void OnCreate(Bundle savedInstanceState)
 		{

@@ -34,6 +34,11 @@ namespace Android.App
 		{
 		}
 
+		// There is no status bar here; the service just keeps running.
+		public void StartForeground(int id, Notification notification)
+		{
+		}
+
 		public void StopSelf()
 		{
 		}

@@ -16,6 +16,28 @@ namespace Android.Content.PM
 		{
 			return false;
 		}
+
+		// The app itself is the one package installed here; its version is its manifest's.
+		public virtual PackageInfo GetPackageInfo(string packageName, PackageInfoFlags flags)
+		{
+			if (packageName != Android.App.Application.Context.PackageName)
+				throw new NameNotFoundException(packageName);
+			return new PackageInfo { PackageName = packageName, VersionName = Android.Content.Res.AppResources.VersionName };
+		}
+
+		// No other app is installed here, so none can be launched.
+		public virtual Intent GetLaunchIntentForPackage(string packageName)
+		{
+			return null;
+		}
+
+		public class NameNotFoundException : Java.Lang.Exception
+		{
+			public NameNotFoundException(string name)
+				: base(name)
+			{
+			}
+		}
 	}
 
 	/// <summary>

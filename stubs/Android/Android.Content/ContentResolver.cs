@@ -7,6 +7,17 @@ namespace Android.Content
 	[Register("android/content/ContentResolver", DoNotGenerateAcw = true)]
 	public abstract class ContentResolver : Java.Lang.Object
 	{
+		// No content provider is installed here: a query finds no provider (null, as Android answers for an unknown
+		// authority) and a batch fails as Android fails it.
+		public Android.Database.ICursor Query(Android.Net.Uri uri, string[] projection, string selection, string[] selectionArgs, string sortOrder)
+		{
+			return null;
+		}
+
+		public ContentProviderResult[] ApplyBatch(string authority, System.Collections.Generic.IList<ContentProviderOperation> operations)
+		{
+			throw new Java.Lang.IllegalArgumentException("Unknown authority " + authority);
+		}
 	}
 
 	/// <summary>

@@ -83,6 +83,12 @@ namespace Android.Content
 			return new Java.IO.File(Path.Combine(DataFolders.Ensure(Path.Combine(DataFolders.Personal, ".databases")), name));
 		}
 
+		readonly Android.Content.Res.Resources resources = new Android.Content.Res.Resources();
+
+		public virtual Android.Content.Res.Resources Resources {
+			get { return resources; }
+		}
+
 		public virtual Java.Lang.Object GetSystemService(string name)
 		{
 			// The window service is always there on a device; its display reports nothing.
@@ -93,12 +99,20 @@ namespace Android.Content
 				return new Android.Media.AudioManager();
 			if (name == SensorService)
 				return new Android.Hardware.SystemSensorManager();
+			// The connectivity service reports no network; the notification service has no status bar to post to.
+			if (name == ConnectivityService)
+				return new Android.Net.ConnectivityManager();
+			if (name == NotificationService)
+				return new Android.App.NotificationManager();
+			// The layout inflater needs no device.
+			if (name == LayoutInflaterService)
+				return Android.Views.LayoutInflater.From(this);
 			return null;
 		}
 
 		public virtual string GetString(int resId)
 		{
-			return null;
+			return Resources.GetString(resId);
 		}
 
 		public virtual void StartActivity(Intent intent)

@@ -13,5 +13,10 @@ namespace Android.Gms.Common.Apis
 		}
 
 		public int StatusCode { get; private set; }
+
+		// The resolution is Google Play services' own dialog, which is not here.
+		public void StartResolutionForResult(Android.App.Activity activity, int requestCode)
+		{
+		}
 	}
 }

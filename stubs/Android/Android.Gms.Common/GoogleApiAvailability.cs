@@ -15,6 +15,12 @@ namespace Android.Gms.Common
 			get { return instance; }
 		}
 
+		// Google Play services' error dialog for that code; a dialog with nothing in it.
+		public virtual Android.App.Dialog GetErrorDialog(Android.App.Activity activity, int errorCode, int requestCode)
+		{
+			return new Android.App.Dialog(activity);
+		}
+
 		public virtual int IsGooglePlayServicesAvailable(Context context)
 		{
 			return 0;

@@ -20,5 +20,8 @@ namespace Android.Locations
 		public virtual string Provider { get; set; }
 		public virtual double Latitude { get; set; }
 		public virtual double Longitude { get; set; }
+		public virtual float Accuracy { get; set; }
+		public virtual float Bearing { get; set; }
+		public virtual float Speed { get; set; }
 	}
 }

@@ -8,6 +8,11 @@ namespace Android.OS
 	[Register("android/os/Build", DoNotGenerateAcw = true)]
 	public class Build : Java.Lang.Object
 	{
+		// The device reports no model name.
+		public static string Model {
+			get { return string.Empty; }
+		}
+
 		[Register("android/os/Build$VERSION", DoNotGenerateAcw = true)]
 		public class VERSION : Java.Lang.Object
 		{

@@ -12,5 +12,9 @@ namespace Android.Util
 		}
 
 		public DisplayMetricsDensity DensityDpi { get; set; }
+
+		public float Density { get; set; }
+
+		public float ScaledDensity { get; set; }
 	}
 }

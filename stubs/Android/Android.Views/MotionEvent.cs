@@ -16,6 +16,14 @@ namespace Android.Views
 			get { return MotionEventActions.Down; }
 		}
 
+		public float RawX {
+			get { return 0f; }
+		}
+
+		public float RawY {
+			get { return 0f; }
+		}
+
 		public float GetX()
 		{
 			return 0f;

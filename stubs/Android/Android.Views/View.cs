@@ -31,6 +31,72 @@ namespace Android.Views
 		public virtual int PaddingTop { get { return 0; } }
 		public virtual int PaddingRight { get { return 0; } }
 		public virtual int PaddingBottom { get { return 0; } }
+		public virtual bool IsFocused { get { return false; } }
+		public virtual bool VerticalScrollBarEnabled { get; set; } = true;
+		public virtual float ScaleY { get; set; } = 1f;
+		public virtual Android.Graphics.Drawables.Drawable Background { get; set; } = new Android.Graphics.Drawables.Drawable();
+
+		// No screen, so no touch or motion event is delivered.
+		public event EventHandler<TouchEventArgs> Touch;
+		public event EventHandler<GenericMotionEventArgs> GenericMotion;
+
+		public virtual void SetBackgroundColor(Android.Graphics.Color color)
+		{
+		}
+
+		public virtual bool OnTouchEvent(MotionEvent e)
+		{
+			return false;
+		}
+
+		// No screen, so no drag starts.
+		public bool StartDrag(Android.Content.ClipData data, DragShadowBuilder shadowBuilder, Java.Lang.Object myLocalState, int flags)
+		{
+			return false;
+		}
+
+		protected virtual void OnConfigurationChanged(Android.Content.Res.Configuration newConfig)
+		{
+		}
+
+		public class TouchEventArgs : EventArgs
+		{
+			public TouchEventArgs(bool handled, MotionEvent e)
+			{
+				Handled = handled;
+				Event = e;
+			}
+
+			public bool Handled { get; set; }
+			public MotionEvent Event { get; private set; }
+		}
+
+		public class GenericMotionEventArgs : EventArgs
+		{
+			public GenericMotionEventArgs(bool handled, MotionEvent e)
+			{
+				Handled = handled;
+				Event = e;
+			}
+
+			public bool Handled { get; set; }
+			public MotionEvent Event { get; private set; }
+		}
+
+		[Register("android/view/View$DragShadowBuilder", DoNotGenerateAcw = true)]
+		public class DragShadowBuilder : Java.Lang.Object
+		{
+			public DragShadowBuilder(View view)
+			{
+				View = view;
+			}
+
+			public View View { get; private set; }
+
+			public virtual void OnProvideShadowMetrics(Android.Graphics.Point outShadowSize, Android.Graphics.Point outShadowTouchPoint)
+			{
+			}
+		}
 
 		public virtual void SetPadding(int left, int top, int right, int bottom)
 		{

@@ -17,5 +17,24 @@ namespace Android.Webkit
 			: base(javaReference, transfer)
 		{
 		}
+
+		// It loads nothing, so it has no history to go back or forward in.
+		public virtual bool CanGoBack()
+		{
+			return false;
+		}
+
+		public virtual bool CanGoForward()
+		{
+			return false;
+		}
+
+		public virtual void SetWebViewClient(WebViewClient client)
+		{
+		}
+
+		public virtual void StopLoading()
+		{
+		}
 	}
 }

@@ -6,7 +6,7 @@ using Android.Runtime;
 namespace Android.Widget
 {
 	[Register("android/widget/AbsListView", DoNotGenerateAcw = true)]
-	public abstract class AbsListView : Android.Views.ViewGroup
+	public abstract class AbsListView : Android.Widget.AdapterView
 	{
 		public AbsListView(Context context)
 			: base(context)

@@ -17,5 +17,8 @@ namespace Android.Widget
 			: base(javaReference, transfer)
 		{
 		}
+
+		public virtual Android.Graphics.Drawables.Drawable ProgressDrawable { get; set; } = new Android.Graphics.Drawables.Drawable();
+		public virtual Android.Content.Res.ColorStateList ProgressTintList { get; set; }
 	}
 }

@@ -1,0 +1,13 @@
+// Stand-in for Android.Content.PM.LaunchMode (Xamarin.Android): how an activity is launched.
+using System;
+
+namespace Android.Content.PM
+{
+	public enum LaunchMode
+	{
+		Multiple = 0,
+		SingleTop = 1,
+		SingleTask = 2,
+		SingleInstance = 3
+	}
+}

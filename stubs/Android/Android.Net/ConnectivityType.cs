@@ -1,0 +1,13 @@
+// Stand-in for Android.Net.ConnectivityType (Xamarin.Android): the kinds of network connection.
+using System;
+
+namespace Android.Net
+{
+	public enum ConnectivityType
+	{
+		Mobile = 0,
+		Wifi = 1,
+		Bluetooth = 7,
+		Ethernet = 9
+	}
+}
