@@ -1,5 +1,6 @@
 using System;
 using JP.Garbevia.Mapfan.Smartdk.Android.Route;
+using LibLanvaRexSdk;
 namespace LibMapFanSdk
 {
 	/// <summary>

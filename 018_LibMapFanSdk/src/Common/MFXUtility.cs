@@ -15,7 +15,7 @@ namespace LibMapFanSdk.Common
 		/// </summary>
 		/// <returns>The location to native.</returns>
 		/// <param name="location">Location.</param>
-		internal static Location ConvertLocationToNative(MFXLocation location)
+		internal static Location ConvertLocationToNative(this MFXLocation location)
 		{
 			// The SDK Location constructor takes longitude first, so the argument order is swapped
 			// relative to MFXLocation.
@@ -35,7 +35,7 @@ namespace LibMapFanSdk.Common
 		/// <summary>
 		/// Converts each item in order, returning a new list; a null list throws on enumeration.
 		/// </summary>
-		internal static IList<Location> ConvertLocationsToNative(IList<MFXLocation> locations)
+		internal static IList<Location> ConvertLocationsToNative(this IList<MFXLocation> locations)
 		{
 			var locationList = new List<Location> ();
 			foreach(var location in locations) {

@@ -1,3 +1,5 @@
+using LibLanvaRexSdk.Download;
+
 namespace LibMapFanSdk.Download
 {
     public class MFXDataInfo

@@ -7,6 +7,7 @@ using Android.Widget;
 using JP.Garbevia.Mapfan.Smartdk.Android;
 using LibMapFanSdk.Common;
 using LibLog;
+using LibLanvaRexSdk.Download;
 
 namespace LibMapFanSdk.Download
 {
@@ -340,10 +341,10 @@ namespace LibMapFanSdk.Download
 		private void MoveDataTask (MFXDownloadSaveFolderType fromSaveFolder, MFXDownloadSaveFolderType toSaveFolder)
 		{
 			Task.Run (() => {
-				MFLibLog.Instance.LogWrite (MFLibLog.LogLevel.MFLibLogLevelDebug, string.Format ("Start MoveDataTask fromSave[{0}] toSave[{1}]", fromSaveFolder, toSaveFolder));
+				MFLibLog.Instance.LogWrite (MFLibLog.LogLevel.Debug, string.Format ("Start MoveDataTask fromSave[{0}] toSave[{1}]", fromSaveFolder, toSaveFolder));
 				this.DataManager.SetupMoveLocalDataModel (fromSaveFolder);
 				var model = this.DataManager.MoveLocalDataModel;
-				MFLibLog.Instance.LogWrite (MFLibLog.LogLevel.MFLibLogLevelDebug, "Send Move Progress Data.");
+				MFLibLog.Instance.LogWrite (MFLibLog.LogLevel.Debug, "Send Move Progress Data.");
 				// Subscribers get a Clean status with the prepared totals before anything is
 				// deleted or copied.
 				Xamarin.Forms.Device.BeginInvokeOnMainThread (() => 
@@ -357,13 +358,13 @@ namespace LibMapFanSdk.Download
 				);
 
 				// Delete Data
-				MFLibLog.Instance.LogWrite (MFLibLog.LogLevel.MFLibLogLevelDebug, string.Format ("[Delete before] Change SaveDataFolderType to {0}", toSaveFolder));
+				MFLibLog.Instance.LogWrite (MFLibLog.LogLevel.Debug, string.Format ("[Delete before] Change SaveDataFolderType to {0}", toSaveFolder));
 				// The folder order matters. The destination folder is selected while the
 				// downloader removes data, then the source folder is selected again, so the copy
 				// that follows runs with the source folder selected, as before the move.
 				this.SaveDataFolderType = toSaveFolder;
 				Downloader.RemoveData ();
-				MFLibLog.Instance.LogWrite (MFLibLog.LogLevel.MFLibLogLevelDebug, string.Format ("[Delete after] Change SaveDataFolderType to {0}", fromSaveFolder));
+				MFLibLog.Instance.LogWrite (MFLibLog.LogLevel.Debug, string.Format ("[Delete after] Change SaveDataFolderType to {0}", fromSaveFolder));
 				this.SaveDataFolderType = fromSaveFolder;
 
 				// Move Data
@@ -378,8 +379,8 @@ namespace LibMapFanSdk.Download
 		private async void RestartMoveDataTask (MFXDownloadSaveFolderType fromSaveFolder, MFXDownloadSaveFolderType toSaveFolder)
 		{
 			await Task.Run (() => {
-				MFLibLog.Instance.LogWrite (MFLibLog.LogLevel.MFLibLogLevelDebug, string.Format ("[Restart] MoveDataTask fromSave[{0}] toSave[{1}]", fromSaveFolder, toSaveFolder));
-				MFLibLog.Instance.LogWrite (MFLibLog.LogLevel.MFLibLogLevelDebug, string.Format ("[Restart] Change SaveDataFolderType to {0}", fromSaveFolder));
+				MFLibLog.Instance.LogWrite (MFLibLog.LogLevel.Debug, string.Format ("[Restart] MoveDataTask fromSave[{0}] toSave[{1}]", fromSaveFolder, toSaveFolder));
+				MFLibLog.Instance.LogWrite (MFLibLog.LogLevel.Debug, string.Format ("[Restart] Change SaveDataFolderType to {0}", fromSaveFolder));
 				// Selecting the source first matches the state MoveDataTask leaves in place before
 				// it copies.
 				this.SaveDataFolderType = fromSaveFolder;
@@ -405,7 +406,7 @@ namespace LibMapFanSdk.Download
 				TotalFileCount = dataModel.TotalFileCount
 			};
 
-			MFLibLog.Instance.LogWrite (MFLibLog.LogLevel.MFLibLogLevelDebug, string.Format ("Did recieve progress. {0}/{1}", dataModel.CopyFileSize, dataModel.TotalFileSize));
+			MFLibLog.Instance.LogWrite (MFLibLog.LogLevel.Debug, string.Format ("Did recieve progress. {0}/{1}", dataModel.CopyFileSize, dataModel.TotalFileSize));
 			Xamarin.Forms.Device.BeginInvokeOnMainThread (() => 
 				this.MoveData?.Invoke (this, args));
 		}
@@ -415,9 +416,9 @@ namespace LibMapFanSdk.Download
 		                                        MFXDownloadSaveFolderType toSaveFolder,
 		                                        FinishMoveEventArgs args)
 		{
-			MFLibLog.Instance.LogWrite (MFLibLog.LogLevel.MFLibLogLevelDebug, string.Format ("Did recieve finish move data. Result is {0}", args.ResultCode));
+			MFLibLog.Instance.LogWrite (MFLibLog.LogLevel.Debug, string.Format ("Did recieve finish move data. Result is {0}", args.ResultCode));
 
-			if (args.ResultCode == MFXMoveLocalDataResultCode.Success) {
+			if (args.ResultCode == MFXDataMoveResultCode.Success) {
 				var model = this.DataManager.MoveLocalDataModel;
 				// Unlike the other events, this Waiting notification is raised directly on the
 				// thread that reports the finish, not posted. It therefore reaches subscribers

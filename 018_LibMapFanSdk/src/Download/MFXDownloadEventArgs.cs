@@ -1,4 +1,5 @@
 using System;
+using LibLanvaRexSdk.Download;
 
 namespace LibMapFanSdk.Download
 {

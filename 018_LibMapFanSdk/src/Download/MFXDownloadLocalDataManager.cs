@@ -12,6 +12,7 @@ using Xamarin.Forms;
 using LibMapFanSdk.Common;
 using JP.Garbevia.Mapfan.Smartdk.Android;
 using Android.Media;
+using LibLanvaRexSdk.Download;
 
 namespace LibMapFanSdk.Download
 {
@@ -87,7 +88,7 @@ namespace LibMapFanSdk.Download
 		public string SaveDataFolderRootPath {
 			get {
 				string filePath = null;
-				if (this.SaveDataFolderType == MFXDownloadSaveFolderType.Internal) {
+				if (this.SaveDataFolderType == MFXDownloadSaveFolderType.InternalStorage) {
 					filePath = InternalStorageFilePath;
 				} else {
 					filePath = MountedMediaStorageFilePath;
@@ -333,6 +334,12 @@ namespace LibMapFanSdk.Download
 					result = CopyLocalDataWithDirectoryPath (fromPath, toPath,
 					                                        fromSaveFolder, toSaveFolder);				                   
 				}
+				catch (CreateDirectoryException)
+				{
+					result = false;
+					PostFinishMoveData (fromSaveFolder, toSaveFolder, 
+					                    MFXDataMoveResultCode.Failed);
+				}
 				catch (AggregateException inEx)
 				{
 					result = false;
@@ -486,7 +493,7 @@ namespace LibMapFanSdk.Download
 
 		string SaveDataFolderRootPathWithType(MFXDownloadSaveFolderType type)
 		{
-			if (type == MFXDownloadSaveFolderType.Internal) {
+			if (type == MFXDownloadSaveFolderType.InternalStorage) {
 				return InternalStorageFilePath;
 			} else if (type == MFXDownloadSaveFolderType.SdCard) {
 				return MountedMediaStorageFilePath;
@@ -702,7 +709,7 @@ namespace LibMapFanSdk.Download
 			{
 				long freeSize = -1;
 
-				if (toSaveFolder == MFXDownloadSaveFolderType.Internal) {
+				if (toSaveFolder == MFXDownloadSaveFolderType.InternalStorage) {
 					freeSize = this.InternalStorageFreeSize;
 				} else {
 					freeSize = this.MountedMediaStorageFreeSize;

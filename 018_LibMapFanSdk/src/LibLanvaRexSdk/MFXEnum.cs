@@ -1,3 +1,5 @@
+using LibMapFanSdk;
+
 namespace LibLanvaRexSdk
 {
     /// <summary>

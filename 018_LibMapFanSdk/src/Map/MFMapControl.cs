@@ -5,6 +5,7 @@ using Android.Util;
 using JP.Garbevia.Mapfan.Smartdk.Android.Map;
 using System.Collections.Generic;
 using Android.Views;
+using LibLanvaRexSdk.Map;
 
 namespace LibMapFanSdk.Map
 {

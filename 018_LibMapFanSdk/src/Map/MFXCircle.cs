@@ -1,5 +1,6 @@
 using LibMapFanSdk.Common;
 using Xamarin.Forms.Platform.Android;
+using LibLanvaRexSdk.Map;
 
 namespace LibMapFanSdk.Map
 {

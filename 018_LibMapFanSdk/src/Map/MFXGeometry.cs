@@ -7,6 +7,7 @@ using Xamarin.Forms.Platform.Android;
 
 using LibMapFanSdk;
 using LibMapFanSdk.Common;
+using LibLanvaRexSdk.Map;
 
 namespace LibMapFanSdk.Map
 {

@@ -1,6 +1,7 @@
 using System;
 using LibMapFanSdk.Common;
 using LibMapFanSdk.Map;
+using LibLanvaRexSdk.Map;
 
 namespace LibMapFanSdk.Map
 {

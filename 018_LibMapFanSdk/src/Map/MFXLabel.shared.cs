@@ -1,3 +1,5 @@
+using LibLanvaRexSdk.Map;
+
 namespace LibMapFanSdk.Map
 {
     using System;

@@ -1,4 +1,5 @@
 using System;
+using LibLanvaRexSdk.Map;
 
 namespace LibMapFanSdk.Map {
     using System;

@@ -1,6 +1,5 @@
 using Android.App;
 using Android.Content;
-using Android.Content.Res;
 using Android.Graphics;
 using Android.OS;
 using Android.Runtime;
@@ -17,6 +16,7 @@ using JP.Garbevia.Mapfan.Smartdk.Android.Map;
 using LibMapFanSdk.Common;
 using LibMapFanSdk.Search;
 using LibLog;
+using LibLanvaRexSdk.Map;
 
 namespace LibMapFanSdk.Map
 {
@@ -486,7 +486,7 @@ namespace LibMapFanSdk.Map
                 }
                 catch(System.Exception e)
                 {
-                    MFLibLog.Instance.LogWrite(MFLibLog.LogLevel.ERROR, e.Message);
+                    MFLibLog.Instance.LogWrite(MFLibLog.LogLevel.Error, e.Message);
                 }
             }
         }
@@ -637,7 +637,7 @@ namespace LibMapFanSdk.Map
          * @method
          * @brief 現在表示している地図データを元に地図を再描画する。
          */
-        public void Refresh(bool needForiOS)
+        public void Refresh(bool needForiOS = false)
         {
             if (NativeMap != null)
                 NativeMap.Refresh();

@@ -4,6 +4,7 @@ using System.Linq;
 using LibMapFanSdk;
 using JP.Garbevia.Mapfan.Smartdk.Android.Map;
 using LibMapFanSdk.Common;
+using LibLanvaRexSdk.Map;
 
 namespace LibMapFanSdk.Map
 {

@@ -1,5 +1,6 @@
 using System;
 using JP.Garbevia.Mapfan.Smartdk.Android.Utility;
+using LibLanvaRexSdk.Map;
 
 namespace LibMapFanSdk.Map
 {

@@ -6,6 +6,7 @@ using JP.Garbevia.Mapfan.Smartdk.Android.Map;
 using Xamarin.Forms.Platform.Android;
 
 using LibMapFanSdk.Common;
+using LibLanvaRexSdk.Map;
 
 using Point = JP.Garbevia.Mapfan.Smartdk.Android.Map.Point;
 

@@ -1,6 +1,7 @@
 using System;
 using LibMapFanSdk.Map;
 using LibMapFanSdk.RouteSearch;
+using LibLanvaRexSdk.Map;
 
 namespace LibMapFanSdk.Map
 {

@@ -1,6 +1,7 @@
 using System;
 using LibMapFanSdk.RouteSearch;
 using Xamarin.Forms.Platform.Android;
+using LibLanvaRexSdk.Map;
 
 namespace LibMapFanSdk.Map
 {
@@ -112,13 +113,13 @@ namespace LibMapFanSdk.Map
         {
             switch (mfxRoadType)
             {
-                case MFXRouteLineRoadType.Undefined:
+                case MFXRouteLineRoadType.OrdinaryRoad:
                     return 0;
-                case MFXRouteLineRoadType.HighWay:
+                case MFXRouteLineRoadType.NarrowStreet:
                     return 1;
-                case MFXRouteLineRoadType.General:
+                case MFXRouteLineRoadType.TollRoad:
                     return 2;
-                case MFXRouteLineRoadType.Walk:
+                case MFXRouteLineRoadType.FerryRoute:
                     return 3;
             }
             throw new ArgumentOutOfRangeException();

@@ -4,6 +4,8 @@ using LibMapFanSdk.Common;
 using LibMapFanSdk.RouteSearch;
 using JP.Garbevia.Mapfan.Smartdk.Android.Route;
 using JP.Garbevia.Mapfan.Smartdk.Android.Map;
+using LibLanvaRexSdk;
+using LibLanvaRexSdk.RouteSearch;
 
 namespace LibMapFanSdk.RouteGuide
 {

@@ -1,10 +1,10 @@
-using Android.Content.Res;
 using System;
 using JP.Garbevia.Mapfan.Smartdk.Android.Route;
-using JP.Garbevia.Mapfan.Smartdk.Android.Route.Guide;
+using static JP.Garbevia.Mapfan.Smartdk.Android.Route.Guide;
 using System.Collections.Generic;
 using Java.Util;
 using Android.Util;
+using LibLanvaRexSdk;
 
 namespace LibMapFanSdk.RouteGuide
 {

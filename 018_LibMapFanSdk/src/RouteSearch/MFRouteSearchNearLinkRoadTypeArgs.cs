@@ -1,4 +1,5 @@
 using LibMapFanSdk.Common;
+using LibLanvaRexSdk.RouteSearch;
 
 namespace LibMapFanSdk.RouteSearch
 {

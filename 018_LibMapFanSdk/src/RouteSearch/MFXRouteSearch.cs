@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using LibMapFanSdk.Common;
+using LibLanvaRexSdk.RouteSearch;
 
 namespace LibMapFanSdk.RouteSearch
 {

@@ -1,4 +1,5 @@
 using System;
+using LibLanvaRexSdk.RouteSearch;
 
 namespace LibMapFanSdk.RouteSearch
 {

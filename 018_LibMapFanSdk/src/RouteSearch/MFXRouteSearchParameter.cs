@@ -4,6 +4,7 @@ using JP.Garbevia.Mapfan.Smartdk.Android.Route;
 using LibMapFanSdk.Common;
 using JP.Garbevia.Mapfan.Smartdk.Android.Map;
 using Java.Text;
+using LibLanvaRexSdk.RouteSearch;
 
 namespace LibMapFanSdk.RouteSearch
 {

@@ -1,4 +1,5 @@
 using System;
+using LibLanvaRexSdk.RouteSearch;
 using RouteSearchStatus = JP.Garbevia.Mapfan.Smartdk.Android.Route.RouteSearch.RouteSearchStatus;
 using NearLinkResult = JP.Garbevia.Mapfan.Smartdk.Android.Route.RouteSearch.NearLinkResult;
 using RoadTypeResult = JP.Garbevia.Mapfan.Smartdk.Android.Route.RouteSearch.RoadTypeResult;

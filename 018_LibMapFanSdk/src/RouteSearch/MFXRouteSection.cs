@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using JP.Garbevia.Mapfan.Smartdk.Android.Route;
 using LibMapFanSdk.Common;
+using LibLanvaRexSdk.RouteSearch;
 
 namespace LibMapFanSdk.RouteSearch {
     /// <summary>

@@ -5,6 +5,7 @@ using System.Threading.Tasks;
 using Java.Lang;
 
 using JP.Garbevia.Mapfan.Smartdk.Android.Search;
+using LibLanvaRexSdk.Search;
 
 namespace LibMapFanSdk.Search
 {
@@ -280,7 +281,7 @@ namespace LibMapFanSdk.Search
 				{
 					if (resultCount > 0)
 					{
-						mfxResults = LibJson.MFJsonManager.ConvertJsonToObject<IList<MFXAddressCodeSearchResult>>(((AddressSearcher)Searcher).ResultByJson);
+						mfxResults = (IList<MFXAddressCodeSearchResult>)LibJson.MFJsonManager.ConvertJsonToObject<IList<MFXAddressCodeSearchResult>>(((AddressSearcher)Searcher).ResultByJson);
 					}
 				}
 				catch (System.Exception e)

@@ -1,5 +1,6 @@
 using JP.Garbevia.Mapfan.Smartdk.Android.Search;
 using Java.Lang;
+using LibLanvaRexSdk.Search;
 
 namespace LibMapFanSdk.Search
 {

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using LibLanvaRexSdk.Search;
 
 namespace LibMapFanSdk.Search
 {

@@ -1,4 +1,5 @@
 using System;
+using LibLanvaRexSdk.Search;
 
 namespace LibMapFanSdk.Search
 {

@@ -3,6 +3,7 @@ using System.Threading.Tasks;
 using Java.Lang;
 
 using JP.Garbevia.Mapfan.Smartdk.Android.Search;
+using LibLanvaRexSdk.Search;
 
 namespace LibMapFanSdk.Search
 {

@@ -1,3 +1,5 @@
+using LibMapFanSdk.Download;
+
 namespace LibLanvaRexSdk.Download
 {
     /// <summary>

@@ -1,4 +1,5 @@
 using System;
+using LibMapFanSdk.Map;
 
 namespace LibLanvaRexSdk.Map
 {

@@ -1,3 +1,5 @@
+using LibMapFanSdk.Search;
+
 namespace LibLanvaRexSdk.Search
 {
     /// <summary>
