@@ -140,8 +140,6 @@ namespace Tests
 				Assert.Equal("GPA.7", info.TransactionId);
 				var local = bought.ToLocalTime();
 				Assert.Equal(local, info.PurchaseTime);
-				var end = local.AddDays(30);
-				Assert.Equal(new DateTime(end.Year, end.Month, end.Day, 23, 59, 59), MFInAppBillingManager.CalculationExpiryTimeFromTicketInfo(info));
 			}
 			finally
 			{

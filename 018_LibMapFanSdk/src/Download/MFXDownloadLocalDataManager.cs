@@ -322,8 +322,8 @@ namespace LibMapFanSdk.Download
 			dirPathSources.Add ("ROUTE");
 			dirPathSources.Add ("SEARCH");
 
-			// CopyLocalDataWithDirectoryPath posts its own finish event on failure, so only the
-			// return value is checked here.
+			// CopyLocalDataWithDirectoryPath posts its own finish event when a copy fails; a folder
+			// that can't be made throws, and its Failed event is posted here.
 			foreach (var source in dirPathSources) {
 				var fromPath = $"{fromDataPath}/{source}";
 				var toPath = $"{toDataPath}/{source}";
