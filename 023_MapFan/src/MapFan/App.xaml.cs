@@ -9,10 +9,10 @@ using LibMapFanSdk.Download;
 using LibLog;
 using MapFan.Base;
 using MapFan.Common;
-using MapFan.Common.Message;
-using MapFan.Common.Message.Parameter;
+using LanvaRex.Common.Message;
+using LanvaRex.Common.Message.Parameter;
 using MapFan.DependencyServices;
-using MapFan.DependencyServices.Network;
+using LanvaRex.DependencyServices.Network;
 using MapFan.Models.Common;
 using MapFan.Models.ProbeSdk;
 
@@ -48,6 +48,11 @@ using MapFan.ViewModels.Search;
 using MapFan.Views;
 using MapFan.Models.RouteGuide;
 using MapFan.Pages.Tutorial;
+using LanvaRex.Common;
+using LanvaRex.Models.Billing;
+using LanvaRex.Models.Bookmark;
+using LanvaRex.Models.ProbeSdk;
+using LibLanvaRexSdk.Download;
 
 namespace MapFan
 {
@@ -256,8 +261,8 @@ namespace MapFan
             // No local data info, a match, or no data at all each continue startup without a
             // dialog.
             if (dataInfo == null
-                    || dataInfo.DataMatchingResult == MFXDataMatchingResult.Match
-                    || dataInfo.DataMatchingResult == MFXDataMatchingResult.NotExist)
+                    || dataInfo.DataMatchingResult == MFXDataMatchingResult.Matched
+                    || dataInfo.DataMatchingResult == MFXDataMatchingResult.Unknown)
             {
                 //1.ダウンロードしたデータが存在していない
                 //2.ダウンロード済みのデータがなんらかの理由で整合性が取れないためエラーが発生した。
@@ -268,7 +273,7 @@ namespace MapFan
 
             // Both dialog choices continue startup. Update-now sets a flag for the data check, and
             // the other choice forces online mode.
-            if (dataInfo.DataMatchingResult == MFXDataMatchingResult.UpdatableMapData)
+            if (dataInfo.DataMatchingResult == MFXDataMatchingResult.NeedDataVersionUp)
             {
                 Device.BeginInvokeOnMainThread(() =>
                 {
@@ -297,7 +302,7 @@ namespace MapFan
 
             // Only the online-mode choice continues startup. The store button opens the store page
             // and leaves the current page as it is.
-            if (dataInfo.DataMatchingResult == MFXDataMatchingResult.VersionNotSupported)
+            if (dataInfo.DataMatchingResult == MFXDataMatchingResult.NeedSdkVersionUp)
             {
                 Device.BeginInvokeOnMainThread(() =>
                 {
@@ -1317,8 +1322,8 @@ namespace MapFan
             if (!result)
             {
                 // Only when no news detail was pushed automatically does the status return to
-                // Download here.
-                MFNewsManager.Instance.DownloadStatus = NewsDowloadStatus.Download;
+                // Normal here.
+                MFNewsManager.Instance.DownloadStatus = NewsDowloadStatus.Normal;
             }
             //更新検知によるダイアログ更新を行います
             var currentNewsList = await MFNewsManager.Instance.GetAllNewsList();
@@ -1850,7 +1855,7 @@ namespace MapFan
 
             switch (resultCode)
             {
-                case MFSearchResultCode.Succeeded:
+                case MFSearchResultCode.Success:
                     var searchResult = MFSearchAroundModel.Instance.SearchResult;
                     // Success with no items is treated like not found, and an alert is shown
                     // instead of plotting.
@@ -1967,7 +1972,7 @@ namespace MapFan
 
             switch (resultCode)
             {
-                case MFSearchResultCode.Succeeded:
+                case MFSearchResultCode.Success:
                     var searchResult = MFSearchParkingModel.Instance.SearchResult;
                     if (searchResult != null && searchResult.Items.Count > 0)
                     {
@@ -2088,7 +2093,7 @@ namespace MapFan
 
             switch (resultCode)
             {
-                case MFSearchResultCode.Succeeded:
+                case MFSearchResultCode.Success:
                     var searchResult = MFSearchGasStationModel.Instance.SearchResult;
                     if (searchResult != null && searchResult.Items.Count > 0)
                     {
@@ -2188,7 +2193,7 @@ namespace MapFan
             MFSearchResultCode resultCode = await MFSearchDetailModel.Instance.Search(
                 parameter.GroupCode, parameter.ChainCode, parameter.RecordSeq);
 
-            if (resultCode == MFSearchResultCode.Succeeded)
+            if (resultCode == MFSearchResultCode.Success)
             {
                 var searchResult = MFSearchDetailModel.Instance.SearchResult;
                 // Only the first item is used. On failure or no items, the callback receives null.
@@ -2257,7 +2262,7 @@ namespace MapFan
                 // other code gets the generic error.
                 switch (resultCode)
                 {
-                    case MFSearchResultCode.Succeeded:
+                    case MFSearchResultCode.Success:
                         break;
                     case MFSearchResultCode.NetworkError:
                         await MainPage.DisplayAlert(Strings.SearchTitleError, Strings.SearchMessageNetworkError, Strings.CommonPartsOK);

@@ -1,4 +1,4 @@
-using LanvaRex.Resources;
+using MapFan.Resources;
 using Xamarin.Forms;
 
 namespace LanvaRex.Common

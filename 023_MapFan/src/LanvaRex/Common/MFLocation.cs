@@ -1,5 +1,5 @@
 using System;
-using LibLanvaRexSdk.Common;
+using LibMapFanSdk.Common;
 
 namespace LanvaRex.Common
 {

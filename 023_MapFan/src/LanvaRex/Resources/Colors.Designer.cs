@@ -1,4 +1,4 @@
-namespace LanvaRex.Resources {
+namespace MapFan.Resources {
     using System.Reflection;
     
     
@@ -28,7 +28,7 @@ namespace LanvaRex.Resources {
         internal static global::System.Resources.ResourceManager ResourceManager {
             get {
                 if (object.ReferenceEquals(resourceMan, null)) {
-                    global::System.Resources.ResourceManager temp = new global::System.Resources.ResourceManager("LanvaRex.Resources.Colors", typeof(Colors).GetTypeInfo().Assembly);
+                    global::System.Resources.ResourceManager temp = new global::System.Resources.ResourceManager("MapFan.Resources.Colors", typeof(Colors).GetTypeInfo().Assembly);
                     resourceMan = temp;
                 }
                 return resourceMan;

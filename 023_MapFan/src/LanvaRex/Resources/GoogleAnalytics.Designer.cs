@@ -1,4 +1,4 @@
-namespace LanvaRex.Resources {
+namespace MapFan.Resources {
     using System.Reflection;
     
     
@@ -29,7 +29,7 @@ namespace LanvaRex.Resources {
         internal static global::System.Resources.ResourceManager ResourceManager {
             get {
                 if (object.ReferenceEquals(resourceMan, null)) {
-                    global::System.Resources.ResourceManager temp = new global::System.Resources.ResourceManager("LanvaRex.Resources.GoogleAnalytics", typeof(GoogleAnalytics).GetTypeInfo().Assembly);
+                    global::System.Resources.ResourceManager temp = new global::System.Resources.ResourceManager("MapFan.Resources.GoogleAnalytics", typeof(GoogleAnalytics).GetTypeInfo().Assembly);
                     resourceMan = temp;
                 }
                 return resourceMan;

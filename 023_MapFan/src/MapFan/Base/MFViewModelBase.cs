@@ -8,6 +8,7 @@ using MapFan.Utility;
 using MapFan.ViewModels.Menu;
 using MapFan.Models.UserPreference;
 using MapFan.DependencyServices;
+using LanvaRex.Common;
 
 namespace MapFan.Base
 {

@@ -1,3 +1,4 @@
+using LanvaRex.Common;
 namespace MapFan.Common
 {
     /// <summary>

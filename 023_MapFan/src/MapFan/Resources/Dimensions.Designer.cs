@@ -1083,6 +1083,15 @@ namespace MapFan.Resources {
         }
         
         /// <summary>
+        ///   MapSelectGeometryPointSetRangeRadius に類似しているローカライズされた文字列を検索します。
+        /// </summary>
+        internal static string MapSelectGeometryPointSetRangeRadius {
+            get {
+                return ResourceManager.GetString("MapSelectGeometryPointSetRangeRadius", resourceCulture);
+            }
+        }
+        
+        /// <summary>
         ///   MapSelectGeometryRangeRadius に類似しているローカライズされた文字列を検索します。
         /// </summary>
         internal static string MapSelectGeometryRangeRadius {

@@ -1644,33 +1644,33 @@ namespace MapFan.Utility
 
 			if (result != null && result.IsSuccess == false)
 			{
-				if (result.Code == MFBookmarkCommon.ErrorCode.ERRORCODE_REFENTINEC_MODE)
+				if (result.Code == MFBookmarkCommon.ErrorCode.ReferenceMode)
 				{
 					// 会員状態が「認証期限切れ」または「メール未検証」
 					msg = Strings.BookmarkErrorAlertMessageReferenceMode;
 				}
-				else if (result.Code == MFBookmarkCommon.ErrorCode.ERRORCODE_VALIDATION)
+				else if (result.Code == MFBookmarkCommon.ErrorCode.ValidationError)
 				{
 					// A validation status not listed here keeps the generic default message.
-					if (result.ValidationResultStatus == MFBookmarkValidationResult.Status.NullCheck)
+					if (result.ValidationResultStatus == MFBookmarkValidationResult.Status.NullCheckError)
 					{
 						msg = Strings.BookmarkErrorAlertMessageNullCheck;
 					}
-					else if (result.ValidationResultStatus == MFBookmarkValidationResult.Status.Length)
+					else if (result.ValidationResultStatus == MFBookmarkValidationResult.Status.LengthCheckError)
 					{
 						msg = Strings.BookmarkErrorAlertMessageLengthCheck;
 					}
-					else if (result.ValidationResultStatus == MFBookmarkValidationResult.Status.Format)
+					else if (result.ValidationResultStatus == MFBookmarkValidationResult.Status.FormatCheckError)
 					{
-						if (result.ValidationResultContent == MFBookmarkValidationResult.ContentName.SpotZipCode)
+						if (result.ValidationResultContent == MFBookmarkValidationResult.ContentName.ZipCode)
 						{
 							msg = string.Format(Strings.BookmarkErrorAlertMessageFormatCheckFormat, Strings.BookmarkEditContentsTitleSpotZipCode);
 						}
-						else if (result.ValidationResultContent == MFBookmarkValidationResult.ContentName.SpotTel)
+						else if (result.ValidationResultContent == MFBookmarkValidationResult.ContentName.Tel)
 						{
 							msg = string.Format(Strings.BookmarkErrorAlertMessageFormatCheckFormat, Strings.BookmarkEditContentsTitleSpotTel);
 						}
-						else if (result.ValidationResultContent == MFBookmarkValidationResult.ContentName.SpotUrl)
+						else if (result.ValidationResultContent == MFBookmarkValidationResult.ContentName.Url)
 						{
 							msg = string.Format(Strings.BookmarkErrorAlertMessageFormatCheckFormat, Strings.BookmarkEditContentsTitleSpotUrl);
 						}
@@ -1679,12 +1679,12 @@ namespace MapFan.Utility
 							msg = Strings.BookmarkErrorAlertMessageFormatCheck;
 						}
 					}
-					else if (result.ValidationResultStatus == MFBookmarkValidationResult.Status.Range)
+					else if (result.ValidationResultStatus == MFBookmarkValidationResult.Status.RangeCheckError)
 					{
 						msg = Strings.BookmarkErrorAlertMessageRangeCheck;
 					}
 				}
-                else if (result.Code == MFBookmarkCommon.ErrorCode.ERRORCODE_BUSINESS)
+                else if (result.Code == MFBookmarkCommon.ErrorCode.HttpError)
                 {
                     // ErrorReason is dereferenced without a null check in this branch. The three
                     // named reasons get the HTTP message and every other reason gets the server
@@ -1698,17 +1698,17 @@ namespace MapFan.Utility
 						msg = Strings.BookmarkErrorAlertMessageServer;
 					}
 				}
-				else if (result.Code == MFBookmarkCommon.ErrorCode.ERRORCODE_DUPLICATE)
+				else if (result.Code == MFBookmarkCommon.ErrorCode.MFPublicApiError)
 				{
                     // Duplicate errors show the reason text itself as the message, so the
                     // library's wording reaches the user directly.
                     msg = result.ErrorReason;
 				}
-				else if (result.Code == MFBookmarkCommon.ErrorCode.ERRORCODE_DATABASE)
+				else if (result.Code == MFBookmarkCommon.ErrorCode.DBError)
 				{
 					msg = Strings.BookmarkErrorAlertMessageDataBase;
 				}
-				else if (result.Code == MFBookmarkCommon.ErrorCode.ERRORCODE_FATALERROR)
+				else if (result.Code == MFBookmarkCommon.ErrorCode.FatalError)
 				{
 					msg = Strings.BookmarkErrorAlertMessageDataFatal;
 				}
@@ -1791,9 +1791,9 @@ namespace MapFan.Utility
 				prev = sunHeight;
 			}
 
-			MFLibLog.Instance.LogWrite(MFLibLog.LogLevel.DEBUG, "[" + dateTime.Month.ToString() + "月]");
-			MFLibLog.Instance.LogWrite(MFLibLog.LogLevel.DEBUG, string.Format("sunrise: {0}:{1}", sunriseHour, sunriseMinute));
-			MFLibLog.Instance.LogWrite(MFLibLog.LogLevel.DEBUG, string.Format("sunset : {0}:{1}", sunsetHour, sunsetMinute));
+			MFLibLog.Instance.LogWrite(MFLibLog.LogLevel.Debug, "[" + dateTime.Month.ToString() + "月]");
+			MFLibLog.Instance.LogWrite(MFLibLog.LogLevel.Debug, string.Format("sunrise: {0}:{1}", sunriseHour, sunriseMinute));
+			MFLibLog.Instance.LogWrite(MFLibLog.LogLevel.Debug, string.Format("sunset : {0}:{1}", sunsetHour, sunsetMinute));
 
             //  sunrise , sunset   時刻を分に置き換える
 			sunriseMinute = sunriseHour * 60 + sunriseMinute;

@@ -2,6 +2,7 @@ using System;
 using System.Globalization;
 using LanvaRex.ViewModels.Map;
 using Xamarin.Forms;
+using MapFan.ViewModels.Map;
 
 namespace LanvaRex.Converters.Map
 {

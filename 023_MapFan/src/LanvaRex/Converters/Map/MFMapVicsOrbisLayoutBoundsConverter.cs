@@ -1,8 +1,9 @@
 using System;
 using System.Globalization;
-using LanvaRex.Resources;
 using LanvaRex.ViewModels.Map;
 using Xamarin.Forms;
+using MapFan.Resources;
+using MapFan.ViewModels.Map;
 
 namespace LanvaRex.Converters.Map
 {

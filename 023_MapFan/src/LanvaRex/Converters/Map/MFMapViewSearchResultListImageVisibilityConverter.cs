@@ -2,6 +2,7 @@ using System;
 using System.Globalization;
 using Xamarin.Forms;
 using LanvaRex.ViewModels.Map;
+using MapFan.ViewModels.Map;
 
 namespace LanvaRex.Converters.Map
 {

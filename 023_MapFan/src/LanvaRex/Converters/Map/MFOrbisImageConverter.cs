@@ -1,7 +1,7 @@
 using System;
 using System.Globalization;
-using LanvaRex.Resources;
-using LanvaRex.Utility;
+using MapFan.Resources;
+using MapFan.Utility;
 using Xamarin.Forms;
 
 namespace LanvaRex.Converters.Map

@@ -1,8 +1,9 @@
 using System;
 using System.Globalization;
 using Xamarin.Forms;
-using LanvaRex.Resources;
 using LanvaRex.ViewModels.Map;
+using MapFan.Resources;
+using MapFan.ViewModels.Map;
 
 namespace LanvaRex.Converters.Map
 {

@@ -1,9 +1,10 @@
 using System;
 using System.Globalization;
 using LanvaRex.Models.Map;
-using LanvaRex.Resources;
-using LanvaRex.Utility;
+using MapFan.Resources;
+using MapFan.Utility;
 using Xamarin.Forms;
+using MapFan.Models.Map;
 
 namespace LanvaRex.Converters.Map
 {

@@ -1,8 +1,8 @@
 using System;
 using System.Globalization;
 using Xamarin.Forms;
-using LanvaRex.Resources;
-using LanvaRex.Utility;
+using MapFan.Resources;
+using MapFan.Utility;
 
 namespace LanvaRex.Converters.Map
 {

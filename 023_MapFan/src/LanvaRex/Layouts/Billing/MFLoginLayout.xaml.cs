@@ -1,7 +1,6 @@
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
-using LanvaRex.Base;
-using LanvaRex.Styles.Common;
+using MapFan.Base;
 using LanvaRex.Styles.Billing;
 using LanvaRex.ViewModels.Billing;
 

@@ -1,9 +1,9 @@
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
-using LanvaRex.Base;
-using LanvaRex.Styles.Common;
+using MapFan.Base;
 using LanvaRex.Styles.Billing;
 using LanvaRex.ViewModels.Billing;
+using MapFan.ViewModels.Billing;
 
 namespace LanvaRex.Layouts.Billing
 {

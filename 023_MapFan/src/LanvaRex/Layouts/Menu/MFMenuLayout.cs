@@ -1,5 +1,5 @@
-using LanvaRex.Base;
-using LanvaRex.ViewModels.Menu;
+using MapFan.Base;
+using MapFan.ViewModels.Menu;
 using Xamarin.Forms.Xaml;
 
 namespace LanvaRex.Layouts.Menu

@@ -1,4 +1,4 @@
-using LanvaRex.Base;
+using MapFan.Base;
 
 namespace LanvaRex.Models.Billing
 {

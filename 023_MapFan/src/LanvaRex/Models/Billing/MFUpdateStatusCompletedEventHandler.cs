@@ -1,3 +1,4 @@
+using MapFan.Models.Billing;
 namespace LanvaRex.Models.Billing
 {
     /// <summary>

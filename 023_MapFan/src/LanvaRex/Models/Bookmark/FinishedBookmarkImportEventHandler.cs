@@ -1,3 +1,4 @@
+using MapFan.Models.Bookmark;
 namespace LanvaRex.Models.Bookmark
 {
     /// <summary>

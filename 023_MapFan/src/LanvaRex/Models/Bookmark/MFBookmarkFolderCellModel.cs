@@ -8,9 +8,10 @@ namespace LanvaRex.Models.Bookmark
     using System.Linq;
     using LibBizBookmark;
     using LibGoogleAnalytics;
-    using LanvaRex.Base;
-    using LanvaRex.Utility;
+    using MapFan.Base;
+    using MapFan.Utility;
     using Xamarin.Forms;
+    using MapFan.Models.Bookmark;
 
     /// <summary>
     /// ブックマーク一覧・フォルダ表示セルのモデルクラス
@@ -159,11 +160,11 @@ namespace LanvaRex.Models.Bookmark
                     {
                         if (value)
                         {
-                            CheckButtonImage = MFUtility.Image(Resources.Images.CommonCheckActive);
+                            CheckButtonImage = MFUtility.Image(MapFan.Resources.Images.CommonCheckActive);
                         }
                         else
                         {
-                            CheckButtonImage = MFUtility.Image(Resources.Images.CommonCheckPassive);
+                            CheckButtonImage = MFUtility.Image(MapFan.Resources.Images.CommonCheckPassive);
                         }
                     }
                 }
@@ -191,11 +192,11 @@ namespace LanvaRex.Models.Bookmark
                     {
                         if (IsSelect)
                         {
-                            CheckButtonImage = MFUtility.Image(Resources.Images.CommonCheckActive);
+                            CheckButtonImage = MFUtility.Image(MapFan.Resources.Images.CommonCheckActive);
                         }
                         else
                         {
-                            CheckButtonImage = MFUtility.Image(Resources.Images.CommonCheckPassive);
+                            CheckButtonImage = MFUtility.Image(MapFan.Resources.Images.CommonCheckPassive);
                         }
                     }
                 }
@@ -247,11 +248,11 @@ namespace LanvaRex.Models.Bookmark
                 // notice is raised, so FolderImage gets its own notice.
                 if (isDisplay)
                 {
-                    FolderImage = MFUtility.Image(Resources.Images.BookmarkDisplayActive);
+                    FolderImage = MFUtility.Image(MapFan.Resources.Images.BookmarkDisplayActive);
                 }
                 else
                 {
-                    FolderImage = MFUtility.Image(Resources.Images.BookmarkDisplayPassive);
+                    FolderImage = MFUtility.Image(MapFan.Resources.Images.BookmarkDisplayPassive);
                 }
             }
         }
@@ -306,7 +307,7 @@ namespace LanvaRex.Models.Bookmark
                 {
                     if (EditButtonImage == null)
                     {
-                        EditButtonImage = MFUtility.Image(Resources.Images.CommonEditGray);
+                        EditButtonImage = MFUtility.Image(MapFan.Resources.Images.CommonEditGray);
                     }
                 }
                 else
@@ -358,7 +359,7 @@ namespace LanvaRex.Models.Bookmark
             {
                 case MFBookmarkFolderType.Uncategorized:
                     FolderId = string.Empty;
-                    Title = Resources.Strings.BookmarkCellFolderNotSelect;
+                    Title = MapFan.Resources.Strings.BookmarkCellFolderNotSelect;
                     break;
                 case MFBookmarkFolderType.Categorized:
                     if (folderItem == null)

@@ -6,11 +6,12 @@ namespace LanvaRex.Models.Bookmark
     using System.Collections.Generic;
     using LibBizBookmark;
     using LibGoogleAnalytics;
-    using LanvaRex.Base;
+    using MapFan.Base;
     using LanvaRex.Models.Bookmark;
-    using LanvaRex.Models.Interface;
-    using LanvaRex.Utility;
+    using MapFan.Models.Interface;
+    using MapFan.Utility;
     using Xamarin.Forms;
+    using MapFan.Models.Bookmark;
 
     /// <summary>
     /// ブックマーク一覧・スポット表示セルのモデルクラス
@@ -570,11 +571,11 @@ namespace LanvaRex.Models.Bookmark
                     {
                         if (value)
                         {
-                            CheckButtonImage = MFUtility.Image(Resources.Images.CommonCheckActive);
+                            CheckButtonImage = MFUtility.Image(MapFan.Resources.Images.CommonCheckActive);
                         }
                         else
                         {
-                            CheckButtonImage = MFUtility.Image(Resources.Images.CommonCheckPassive);
+                            CheckButtonImage = MFUtility.Image(MapFan.Resources.Images.CommonCheckPassive);
                         }
                     }
                 }
@@ -606,11 +607,11 @@ namespace LanvaRex.Models.Bookmark
                     {
                         if (IsSelect)
                         {
-                            CheckButtonImage = MFUtility.Image(Resources.Images.CommonCheckActive);
+                            CheckButtonImage = MFUtility.Image(MapFan.Resources.Images.CommonCheckActive);
                         }
                         else
                         {
-                            CheckButtonImage = MFUtility.Image(Resources.Images.CommonCheckPassive);
+                            CheckButtonImage = MFUtility.Image(MapFan.Resources.Images.CommonCheckPassive);
                         }
                     }
                 }
@@ -674,7 +675,7 @@ namespace LanvaRex.Models.Bookmark
                 {
                     if (EditButtonImage == null)
                     {
-                        EditButtonImage = MFUtility.Image(Resources.Images.CommonEditGray);
+                        EditButtonImage = MFUtility.Image(MapFan.Resources.Images.CommonEditGray);
                     }
                 }
                 else
@@ -790,11 +791,11 @@ namespace LanvaRex.Models.Bookmark
                 // ジャンルアイコンの設定
                 if (GenreCodeM != -1)
                 {
-                    GenreIcon = Search.MFSearchOnlineInfoModel.Instance.GetGenreIcon(this.GenreCodeM);
+                    GenreIcon = MapFan.Models.Search.MFSearchOnlineInfoModel.Instance.GetGenreIcon(this.GenreCodeM);
                 }
                 else
                 {
-                    GenreIcon = Search.MFSearchOnlineInfoModel.Instance.GetGenreIcon(this.GenreCodeL);
+                    GenreIcon = MapFan.Models.Search.MFSearchOnlineInfoModel.Instance.GetGenreIcon(this.GenreCodeL);
                 }
 
                 // Commandの初期化

@@ -5,9 +5,10 @@ namespace LanvaRex.Models.Bookmark
     // ************************************************************************
     using LibBizBookmark;
     using LibGoogleAnalytics;
-    using LanvaRex.Models.Interface;
-    using LanvaRex.Utility;
+    using MapFan.Models.Interface;
+    using MapFan.Utility;
     using Xamarin.Forms;
+    using MapFan.Models.Bookmark;
 
     /// <summary>
     /// ブックマーク一覧・会社表示セルのモデルクラス
@@ -26,8 +27,8 @@ namespace LanvaRex.Models.Bookmark
         {
             // Same icon and title as the other constructor, so a work cell built without data
             // looks the same.
-            this.Icon = MFUtility.Image(Resources.Images.SpotInfoDialogWork);
-            this.Title = Resources.Strings.BookmarkCellItemWork;
+            this.Icon = MFUtility.Image(MapFan.Resources.Images.SpotInfoDialogWork);
+            this.Title = MapFan.Resources.Strings.BookmarkCellItemWork;
         }
 
         /// <summary>
@@ -39,8 +40,8 @@ namespace LanvaRex.Models.Bookmark
         {
             // Set after the base constructor has run, so this icon and title replace any values
             // the base gave from the work data.
-            this.Icon = MFUtility.Image(Resources.Images.SpotInfoDialogWork);
-            this.Title = Resources.Strings.BookmarkCellItemWork;
+            this.Icon = MFUtility.Image(MapFan.Resources.Images.SpotInfoDialogWork);
+            this.Title = MapFan.Resources.Strings.BookmarkCellItemWork;
         }
     }
 }

@@ -1,16 +1,17 @@
 using System;
-using LanvaRex.Base;
+using MapFan.Base;
 using LanvaRex.Common;
 using LanvaRex.Common.Message;
-using LanvaRex.Models.LocationControl;
-using LanvaRex.Models.RouteGuide;
-using LanvaRex.Models.Settings;
-using LanvaRex.Models.UserPreference;
-using LanvaRex.Resources;
-using LanvaRex.Utility;
-using LibLanvaRexSdk.Common;
+using MapFan.Models.LocationControl;
+using MapFan.Models.RouteGuide;
+using MapFan.Models.Settings;
+using MapFan.Models.UserPreference;
+using MapFan.Utility;
+using LibMapFanSdk.Common;
 using LibLanvaRexSdk.Map;
 using Xamarin.Forms;
+using MapFan.Resources;
+using LibMapFanSdk.Map;
 
 namespace LanvaRex.Models.Map
 {
@@ -398,10 +399,10 @@ namespace LanvaRex.Models.Map
 
                     break;
                 case MFSettingsMapDesign.Noon:
-                    style = isGuiding ? MFXMapViewStyle.GuidingNoon : MFXMapViewStyle.Noon;
+                    style = isGuiding ? MFXMapViewStyle.NaviStandard : MFXMapViewStyle.Standard;
                     break;
                 case MFSettingsMapDesign.Night:
-                    style = isGuiding ? MFXMapViewStyle.GuidingNight : MFXMapViewStyle.Night;
+                    style = isGuiding ? MFXMapViewStyle.NaviMidnight : MFXMapViewStyle.Midnight;
                     break;
             }
             // True only when the style really changes; setting the same style again returns false.
@@ -423,7 +424,7 @@ namespace LanvaRex.Models.Map
         {
             // Unlike SetMapStyle, undefined design values are not rejected here; they fall through
             // to the Noon default.
-            MFXMapViewStyle style = MFXMapViewStyle.Noon;
+            MFXMapViewStyle style = MFXMapViewStyle.Standard;
             var design = (MFSettingsMapDesign)mapDesign;
             switch (design)
             {
@@ -439,10 +440,10 @@ namespace LanvaRex.Models.Map
 
                     break;
                 case MFSettingsMapDesign.Noon:
-                    style = isGuiding ? MFXMapViewStyle.GuidingNoon : MFXMapViewStyle.Noon;
+                    style = isGuiding ? MFXMapViewStyle.NaviStandard : MFXMapViewStyle.Standard;
                     break;
                 case MFSettingsMapDesign.Night:
-                    style = isGuiding ? MFXMapViewStyle.GuidingNight : MFXMapViewStyle.Night;
+                    style = isGuiding ? MFXMapViewStyle.NaviMidnight : MFXMapViewStyle.Midnight;
                     break;
             }
 
@@ -695,12 +696,12 @@ namespace LanvaRex.Models.Map
             {
                 // The guiding variant is chosen from the guide state at the moment of this call.
                 return MFGuideModel.GetInstance().IsGuiding
-                           ? MFXMapViewStyle.GuidingNoon
-                           : MFXMapViewStyle.Noon;
+                           ? MFXMapViewStyle.NaviStandard
+                           : MFXMapViewStyle.Standard;
             }
             return MFGuideModel.GetInstance().IsGuiding
-                           ? MFXMapViewStyle.GuidingNight
-                           : MFXMapViewStyle.Night;
+                           ? MFXMapViewStyle.NaviMidnight
+                           : MFXMapViewStyle.Midnight;
         }
 
         #endregion

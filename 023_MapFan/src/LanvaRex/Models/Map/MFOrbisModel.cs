@@ -1,18 +1,20 @@
 using System;
-using LanvaRex.Base;
+using MapFan.Base;
 using LanvaRex.Common.Message;
 using LanvaRex.Common.Message.Parameter;
 using LanvaRex.Models.Billing;
-using LanvaRex.Models.RouteGuide;
-using LanvaRex.Models.TallyUsage;
-using LanvaRex.Models.UserPreference;
-using LanvaRex.Resources;
+using MapFan.Models.RouteGuide;
+using MapFan.Models.TallyUsage;
+using MapFan.Models.UserPreference;
+using MapFan.Resources;
 using LibBizTallyUsage;
 using LibGoogleAnalytics;
 using LibLog;
 using LibLanvaRexSdk.Map;
 using LibUserPreference;
 using Xamarin.Forms;
+using MapFan.Models.Billing;
+using LibMapFanSdk.Map;
 
 namespace LanvaRex.Models.Map
 {
@@ -300,7 +302,7 @@ namespace LanvaRex.Models.Map
                 this.SetOrbisVisible (this.isUseOrbis);
                 MFTallyUsageModel tu = new MFTallyUsageModel ();
                 // Usage is recorded only after data has loaded successfully.
-                tu.SendUsage (MFLibBizTallyUsage.MFLibBizTallyUsageType.OrbisView);
+                tu.SendUsage (MFLibBizTallyUsage.MFLibBizTallyUsageType.Orvis);
                 if (MFGuideModel.GetInstance ().IsGuiding) {
                     MFGuideModel.GetInstance ().SetUseOrbis (this.isUseOrbis);
                 }

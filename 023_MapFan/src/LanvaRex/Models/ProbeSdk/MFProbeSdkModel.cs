@@ -32,7 +32,7 @@ public class MFProbeSdkModel
 	public void InitVendorId()
 	{
 		LibProbeSdk.MFLibProbeSdk.Instance.SetVendorId(
-			LanvaRex.Resources.Strings.ProbeSdkVendorId
+			MapFan.Resources.Strings.ProbeSdkVendorId
 		);
 	}
 

@@ -7,15 +7,17 @@ using LibBizBookmark;
 using LibGoogleAnalytics;
 using LibLog;
 
-using LanvaRex.Base;
+using MapFan.Base;
 using LanvaRex.Common.Message;
 using LanvaRex.Common.Message.Parameter;
 using LanvaRex.Models.Billing;
 using LanvaRex.Models.Bookmark;
-using LanvaRex.Models.UserPreference;
-using LanvaRex.Pages.Billing;
-using LanvaRex.Resources;
-using LanvaRex.Utility;
+using MapFan.Models.Bookmark;
+using MapFan.Models.UserPreference;
+using MapFan.Pages.Billing;
+using MapFan.Resources;
+using MapFan.Utility;
+using MapFan.Models.Billing;
 
 namespace LanvaRex.ViewModels.Billing
 {
@@ -87,14 +89,14 @@ namespace LanvaRex.ViewModels.Billing
 		public ImageSource LanvaRexLogoImage
 		{
 			get {
-				return (ImageSource)MFUtility.ImagePath (Resources.Images.SplashLogo);
+				return (ImageSource)MFUtility.ImagePath (MapFan.Resources.Images.SplashLogo);
 			}
 		}
 
 		public ImageSource BackImage
 		{
 			get {
-				return MFUtility.Image (Resources.Images.CommonBackWhite);
+				return MFUtility.Image (MapFan.Resources.Images.CommonBackWhite);
 			}
 		}
 
@@ -278,7 +280,7 @@ namespace LanvaRex.ViewModels.Billing
 		{
 			MFLibLog.Instance.LogWrite (MFLibLog.LogLevel.Debug, string.Format("displayType={0}", this.displayType.ToString()));
 			switch (this.displayType) {
-			case MFLoginDisplayType.Setup:
+			case MFLoginDisplayType.Start:
 				// Back navigation is turned off during setup, so the user must pick one of the
 				// buttons to continue.
 				this.EnablePopoutViewByBackTapped = false;
@@ -333,7 +335,7 @@ namespace LanvaRex.ViewModels.Billing
 			this.ShowIndicator = true;
 
 			var displayAlertParameter = new MFDisplayAlertParameter ();
-			displayAlertParameter.Cancel = Resources.Strings.CommonPartsOK;
+			displayAlertParameter.Cancel = MapFan.Resources.Strings.CommonPartsOK;
 
 			// The flag was set before this await, so taps arriving while the request runs return
 			// early instead of sending a second login.
@@ -341,7 +343,7 @@ namespace LanvaRex.ViewModels.Billing
 
             if (result == true) {
 				displayAlertParameter.Title = string.Empty;
-				displayAlertParameter.Message = Resources.Strings.LoginMessageLoginSucceed;
+				displayAlertParameter.Message = MapFan.Resources.Strings.LoginMessageLoginSucceed;
 				// On success the flag is never reset, since the callback moves on to the next
 				// step; only the failure callback below clears it so the user can try again.
 				displayAlertParameter.Callback = async (result2) => {
@@ -350,7 +352,7 @@ namespace LanvaRex.ViewModels.Billing
 					MFUserPreferenceModel.Instance.LoginNotDisplayAgainStatus = true;
 
 					switch (this.DisplayType) {
-					case MFLoginDisplayType.Setup:
+					case MFLoginDisplayType.Start:
 						// Google Analytics 解析情報送信
 						MFAnalytics.Instance.TrackingEvent (GoogleAnalytics.GACategoryMfid, string.Format (GoogleAnalytics.GAActionLogin, GoogleAnalytics.GAActionStart));
 						// In setup, Android goes to the terms page first while other platforms go
@@ -376,7 +378,7 @@ namespace LanvaRex.ViewModels.Billing
 
 				};
 			} else {
-				displayAlertParameter.Title = Resources.Strings.LoginTitleLoginFailed;
+				displayAlertParameter.Title = MapFan.Resources.Strings.LoginTitleLoginFailed;
 				displayAlertParameter.Message = MFMemberManagerModel.Shared().MfidLastErrorMessage;
 				// Clearing the flag only after the alert is dismissed keeps the login button inert
 				// while the failure message is up.
@@ -399,26 +401,26 @@ namespace LanvaRex.ViewModels.Billing
 		{
 			MFLibLog.Instance.LogWrite (MFLibLog.LogLevel.Debug, "Forget LanvaRexId");
 			// Google Analytics 解析情報送信
-			if (this.DisplayType == MFLoginDisplayType.Setup) {
+			if (this.DisplayType == MFLoginDisplayType.Start) {
 				MFAnalytics.Instance.TrackingEvent (GoogleAnalytics.GACategoryMfid, string.Format (GoogleAnalytics.GAActionForgetLanvaRexId, GoogleAnalytics.GAActionStart));
 			} else {
 				MFAnalytics.Instance.TrackingEvent (GoogleAnalytics.GACategoryMfid, string.Format (GoogleAnalytics.GAActionForgetLanvaRexId, GoogleAnalytics.GAActionSettings));
 			}
 			// Webページを開く
-			Device.OpenUri (new Uri (Resources.Strings.UrlLanvaRexWebForgetLanvaRexId));
+			Device.OpenUri (new Uri (MapFan.Resources.Strings.UrlLanvaRexWebForgetLanvaRexId));
 		}
 
 		private void TappedForgetPasswordLabel ()
 		{
 			MFLibLog.Instance.LogWrite (MFLibLog.LogLevel.Debug, "Forget password");
 			// Google Analytics 解析情報送信
-			if (this.DisplayType == MFLoginDisplayType.Setup) {
+			if (this.DisplayType == MFLoginDisplayType.Start) {
 				MFAnalytics.Instance.TrackingEvent (GoogleAnalytics.GACategoryMfid, string.Format (GoogleAnalytics.GAActionForgetPassword, GoogleAnalytics.GAActionStart));
 			} else {
 				MFAnalytics.Instance.TrackingEvent (GoogleAnalytics.GACategoryMfid, string.Format (GoogleAnalytics.GAActionForgetPassword, GoogleAnalytics.GAActionSettings));
 			}
 			// Webページを開く
-			Device.OpenUri (new Uri (Resources.Strings.UrlLanvaRexWebForgetPassword));
+			Device.OpenUri (new Uri (MapFan.Resources.Strings.UrlLanvaRexWebForgetPassword));
 		}
 
 		/// <summary>
@@ -430,7 +432,7 @@ namespace LanvaRex.ViewModels.Billing
 			MFLibLog.Instance.LogWrite (MFLibLog.LogLevel.Debug, "New LanvaRexId registration");
 
 			// Google Analytics 解析情報送信
-			if (this.DisplayType == MFLoginDisplayType.Setup) {
+			if (this.DisplayType == MFLoginDisplayType.Start) {
 				MFAnalytics.Instance.TrackingEvent (GoogleAnalytics.GACategoryMfid, string.Format (GoogleAnalytics.GAActionRegisterNewLanvaRexId, GoogleAnalytics.GAActionStart));
 			} else {
 				MFAnalytics.Instance.TrackingEvent (GoogleAnalytics.GACategoryMfid, string.Format (GoogleAnalytics.GAActionRegisterNewLanvaRexId, GoogleAnalytics.GAActionSettings));
@@ -440,7 +442,7 @@ namespace LanvaRex.ViewModels.Billing
                 // Modal表示
                 this.navigation.PushModalAsync(new MFRegisterAccountPage());
             } else {
-                Device.OpenUri (new Uri (Resources.Strings.UrlLanvaRexWebNewLanvaRexIdRegistration));
+                Device.OpenUri (new Uri (MapFan.Resources.Strings.UrlLanvaRexWebNewLanvaRexIdRegistration));
             }
             // Google Analytics 解析情報送信
             MFAnalytics.Instance.TrackingView (GoogleAnalytics.GAScreenNewLanvaRexIdRegistration);
@@ -459,7 +461,7 @@ namespace LanvaRex.ViewModels.Billing
 
 			MFLibLog.Instance.LogWrite (MFLibLog.LogLevel.Debug, "Not display again");
 			// Google Analytics 解析情報送信
-			if (this.DisplayType == MFLoginDisplayType.Setup) {
+			if (this.DisplayType == MFLoginDisplayType.Start) {
 				MFAnalytics.Instance.TrackingEvent (GoogleAnalytics.GACategoryMfid, string.Format (GoogleAnalytics.GAActionNotDisplayAgain, GoogleAnalytics.GAActionStart));
 			} else {
 				MFAnalytics.Instance.TrackingEvent (GoogleAnalytics.GACategoryMfid, string.Format (GoogleAnalytics.GAActionNotDisplayAgain, GoogleAnalytics.GAActionSettings));
@@ -486,7 +488,7 @@ namespace LanvaRex.ViewModels.Billing
 
 			MFLibLog.Instance.LogWrite (MFLibLog.LogLevel.Debug, "Use without login");
 			// Google Analytics 解析情報送信
-			if (this.DisplayType == MFLoginDisplayType.Setup) {
+			if (this.DisplayType == MFLoginDisplayType.Start) {
 				MFAnalytics.Instance.TrackingEvent (GoogleAnalytics.GACategoryMfid, string.Format (GoogleAnalytics.GAActionUseWithoutLogin, GoogleAnalytics.GAActionStart));
 			} else {
 				MFAnalytics.Instance.TrackingEvent (GoogleAnalytics.GACategoryMfid, string.Format (GoogleAnalytics.GAActionUseWithoutLogin, GoogleAnalytics.GAActionSettings));
@@ -526,9 +528,9 @@ namespace LanvaRex.ViewModels.Billing
 		
 			var displayAlertParameter = new MFDisplayAlertParameter ();
 			displayAlertParameter.Title = string.Empty;
-			displayAlertParameter.Message = Resources.Strings.LoginMessageLogoutConfirm;
-			displayAlertParameter.Accept = Resources.Strings.CommonPartsOK;
-			displayAlertParameter.Cancel = Resources.Strings.CommonPartsCancel;
+			displayAlertParameter.Message = MapFan.Resources.Strings.LoginMessageLogoutConfirm;
+			displayAlertParameter.Accept = MapFan.Resources.Strings.CommonPartsOK;
+			displayAlertParameter.Cancel = MapFan.Resources.Strings.CommonPartsCancel;
 			displayAlertParameter.Callback = async (result) => {
 				if (result == true) {
 					// The guard sits inside the callback, not at the top of the method, so

@@ -7,21 +7,15 @@ namespace LanvaRex.ViewModels.Map
 
     using Xamarin.Forms;
 
-    using LanvaRex.Resources;
-    using LanvaRex.Models.Serialization;
-    using LanvaRex.Utility;
+    using MapFan.Utility;
     using LanvaRex.Common.Message;
     using LanvaRex.Common;
     using LanvaRex.Models.Map;
 
     using LibGoogleAnalytics;
-    using LanvaRex.Base;
-    using LanvaRex.Common.Const;
+    using MapFan.Base;
     using LibLog;
-    using LanvaRex.Facilitate.PackageManager;
-    using LanvaRex.Logics.Map;
-    using LanvaRex.Models.Api.NaviInfo;
-    using LanvaRex.Facilitate.Map;
+    using MapFan.Resources;
 
     /// <summary>
     /// 地図画面のダイアログビューモデル.

@@ -1,9 +1,10 @@
 using System;
-using LanvaRex.Base;
+using MapFan.Base;
 using LanvaRex.Common.Message;
-using LanvaRex.Models.RouteSearch;
+using MapFan.Models.RouteSearch;
 using Xamarin.Forms;
 using LibLanvaRexSdk.RouteSearch;
+using LibMapFanSdk.RouteSearch;
 
 namespace LanvaRex.ViewModels.RouteSearch
 {

@@ -9,14 +9,15 @@ namespace LanvaRex.ViewModels.Search
     using Common.Message;
     using Common.Message.Parameter;
     using LibBizSearchOnline;
-    using Models.RouteSearch;
-    using Models.Search;
-    using Models.SpotInfo;
-    using Pages.Search;
-    using Resources;
-    using Utility;
-    using Views.CustomRenderers;
+    using MapFan.Models.RouteSearch;
+    using MapFan.Models.Search;
+    using MapFan.Models.SpotInfo;
+    using MapFan.Pages.Search;
+    using MapFan.Resources;
+    using MapFan.Utility;
+    using MapFan.Views.CustomRenderers;
     using Xamarin.Forms;
+    using MapFan.ViewModels.Search;
 
     /// <summary>
     /// 検索 住所階層リスト画面 ビューモデルクラス＜検索＞
@@ -691,7 +692,7 @@ namespace LanvaRex.ViewModels.Search
                             // From Level4 down the parent title is extended, so the header shows
                             // the accumulated block and number. Above that the title is just the
                             // selected name.
-                            if (this.Level >= MFSearchAddressLevel.Level4)
+                            if (this.Level >= MFSearchAddressLevel.Go)
                             {
                                 if (HasFullWidthDigitToEndOfString(ListTopItem.Address))
                                 {
@@ -765,7 +766,7 @@ namespace LanvaRex.ViewModels.Search
                     AddressKana = searchResults[this.selectedItem.UniqueId].AddressYomi,
                 };
 
-                if (this.Level >= MFSearchAddressLevel.Level4)
+                if (this.Level >= MFSearchAddressLevel.Go)
                 {
                     if (HasFullWidthDigitToEndOfString(ListTopItem.Address))
                     {
@@ -790,7 +791,7 @@ namespace LanvaRex.ViewModels.Search
                 this.ShowIndicator = false;
                 // A user cancel, as raised from TappedBack, closes the indicator without an error
                 // dialog.
-                if (args.Status != LibLanvaRexSdk.Search.MFXSearchStatus.Cancel)
+                if (args.Status != LibLanvaRexSdk.Search.MFXSearchStatus.Cancelled)
                 {
                     this.DisplayAlert(string.Empty, Strings.SearchMessageError, Strings.CommonPartsOK);
                 }
@@ -862,7 +863,7 @@ namespace LanvaRex.ViewModels.Search
             else
             {
                 // オフライン検索
-                IList<LibLanvaRexSdk.Search.MFXAddressCodeSearchResult> searchResults;
+                IList<LibMapFanSdk.Search.MFXAddressCodeSearchResult> searchResults;
                 if (item is MFSearchListItemAddressListTopModel)
                 {
                     searchResults = MFSearchAddressHierarchyModel.Instance.SearchOfflineResults[(int)this.Level - 2];

@@ -10,10 +10,11 @@ using System.Collections.Generic;
 using Xamarin.Forms;
 using LanvaRex.Common.Message;
 using LanvaRex.Common.Message.Parameter;
-using LanvaRex.Models.Search;
-using LanvaRex.Pages.Search;
-using LanvaRex.Resources;
-using LanvaRex.Utility;
+using MapFan.Models.Search;
+using MapFan.Pages.Search;
+using MapFan.Resources;
+using MapFan.Utility;
+using MapFan.ViewModels.Search;
 
 namespace LanvaRex.ViewModels.Search
 {
@@ -239,7 +240,7 @@ namespace LanvaRex.ViewModels.Search
                 SearchWord = item.Title,
                 IsShowSearchResultList = true,
                 SearchResultSpotInfoList =
-                    new List<LanvaRex.Models.SpotInfo.MFSpotInfoModel>()
+                    new List<MapFan.Models.SpotInfo.MFSpotInfoModel>()
             };
 
             // 駐車場検索結果を駐車場情報(地図表示用)へ変換する
@@ -251,7 +252,7 @@ namespace LanvaRex.ViewModels.Search
                 parking.Items[i].SmallGroupCode))
                 {
                     parameter.SearchResultSpotInfoList.Add(
-                    new LanvaRex.Models.SpotInfo.MFSpotInfoModel(
+                    new MapFan.Models.SpotInfo.MFSpotInfoModel(
                     new MFSpotOnlineParkingSearchResultModel(parking.Items[i])));
                 }
             }

@@ -10,7 +10,7 @@ using System.Collections.Generic;
 using System.Threading.Tasks;
 using System.Windows.Input;
 using Xamarin.Forms;
-using LanvaRex.Base;
+using MapFan.Base;
 
 namespace LanvaRex.ViewModels.Search
 {
@@ -25,14 +25,14 @@ namespace LanvaRex.ViewModels.Search
         /// </summary>
         protected static readonly List<string> RegionList = new List<string>()
         {
-            Resources.Strings.SearchPartsRegionHokkaidoTohoku,
-            Resources.Strings.SearchPartsRegionKoshinetsuHokuriku,
-            Resources.Strings.SearchPartsRegionKanto,
-            Resources.Strings.SearchPartsRegionTokai,
-            Resources.Strings.SearchPartsRegionKinki,
-            Resources.Strings.SearchPartsRegionChugoku,
-            Resources.Strings.SearchPartsRegionShikoku,
-            Resources.Strings.SearchPartsRegionKyushuOkinawa,
+            MapFan.Resources.Strings.SearchPartsRegionHokkaidoTohoku,
+            MapFan.Resources.Strings.SearchPartsRegionKoshinetsuHokuriku,
+            MapFan.Resources.Strings.SearchPartsRegionKanto,
+            MapFan.Resources.Strings.SearchPartsRegionTokai,
+            MapFan.Resources.Strings.SearchPartsRegionKinki,
+            MapFan.Resources.Strings.SearchPartsRegionChugoku,
+            MapFan.Resources.Strings.SearchPartsRegionShikoku,
+            MapFan.Resources.Strings.SearchPartsRegionKyushuOkinawa,
             ""
         };
 
@@ -43,74 +43,74 @@ namespace LanvaRex.ViewModels.Search
         {
             // 北海道+東北
             new Dictionary<int, string>(){
-                {1, Resources.Strings.SearchPartsPrefHokkaido},
-                {2, Resources.Strings.SearchPartsPrefAomori},
-                {3, Resources.Strings.SearchPartsPrefIwate},
-                {4, Resources.Strings.SearchPartsPrefMiyagi},
-                {5, Resources.Strings.SearchPartsPrefAkita},
-                {6, Resources.Strings.SearchPartsPrefYamagata},
-                {7, Resources.Strings.SearchPartsPrefFukushima}
+                {1, MapFan.Resources.Strings.SearchPartsPrefHokkaido},
+                {2, MapFan.Resources.Strings.SearchPartsPrefAomori},
+                {3, MapFan.Resources.Strings.SearchPartsPrefIwate},
+                {4, MapFan.Resources.Strings.SearchPartsPrefMiyagi},
+                {5, MapFan.Resources.Strings.SearchPartsPrefAkita},
+                {6, MapFan.Resources.Strings.SearchPartsPrefYamagata},
+                {7, MapFan.Resources.Strings.SearchPartsPrefFukushima}
             },
             // 甲信越+北陸
             new Dictionary<int, string>(){
-                {15, Resources.Strings.SearchPartsPrefNiigata},
-                {16, Resources.Strings.SearchPartsPrefToyama},
-                {17, Resources.Strings.SearchPartsPrefIshikawa},
-                {18, Resources.Strings.SearchPartsPrefFukui},
-                {19, Resources.Strings.SearchPartsPrefYamanashi},
-                {20, Resources.Strings.SearchPartsPrefNagano}
+                {15, MapFan.Resources.Strings.SearchPartsPrefNiigata},
+                {16, MapFan.Resources.Strings.SearchPartsPrefToyama},
+                {17, MapFan.Resources.Strings.SearchPartsPrefIshikawa},
+                {18, MapFan.Resources.Strings.SearchPartsPrefFukui},
+                {19, MapFan.Resources.Strings.SearchPartsPrefYamanashi},
+                {20, MapFan.Resources.Strings.SearchPartsPrefNagano}
             },
             // 関東
             new Dictionary<int, string>(){
-                {8, Resources.Strings.SearchPartsPrefIbaraki},
-                {9, Resources.Strings.SearchPartsPrefTochigi},
-                {10, Resources.Strings.SearchPartsPrefGunma},
-                {11, Resources.Strings.SearchPartsPrefSaitama},
-                {12, Resources.Strings.SearchPartsPrefChiba},
-                {13, Resources.Strings.SearchPartsPrefTokyo},
-                {14, Resources.Strings.SearchPartsPrefKanagawa}
+                {8, MapFan.Resources.Strings.SearchPartsPrefIbaraki},
+                {9, MapFan.Resources.Strings.SearchPartsPrefTochigi},
+                {10, MapFan.Resources.Strings.SearchPartsPrefGunma},
+                {11, MapFan.Resources.Strings.SearchPartsPrefSaitama},
+                {12, MapFan.Resources.Strings.SearchPartsPrefChiba},
+                {13, MapFan.Resources.Strings.SearchPartsPrefTokyo},
+                {14, MapFan.Resources.Strings.SearchPartsPrefKanagawa}
             },
             // 東海
             new Dictionary<int, string>(){
-                {21, Resources.Strings.SearchPartsPrefGifu},
-                {22, Resources.Strings.SearchPartsPrefShizuoka},
-                {23, Resources.Strings.SearchPartsPrefAichi},
-                {24, Resources.Strings.SearchPartsPrefMie}
+                {21, MapFan.Resources.Strings.SearchPartsPrefGifu},
+                {22, MapFan.Resources.Strings.SearchPartsPrefShizuoka},
+                {23, MapFan.Resources.Strings.SearchPartsPrefAichi},
+                {24, MapFan.Resources.Strings.SearchPartsPrefMie}
             },
             // 近畿
             new Dictionary<int, string>(){
-                {25, Resources.Strings.SearchPartsPrefShiga},
-                {26, Resources.Strings.SearchPartsPrefKyoto},
-                {27, Resources.Strings.SearchPartsPrefOsaka},
-                {28, Resources.Strings.SearchPartsPrefHyogo},
-                {29, Resources.Strings.SearchPartsPrefNara},
-                {30, Resources.Strings.SearchPartsPrefWakayama}
+                {25, MapFan.Resources.Strings.SearchPartsPrefShiga},
+                {26, MapFan.Resources.Strings.SearchPartsPrefKyoto},
+                {27, MapFan.Resources.Strings.SearchPartsPrefOsaka},
+                {28, MapFan.Resources.Strings.SearchPartsPrefHyogo},
+                {29, MapFan.Resources.Strings.SearchPartsPrefNara},
+                {30, MapFan.Resources.Strings.SearchPartsPrefWakayama}
             },
             // 中国
             new Dictionary<int, string>(){
-                {31, Resources.Strings.SearchPartsPrefTottori},
-                {32, Resources.Strings.SearchPartsPrefShimane},
-                {33, Resources.Strings.SearchPartsPrefOkayama},
-                {34, Resources.Strings.SearchPartsPrefHiroshima},
-                {35, Resources.Strings.SearchPartsPrefYamaguchi}
+                {31, MapFan.Resources.Strings.SearchPartsPrefTottori},
+                {32, MapFan.Resources.Strings.SearchPartsPrefShimane},
+                {33, MapFan.Resources.Strings.SearchPartsPrefOkayama},
+                {34, MapFan.Resources.Strings.SearchPartsPrefHiroshima},
+                {35, MapFan.Resources.Strings.SearchPartsPrefYamaguchi}
             },
             // 四国
             new Dictionary<int, string>(){
-                {36, Resources.Strings.SearchPartsPrefTokushima},
-                {37, Resources.Strings.SearchPartsPrefKagawa},
-                {38, Resources.Strings.SearchPartsPrefEhime},
-                {39, Resources.Strings.SearchPartsPrefKochi}
+                {36, MapFan.Resources.Strings.SearchPartsPrefTokushima},
+                {37, MapFan.Resources.Strings.SearchPartsPrefKagawa},
+                {38, MapFan.Resources.Strings.SearchPartsPrefEhime},
+                {39, MapFan.Resources.Strings.SearchPartsPrefKochi}
             },
             // 九州+沖縄
             new Dictionary<int, string>(){
-                {40, Resources.Strings.SearchPartsPrefFukuoka},
-                {41, Resources.Strings.SearchPartsPrefSaga},
-                {42, Resources.Strings.SearchPartsPrefNagasaki},
-                {43, Resources.Strings.SearchPartsPrefKumamoto},
-                {44, Resources.Strings.SearchPartsPrefOita},
-                {45, Resources.Strings.SearchPartsPrefMiyazaki},
-                {46, Resources.Strings.SearchPartsPrefKagoshima},
-                {47, Resources.Strings.SearchPartsPrefOkinawa},
+                {40, MapFan.Resources.Strings.SearchPartsPrefFukuoka},
+                {41, MapFan.Resources.Strings.SearchPartsPrefSaga},
+                {42, MapFan.Resources.Strings.SearchPartsPrefNagasaki},
+                {43, MapFan.Resources.Strings.SearchPartsPrefKumamoto},
+                {44, MapFan.Resources.Strings.SearchPartsPrefOita},
+                {45, MapFan.Resources.Strings.SearchPartsPrefMiyazaki},
+                {46, MapFan.Resources.Strings.SearchPartsPrefKagoshima},
+                {47, MapFan.Resources.Strings.SearchPartsPrefOkinawa},
             }
         };
 
@@ -254,7 +254,7 @@ namespace LanvaRex.ViewModels.Search
             // alerts go through the first NavigationPage found in that stack.
             this.navigation = navigation;
 
-            this.Message = LanvaRex.Resources.Strings.SearchIndicatorMessage;
+            this.Message = MapFan.Resources.Strings.SearchIndicatorMessage;
 
             // タップ無効
             this.EnableBackTappedOnIndicator = false;
@@ -315,15 +315,15 @@ namespace LanvaRex.ViewModels.Search
                 // Network errors get a titled alert. Every other failure code gets the generic
                 // message with an empty title.
                 if (resultCode == LibBizSearchOnline.MFSearchResultCode.NetworkError)
-                    DisplayAlert(Resources.Strings.SearchTitleError,
-                        Resources.Strings.SearchMessageNetworkError,
-                        Resources.Strings.CommonPartsOK);
+                    DisplayAlert(MapFan.Resources.Strings.SearchTitleError,
+                        MapFan.Resources.Strings.SearchMessageNetworkError,
+                        MapFan.Resources.Strings.CommonPartsOK);
 
                 else
                     // 汎用ｴﾗｰ表示
                     DisplayAlert("",
-                        Resources.Strings.SearchMessageError,
-                        Resources.Strings.CommonPartsOK);
+                        MapFan.Resources.Strings.SearchMessageError,
+                        MapFan.Resources.Strings.CommonPartsOK);
             }
         }
 

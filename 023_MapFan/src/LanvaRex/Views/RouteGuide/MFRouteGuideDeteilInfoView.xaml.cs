@@ -1,6 +1,5 @@
 using Xamarin.Forms;
-using LanvaRex.ViewModels.InformationDisplay;
-using LanvaRex.Base;
+using MapFan.Base;
 
 namespace LanvaRex.Views.RouteGuide {
     public partial class MFRouteGuideDeteilInfoView : MFViewBase {

@@ -1,6 +1,7 @@
 using Xamarin.Forms;
-using LanvaRex.ViewModels.RouteGuide;
-using LanvaRex.Base;
+using MapFan.ViewModels.RouteGuide;
+using MapFan.Base;
+using MapFan.Views.RouteGuide;
 
 namespace LanvaRex.Views.RouteGuide {
     public partial class MFRouteGuideLaneInfoView : MFViewBase {
@@ -230,6 +231,15 @@ namespace LanvaRex.Views.RouteGuide {
             // resource references resolve during loading.
             this.Resources = new LanvaRex.Styles.RouteGuide.MFRouteGuideLaneInfoStyle();
             InitializeComponent();
+
+            // 各レーンの表示可否をレーンのViewModelに結び付ける
+            this.SetBinding(IsRouteGuideLane1VisibleProperty, "RouteGuideLaneViewModelList[0].IsLaneVisible");
+            this.SetBinding(IsRouteGuideLane2VisibleProperty, "RouteGuideLaneViewModelList[1].IsLaneVisible");
+            this.SetBinding(IsRouteGuideLane3VisibleProperty, "RouteGuideLaneViewModelList[2].IsLaneVisible");
+            this.SetBinding(IsRouteGuideLane4VisibleProperty, "RouteGuideLaneViewModelList[3].IsLaneVisible");
+            this.SetBinding(IsRouteGuideLane5VisibleProperty, "RouteGuideLaneViewModelList[4].IsLaneVisible");
+            this.SetBinding(IsRouteGuideLane6VisibleProperty, "RouteGuideLaneViewModelList[5].IsLaneVisible");
+            this.SetBinding(IsRouteGuideLane7VisibleProperty, "RouteGuideLaneViewModelList[6].IsLaneVisible");
         }
     }
 }

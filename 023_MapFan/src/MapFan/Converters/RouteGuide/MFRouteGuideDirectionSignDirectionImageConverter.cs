@@ -4,6 +4,7 @@ using LibMapFanSdk;
 using MapFan.Resources;
 using MapFan.Utility;
 using Xamarin.Forms;
+using LibLanvaRexSdk;
 
 namespace MapFan.Converters.RouteGuide
 {

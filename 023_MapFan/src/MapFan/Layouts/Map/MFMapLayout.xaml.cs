@@ -3,7 +3,7 @@ using System.Runtime.CompilerServices;
 using LibMapFanSdk.Map;
 using MapFan.Base;
 using MapFan.Common;
-using MapFan.Common.Message;
+using LanvaRex.Common.Message;
 using MapFan.Models;
 using MapFan.Models.Map;
 using MapFan.Models.UserPreference;
@@ -15,6 +15,8 @@ using MapFan.Views.RouteSearch;
 using MapFan.Views.RouteGuide;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
+using LanvaRex.Models.Map;
+using LanvaRex.Views.RouteGuide;
 
 namespace MapFan.Layouts.Map
 {
@@ -478,7 +480,7 @@ namespace MapFan.Layouts.Map
                 // The source is this, and the path goes through BindingContext. The next line
                 // replaces the bar's own BindingContext with MapSearchBarViewModel, so a plain
                 // "Status" path would resolve against the child view model instead.
-                this.mapSearchBarView.SetBinding(IsVisibleProperty, new Binding("BindingContext.Status", BindingMode.OneWay, new Converters.Map.MFMapSearchBarVisibilityConverter(), source: this));
+                this.mapSearchBarView.SetBinding(IsVisibleProperty, new Binding("BindingContext.Status", BindingMode.OneWay, new LanvaRex.Converters.Map.MFMapSearchBarVisibilityConverter(), source: this));
                 // The path resolves against the inherited MFMapViewModel, and the bar then uses
                 // that sub view model as its own context.
                 this.mapSearchBarView.SetBinding(BindingContextProperty, "MapSearchBarViewModel");
@@ -498,10 +500,10 @@ namespace MapFan.Layouts.Map
                 // Bounds, margin, visibility and height all come from Status through converters,
                 // so the position of this view changes with the screen state. Only position is
                 // proportional, so width and height from the converter are device units.
-                this.mapVicsOrbisView.SetBinding(AbsoluteLayout.LayoutBoundsProperty, new Binding("BindingContext.Status", BindingMode.OneWay, new Converters.Map.MFMapVicsOrbisLayoutBoundsConverter(), source: this));
-                this.mapVicsOrbisView.SetBinding(View.MarginProperty, new Binding("BindingContext.Status", BindingMode.OneWay, new Converters.Map.MFMapVicsOrbisPaddingConverter(), source: this));
-                this.mapVicsOrbisView.SetBinding(VisualElement.IsVisibleProperty, new Binding("BindingContext.Status", BindingMode.OneWay, new Converters.Map.MFMapVicsOrbisVisibilityConverter(), source: this));
-                this.mapVicsOrbisView.SetBinding(VisualElement.HeightRequestProperty, new Binding("BindingContext.Status", BindingMode.OneWay, new Converters.Map.MFMapVicsOrbisViewHeightConverter(), source: this));
+                this.mapVicsOrbisView.SetBinding(AbsoluteLayout.LayoutBoundsProperty, new Binding("BindingContext.Status", BindingMode.OneWay, new LanvaRex.Converters.Map.MFMapVicsOrbisLayoutBoundsConverter(), source: this));
+                this.mapVicsOrbisView.SetBinding(View.MarginProperty, new Binding("BindingContext.Status", BindingMode.OneWay, new LanvaRex.Converters.Map.MFMapVicsOrbisPaddingConverter(), source: this));
+                this.mapVicsOrbisView.SetBinding(VisualElement.IsVisibleProperty, new Binding("BindingContext.Status", BindingMode.OneWay, new LanvaRex.Converters.Map.MFMapVicsOrbisVisibilityConverter(), source: this));
+                this.mapVicsOrbisView.SetBinding(VisualElement.HeightRequestProperty, new Binding("BindingContext.Status", BindingMode.OneWay, new LanvaRex.Converters.Map.MFMapVicsOrbisViewHeightConverter(), source: this));
                 // The Status bindings above use source: this, so they keep working after the
                 // context is replaced here.
                 this.mapVicsOrbisView.SetBinding(BindingContextProperty, "MapVicsOrbisViewModel");
@@ -522,8 +524,8 @@ namespace MapFan.Layouts.Map
                 // Width and height are fixed values from the Dimensions resources, and the margin
                 // converter moves it off the edge.
                 AbsoluteLayout.SetLayoutBounds(this.mapChangeScaleView, new Rectangle(1, 1, Convert.ToDouble(MapFan.Resources.Dimensions.MapChangeScaleViewWidth), Convert.ToDouble(MapFan.Resources.Dimensions.MapChangeScaleViewHeight)));
-                this.mapChangeScaleView.SetBinding(View.MarginProperty, new Binding("BindingContext.Status", BindingMode.OneWay, new Converters.Map.MFMapChangeScalePaddingConverter(), source: this));
-                this.mapChangeScaleView.SetBinding(VisualElement.IsVisibleProperty, new Binding("BindingContext.Status", BindingMode.OneWay, new Converters.Map.MFMapChangeScaleVisibilityConverter(), source: this));
+                this.mapChangeScaleView.SetBinding(View.MarginProperty, new Binding("BindingContext.Status", BindingMode.OneWay, new LanvaRex.Converters.Map.MFMapChangeScalePaddingConverter(), source: this));
+                this.mapChangeScaleView.SetBinding(VisualElement.IsVisibleProperty, new Binding("BindingContext.Status", BindingMode.OneWay, new LanvaRex.Converters.Map.MFMapChangeScaleVisibilityConverter(), source: this));
                 this.mapChangeScaleView.SetBinding(BindingContextProperty, "MapChangeScaleViewModel");
                 this.mapAbsoluteLayout.Children.Add(this.mapChangeScaleView);
             }
@@ -540,9 +542,9 @@ namespace MapFan.Layouts.Map
                 AbsoluteLayout.SetLayoutFlags(this.changeViewImage, AbsoluteLayoutFlags.PositionProportional);
                 // This image gets no BindingContext of its own, so "Status" and the other paths
                 // resolve directly against the inherited MFMapViewModel.
-                this.changeViewImage.SetBinding(AbsoluteLayout.LayoutBoundsProperty, new Binding("Status", BindingMode.OneWay, new Converters.Map.MFMapChangeViewImageBoundsConverter()));
-                this.changeViewImage.SetBinding(View.MarginProperty, new Binding("Status", BindingMode.OneWay, new Converters.Map.MFMapChangeViewImagePaddingConverter()));
-                this.changeViewImage.SetBinding(VisualElement.IsVisibleProperty, new Binding("Status", BindingMode.OneWay, new Converters.Map.MFMapChangeViewImageVisibilityConverter()));
+                this.changeViewImage.SetBinding(AbsoluteLayout.LayoutBoundsProperty, new Binding("Status", BindingMode.OneWay, new LanvaRex.Converters.Map.MFMapChangeViewImageBoundsConverter()));
+                this.changeViewImage.SetBinding(View.MarginProperty, new Binding("Status", BindingMode.OneWay, new LanvaRex.Converters.Map.MFMapChangeViewImagePaddingConverter()));
+                this.changeViewImage.SetBinding(VisualElement.IsVisibleProperty, new Binding("Status", BindingMode.OneWay, new LanvaRex.Converters.Map.MFMapChangeViewImageVisibilityConverter()));
                 this.changeViewImage.SetBinding(Image.SourceProperty, "ChangeViewImage");
                 var recognizer = new TapGestureRecognizer();
                 recognizer.SetBinding(TapGestureRecognizer.CommandProperty, "ChangeViewImageTappedCommand");
@@ -563,10 +565,10 @@ namespace MapFan.Layouts.Map
                 // This is also anchored bottom-right. The margin converter, not the bounds, keeps
                 // it clear of the scale buttons.
                 AbsoluteLayout.SetLayoutBounds(this.traceImage, new Rectangle(1, 1, Convert.ToDouble(MapFan.Resources.Dimensions.MapTraceImageWidth), Convert.ToDouble(MapFan.Resources.Dimensions.MapTraceImageHeight)));
-                this.traceImage.SetBinding(View.MarginProperty, new Binding("Status", BindingMode.OneWay, new Converters.Map.MFMapTraceImagePaddingConverter()));
-                this.traceImage.SetBinding(VisualElement.IsVisibleProperty, new Binding("Status", BindingMode.OneWay, new Converters.Map.MFMapTraceImageVisibilityConverter()));
+                this.traceImage.SetBinding(View.MarginProperty, new Binding("Status", BindingMode.OneWay, new LanvaRex.Converters.Map.MFMapTraceImagePaddingConverter()));
+                this.traceImage.SetBinding(VisualElement.IsVisibleProperty, new Binding("Status", BindingMode.OneWay, new LanvaRex.Converters.Map.MFMapTraceImageVisibilityConverter()));
                 // The icon is chosen from TraceStatus, not from Status.
-                this.traceImage.SetBinding(Image.SourceProperty, new Binding("TraceStatus", BindingMode.OneWay, new Converters.Map.MFTraceImageConverter()));
+                this.traceImage.SetBinding(Image.SourceProperty, new Binding("TraceStatus", BindingMode.OneWay, new LanvaRex.Converters.Map.MFTraceImageConverter()));
                 var recognizer = new TapGestureRecognizer();
                 recognizer.SetBinding(TapGestureRecognizer.CommandProperty, "TraceButtonTappedCommand");
                 this.traceImage.GestureRecognizers.Add(recognizer);
@@ -586,7 +588,7 @@ namespace MapFan.Layouts.Map
                 // (0.5, 0) centers the pin button horizontally at the top edge.
                 AbsoluteLayout.SetLayoutBounds(this.makePinImage, new Rectangle(0.5, 0, Convert.ToDouble(MapFan.Resources.Dimensions.MapMakePinImageWidth), Convert.ToDouble(MapFan.Resources.Dimensions.MapMakePinImageHeight)));
                 this.makePinImage.SetBinding(View.MarginProperty, new Binding("Status", BindingMode.OneWay, new Converters.Map.MFMapMakePinImagePaddingConverter()));
-                this.makePinImage.SetBinding(VisualElement.IsVisibleProperty, new Binding("Status", BindingMode.OneWay, new Converters.Map.MFMapMakePinImageVisibilityConverter()));
+                this.makePinImage.SetBinding(VisualElement.IsVisibleProperty, new Binding("Status", BindingMode.OneWay, new LanvaRex.Converters.Map.MFMapMakePinImageVisibilityConverter()));
                 this.makePinImage.SetBinding(Image.SourceProperty, "MakePinImage");
                 var recognizer = new TapGestureRecognizer();
                 recognizer.SetBinding(TapGestureRecognizer.CommandProperty, "MakePinImageTappedCommand");
@@ -635,7 +637,7 @@ namespace MapFan.Layouts.Map
                 // so it never fades.
                 AbsoluteLayout.SetLayoutBounds(this.backImage, new Rectangle(0, 0, Convert.ToDouble(MapFan.Resources.Dimensions.MapBackImageWidth), Convert.ToDouble(MapFan.Resources.Dimensions.MapBackImageHeight)));
                 this.backImage.Style = (Style)this.Resources["MapBackImage"];
-                this.backImage.SetBinding(VisualElement.IsVisibleProperty, new Binding("Status", BindingMode.OneWay, new Converters.Map.MFMapBackImageVisibilityConverter()));
+                this.backImage.SetBinding(VisualElement.IsVisibleProperty, new Binding("Status", BindingMode.OneWay, new LanvaRex.Converters.Map.MFMapBackImageVisibilityConverter()));
                 this.backImage.SetBinding(Image.SourceProperty, "BackImage");
                 var recognizer = new TapGestureRecognizer();
                 recognizer.SetBinding(TapGestureRecognizer.CommandProperty, "BackImageTappedCommand");
@@ -724,7 +726,7 @@ namespace MapFan.Layouts.Map
                 // model instead of a converter.
                 AbsoluteLayout.SetLayoutBounds(this.viewSearchResultListImage, new Rectangle(0.5, 0, Convert.ToDouble(MapFan.Resources.Dimensions.MapViewSearchResultListImageWidth), Convert.ToDouble(MapFan.Resources.Dimensions.MapViewSearchResultListImageHeight)));
                 this.viewSearchResultListImage.SetBinding(View.MarginProperty, "ViewSearchResultListMargin");
-                this.viewSearchResultListImage.SetBinding(VisualElement.IsVisibleProperty, new Binding("Status", BindingMode.OneWay, new Converters.Map.MFMapViewSearchResultListImageVisibilityConverter()));
+                this.viewSearchResultListImage.SetBinding(VisualElement.IsVisibleProperty, new Binding("Status", BindingMode.OneWay, new LanvaRex.Converters.Map.MFMapViewSearchResultListImageVisibilityConverter()));
                 this.viewSearchResultListImage.SetBinding(Image.SourceProperty, "ViewSearchResultListImage");
                 var recognizer = new TapGestureRecognizer();
                 recognizer.SetBinding(TapGestureRecognizer.CommandProperty, "ViewSearchResultListImageTappedCommand");
@@ -776,8 +778,8 @@ namespace MapFan.Layouts.Map
                 // This is anchored bottom-right like the other corner buttons. The margin
                 // converter sets its offset.
                 AbsoluteLayout.SetLayoutBounds(this.showEntireImage, new Rectangle(1, 1, Convert.ToDouble(MapFan.Resources.Dimensions.MapShowEntireImageWidth), Convert.ToDouble(MapFan.Resources.Dimensions.MapShowEntireImageHeight)));
-                this.showEntireImage.SetBinding(View.MarginProperty, new Binding("Status", BindingMode.OneWay, new Converters.Map.MFShowEntireImagePaddingConverter()));
-                this.showEntireImage.SetBinding(VisualElement.IsVisibleProperty, new Binding("Status", BindingMode.OneWay, new Converters.Map.MFShowEntireImageVisibilityConverter()));
+                this.showEntireImage.SetBinding(View.MarginProperty, new Binding("Status", BindingMode.OneWay, new LanvaRex.Converters.Map.MFShowEntireImagePaddingConverter()));
+                this.showEntireImage.SetBinding(VisualElement.IsVisibleProperty, new Binding("Status", BindingMode.OneWay, new LanvaRex.Converters.Map.MFShowEntireImageVisibilityConverter()));
                 this.showEntireImage.SetBinding(Image.SourceProperty, "ShowEntireImage");
                 var recognizer = new TapGestureRecognizer();
                 recognizer.SetBinding(TapGestureRecognizer.CommandProperty, "ShowEntireImageTappedCommand");
@@ -794,7 +796,7 @@ namespace MapFan.Layouts.Map
             if (this.routeGuideView == null)
             {
                 this.routeGuideView = new MFRouteGuideView();
-                this.routeGuideView.SetBinding(VisualElement.IsVisibleProperty, new Binding("BindingContext.Status", BindingMode.OneWay, new Converters.Map.MFRouteGuideViewVisibilityConverter(), source: this));
+                this.routeGuideView.SetBinding(VisualElement.IsVisibleProperty, new Binding("BindingContext.Status", BindingMode.OneWay, new LanvaRex.Converters.Map.MFRouteGuideViewVisibilityConverter(), source: this));
                 this.routeGuideView.SetBinding(BindingContextProperty, "RouteGuideViewModel");
                 // The guide view is inserted before the inner stack in the outer stack, so it
                 // comes before the map.
@@ -825,8 +827,8 @@ namespace MapFan.Layouts.Map
                 // The lane view is anchored top-right. It takes its natural width and a fixed
                 // height.
                 AbsoluteLayout.SetLayoutBounds(this.routeGuideLaneInfoView, new Rectangle(1, 0, AbsoluteLayout.AutoSize, System.Convert.ToDouble(MapFan.Resources.Dimensions.RouteGuideLaneInfoViewHeight)));
-                this.routeGuideLaneInfoView.SetBinding(View.MarginProperty, new Binding("BindingContext.Status", BindingMode.OneWay, new Converters.Map.MFRouteGuideLaneInfoViewPaddingConverter(), source: this));
-                this.routeGuideLaneInfoView.SetBinding(VisualElement.IsVisibleProperty, new Binding("BindingContext.Status", BindingMode.OneWay, new Converters.Map.MFRouteGuideLaneInfoViewVisibilityConverter(), source: this));
+                this.routeGuideLaneInfoView.SetBinding(View.MarginProperty, new Binding("BindingContext.Status", BindingMode.OneWay, new LanvaRex.Converters.Map.MFRouteGuideLaneInfoViewPaddingConverter(), source: this));
+                this.routeGuideLaneInfoView.SetBinding(VisualElement.IsVisibleProperty, new Binding("BindingContext.Status", BindingMode.OneWay, new LanvaRex.Converters.Map.MFRouteGuideLaneInfoViewVisibilityConverter(), source: this));
                 this.routeGuideLaneInfoView.SetBinding(BindingContextProperty, "RouteGuideLaneInfoViewModel");
                 this.mapAbsoluteLayout.Children.Add(this.routeGuideLaneInfoView);
             }
@@ -840,7 +842,7 @@ namespace MapFan.Layouts.Map
             if (this.routeGuideProcessView == null)
             {
                 this.routeGuideProcessView = new MFRouteGuideProcessView();
-                this.routeGuideProcessView.SetBinding(VisualElement.IsVisibleProperty, new Binding("BindingContext.Status", BindingMode.OneWay, new Converters.Map.MFRouteGuideProcessViewVisibilityConverter(), source: this));
+                this.routeGuideProcessView.SetBinding(VisualElement.IsVisibleProperty, new Binding("BindingContext.Status", BindingMode.OneWay, new LanvaRex.Converters.Map.MFRouteGuideProcessViewVisibilityConverter(), source: this));
                 this.routeGuideProcessView.SetBinding(BindingContextProperty, "RouteGuideProcessViewModel");
                 // This view is added after the map and any result footer, so it stacks below them
                 // in the inner stack.
@@ -856,7 +858,7 @@ namespace MapFan.Layouts.Map
             if (this.routeGuideReachDestView == null)
             {
                 this.routeGuideReachDestView = new MFRouteGuideReachDestView();
-                this.routeGuideReachDestView.SetBinding(VisualElement.IsVisibleProperty, new Binding("BindingContext.Status", BindingMode.OneWay, new Converters.Map.MFRouteGuideReachDestViewVisibilityConverter(), source: this));
+                this.routeGuideReachDestView.SetBinding(VisualElement.IsVisibleProperty, new Binding("BindingContext.Status", BindingMode.OneWay, new LanvaRex.Converters.Map.MFRouteGuideReachDestViewVisibilityConverter(), source: this));
                 this.routeGuideReachDestView.SetBinding(BindingContextProperty, "RouteGuideReachDestViewModel");
                 // This view is added after the process view, so the order in the inner stack is
                 // map, then any footer, then the process view, then this one.

@@ -5,17 +5,18 @@ using System.Threading.Tasks;
 using System.Xml;
 using HtmlAgilityPack;
 using LibBizInAppBilling;
-using LibBizMapFanIdAuthenticationApi;
-using LibBizMapFanIdAuthenticationApi.Common;
+using LibBizLanvaRexIdAuthenticationApi;
+using LibBizLanvaRexIdAuthenticationApi.Common;
 using LibHttp;
 using LibHttp.Common;
 using LibInAppBilling;
 using MapFan.Base;
 using MapFan.Common;
-using MapFan.Common.Message;
+using LanvaRex.Common.Message;
 using MapFan.Models.UserPreference;
 using MapFan.Resources;
 using Xamarin.Forms;
+using LanvaRex.Models.Billing;
 using GoogleAnalytics = LibGoogleAnalytics.MFAnalytics;
 
 namespace MapFan.Models.Billing
@@ -925,7 +926,7 @@ namespace MapFan.Models.Billing
 			// 時間チェック用httpマネージャ
 			httpManagerForTime = httpManagerForTime ?? new MFHttpManager {
 				Timeout = MFTimeRequestTimeOut,
-				MethodType = MFHttpMethodType.GET
+				MethodType = MFHttpMethodType.Get
 			};
 			// TimeServer へ申請行う
 			var result = await httpManagerForTime.Request (Strings.UrlTime);
@@ -1006,9 +1007,9 @@ namespace MapFan.Models.Billing
 				mfCustomerId = MFInAppBillingManager.Obfuscation (result.Id);
 				// roleの判定を行う
 				// 1:ライセンスあり、有効期限の算出、プリファレンスへの保存
-				if( result.Role == MFIdAuthenticationRole.User ) {
-					// Only the User role extends the licence, counting from server time. The Free
-					// role saves without extending it, and any other role logs out.
+				if( result.Role == MFIdAuthenticationRole.Premium ) {
+					// Only the Premium role extends the licence, counting from server time. The User
+					// (free) role saves without extending it, and any other role logs out.
 					if( nowTime != DateTime.MaxValue ) {
 						// 有効期限の算出
 						mfidExpiryTime = MFInAppBillingManager.CalculationExpandTime (nowTime);
@@ -1016,7 +1017,7 @@ namespace MapFan.Models.Billing
 					SaveMfidInfo ();
 				}
 				// フリー会員以外はログアウト
-				else if (result.Role != MFIdAuthenticationRole.Free) {
+				else if (result.Role != MFIdAuthenticationRole.User) {
 					MfidLogout ();
 				}
 				// ロールが0:フリー会員
@@ -1028,9 +1029,9 @@ namespace MapFan.Models.Billing
 			else {
 				MfidLastErrorType = result.ErrorType;
 				MfidLastErrorMessage = MfidErrorMessageFromCode (MfidLastErrorType);
-				// AccessTokenInvalid logs out and counts as handled, returning true. Other errors
+				// UnauthorizedError (token invalid) logs out and counts as handled, returning true. Other errors
 				// return false and keep the tokens.
-				if (result.ErrorType == MFIdAuthenticationApiErrorType.AccessTokenInvalid) {
+				if (result.ErrorType == MFIdAuthenticationApiErrorType.UnauthorizedError) {
 					MfidLogout ();
 				} else {
 					isGettingMfidInfo = false;
@@ -1068,7 +1069,7 @@ namespace MapFan.Models.Billing
 					SaveMfidInfo ();
 				} else {
 					// トークン無効の場合のみログアウト
-					if (result.ErrorType == MFIdAuthenticationApiErrorType.AccessTokenInvalid) {
+					if (result.ErrorType == MFIdAuthenticationApiErrorType.UnauthorizedError) {
 						MfidLogout ();
 					}
 				}
@@ -1086,7 +1087,7 @@ namespace MapFan.Models.Billing
 			// 機能開放チェック用httpマネージャ
 			httpManagerForOpenFunction = httpManagerForOpenFunction ?? new MFHttpManager {
 				Timeout = MFTimeRequestTimeOut,
-				MethodType = MFHttpMethodType.GET
+				MethodType = MFHttpMethodType.Get
 			};
 			// 開放されているかどうか
 			var result = await httpManagerForOpenFunction.Request (Strings.UrlGBFunctionFree);
@@ -1184,10 +1185,10 @@ namespace MapFan.Models.Billing
 				}
 				if( memberStatusOfMFID == MFMemberStatus.Free ) {
 					GoogleAnalytics.Instance.TrackingEvent (Resources.GoogleAnalytics.GACategoryMember,
-						Resources.GoogleAnalytics.GAActionMapFanFreeMember, string.Empty, 0);
+						Resources.GoogleAnalytics.GAActionLanvaRexFreeMember, string.Empty, 0);
 				} else if( memberStatusOfMFID == MFMemberStatus.Pay ) {
 					GoogleAnalytics.Instance.TrackingEvent (Resources.GoogleAnalytics.GACategoryMember,
-						Resources.GoogleAnalytics.GAActionMapFanPremiumMember, string.Empty, 0);
+						Resources.GoogleAnalytics.GAActionLanvaRexPremiumMember, string.Empty, 0);
 				}
 				if( memberStatusOfTicket == MFMemberStatus.Pay ) {
 					GoogleAnalytics.Instance.TrackingEvent (Resources.GoogleAnalytics.GACategoryMember,
@@ -1200,7 +1201,7 @@ namespace MapFan.Models.Billing
 				isUpdateStatusFirstTime = false;
 			}
 			isUpdateStatus = false;
-			return isSuccess ? MFUpdateStatusResult.Success : MFUpdateStatusResult.Failure;
+			return isSuccess ? MFUpdateStatusResult.Succeeded : MFUpdateStatusResult.Failed;
 		}
 
 		/// <summary>
@@ -1333,19 +1334,16 @@ namespace MapFan.Models.Billing
 			// A null or unlisted error type falls through to the HTTP message.
 			switch (type) 
 			{
-			case MFIdAuthenticationApiErrorType.NotRegist:
-			case MFIdAuthenticationApiErrorType.GrantNotNull:
-			case MFIdAuthenticationApiErrorType.GrantInvalid:
-			case MFIdAuthenticationApiErrorType.AccessTokenInvalid:
+			case MFIdAuthenticationApiErrorType.NoInputRequiredArgument:
+			case MFIdAuthenticationApiErrorType.InvalidArgumentFormat:
+			case MFIdAuthenticationApiErrorType.UnauthorizedError:
 				return Strings.MfidAuthErrorMessageLogin;
 
-			case MFIdAuthenticationApiErrorType.Internal:
+			case MFIdAuthenticationApiErrorType.UnanticipatedError:
 				return Strings.MfidAuthErrorMessageUnanticipated;
 
-			case MFIdAuthenticationApiErrorType.UserStoppedClientIdNotNull:
-			case MFIdAuthenticationApiErrorType.InternalServerCondition:
+			case MFIdAuthenticationApiErrorType.ServiceUnavailable:
 			case MFIdAuthenticationApiErrorType.InternalServerError:
-			case MFIdAuthenticationApiErrorType.UserStopped:
 				return Strings.MfidAuthErrorMessageServer;
 
 			default :

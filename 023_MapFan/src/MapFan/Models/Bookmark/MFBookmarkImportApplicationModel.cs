@@ -1,6 +1,7 @@
 using MapFan.Base;
 using MapFan.ViewModels.RouteSearch;
 using Xamarin.Forms;
+using LanvaRex.ViewModels.RouteSearch;
 
 namespace MapFan.Models.Bookmark
 {

@@ -1,13 +1,14 @@
 using System;
 using System.Linq;
 using MapFan.Base;
-using MapFan.DependencyServices.Bookmark;
+using LanvaRex.DependencyServices.Bookmark;
 using MapFan.Models.Billing;
 using MapFan.Resources;
 using MapFan.Utility;
 using Xamarin.Forms;
 using LibBizBookmark;
 using LibGoogleAnalytics;
+using LanvaRex.Models.Bookmark;
 
 
 namespace MapFan.Models.Bookmark
@@ -204,7 +205,7 @@ namespace MapFan.Models.Bookmark
             // The limit is checked on existing plus incoming, e.g. 900 saved + 150 imported = 1050
             // fails a 1000 limit, even though neither part alone exceeds it. TotalCount carries
             // that sum to the listener.
-            if (totalSpotCount > Convert.ToInt32(MFBookmarkCommon.MaxInsertCount.Spot))
+            if (totalSpotCount > Convert.ToInt32(MFBookmarkCommon.MaxInsertCount.Spots))
             {
                 FinishedBookmarkImportEvent?.Invoke(
                     this, new BookmarkImportEventArgs() { ResultCode = MFBookmarkImportResultCode.ErrorSpotCountOver, TotalCount = totalSpotCount });
@@ -214,7 +215,7 @@ namespace MapFan.Models.Bookmark
             // ルート登録限界数を超える場合はエラー
             var routeList = await MFBookmarkManager.Instance.GetRouteList();
             var totalRouteCount = routeList.Count() + importBookmark.GetRouteCount();
-            if (totalRouteCount > Convert.ToInt32(MFBookmarkCommon.MaxInsertCount.Route))
+            if (totalRouteCount > Convert.ToInt32(MFBookmarkCommon.MaxInsertCount.Routes))
             {
                 FinishedBookmarkImportEvent?.Invoke(
                     this, new BookmarkImportEventArgs() { ResultCode = MFBookmarkImportResultCode.ErrorRouteCountOver, TotalCount = totalRouteCount });
@@ -224,7 +225,7 @@ namespace MapFan.Models.Bookmark
             // フォルダ登録限界数を超える場合はエラー
             var folderList = await MFBookmarkManager.Instance.GetFolderList();
             var totalFolderCount = folderList.Count() + importBookmark.GetFolderCount();
-            if (totalFolderCount > Convert.ToInt32(MFBookmarkCommon.MaxInsertCount.Folder))
+            if (totalFolderCount > Convert.ToInt32(MFBookmarkCommon.MaxInsertCount.Folders))
             {
                 FinishedBookmarkImportEvent?.Invoke(
                     this, new BookmarkImportEventArgs() { ResultCode = MFBookmarkImportResultCode.ErrorFolderCountOver, TotalCount = totalFolderCount });

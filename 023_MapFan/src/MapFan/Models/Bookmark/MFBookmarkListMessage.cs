@@ -1,4 +1,4 @@
-using MapFan.Common.Message;
+using LanvaRex.Common.Message;
 
 namespace MapFan.Models.Bookmark
 {

@@ -1,6 +1,7 @@
 using System;
 using LibBizBookmark;
 using LibMapFanSdk.RouteSearch;
+using LibLanvaRexSdk.RouteSearch;
 
 namespace MapFan.Models.Bookmark
 {
@@ -75,20 +76,20 @@ namespace MapFan.Models.Bookmark
 				// The int is cast to the enum without a range check, so a number with no matching
 				// member reaches no case and drops to the fallback below.
 				switch((MFBookmarkRouteCondition.UsePriority)usePriority.Value){
-				case MFBookmarkRouteCondition.UsePriority.MFxFullDifferentialRoute:
-					return MFXUseLevel.MFxFullDifferentialRoute;
-				case MFBookmarkRouteCondition.UsePriority.MFxSecondDifferentialRoute:
-					return MFXUseLevel.MFxSecondDifferentialRoute;
-				case MFBookmarkRouteCondition.UsePriority.MFxRouteUpdateSection:
-					return MFXUseLevel.MFxRouteUpdateSection;
-				case MFBookmarkRouteCondition.UsePriority.MFxRouteUpdateSectionAndRouteUpdateLink:
-					return MFXUseLevel.MFxRouteUpdateSectionAndRouteUpdateLink;
+				case MFBookmarkRouteCondition.UsePriority.Normal:
+					return MFXUseLevel.Normal;
+				case MFBookmarkRouteCondition.UsePriority.Prior:
+					return MFXUseLevel.Prior;
+				case MFBookmarkRouteCondition.UsePriority.NoPrior:
+					return MFXUseLevel.NoPrior;
+				case MFBookmarkRouteCondition.UsePriority.Avoid:
+					return MFXUseLevel.Avoid;
 				}
 			}
 
-			// Null and unknown values both become full-differential. Saving that back stores its
+			// Null and unknown values both become Normal. Saving that back stores its
 			// number, not null.
-			return MFXUseLevel.MFxFullDifferentialRoute;
+			return MFXUseLevel.Normal;
 		}
 
 		/// <summary>
@@ -99,18 +100,18 @@ namespace MapFan.Models.Bookmark
 		public static int ConvertUsePriorityFromMFX(MFXUseLevel useLevel)
 		{
 			// This is the inverse of ConvertUsePriorityToMFX. Any SDK level not listed is stored
-			// as full-differential.
+			// as Normal.
 			switch(useLevel){
-			case MFXUseLevel.MFxFullDifferentialRoute:
-				return (int)MFBookmarkRouteCondition.UsePriority.MFxFullDifferentialRoute;
-			case MFXUseLevel.MFxSecondDifferentialRoute:
-				return (int)MFBookmarkRouteCondition.UsePriority.MFxSecondDifferentialRoute;
-			case MFXUseLevel.MFxRouteUpdateSection:
-				return (int)MFBookmarkRouteCondition.UsePriority.MFxRouteUpdateSection;
-			case MFXUseLevel.MFxRouteUpdateSectionAndRouteUpdateLink:
-				return (int)MFBookmarkRouteCondition.UsePriority.MFxRouteUpdateSectionAndRouteUpdateLink;
+			case MFXUseLevel.Normal:
+				return (int)MFBookmarkRouteCondition.UsePriority.Normal;
+			case MFXUseLevel.Prior:
+				return (int)MFBookmarkRouteCondition.UsePriority.Prior;
+			case MFXUseLevel.NoPrior:
+				return (int)MFBookmarkRouteCondition.UsePriority.NoPrior;
+			case MFXUseLevel.Avoid:
+				return (int)MFBookmarkRouteCondition.UsePriority.Avoid;
 			default:
-				return (int)MFBookmarkRouteCondition.UsePriority.MFxFullDifferentialRoute;
+				return (int)MFBookmarkRouteCondition.UsePriority.Normal;
 			}
 		}
 
@@ -122,24 +123,24 @@ namespace MapFan.Models.Bookmark
 		public static MFXSearchPriority ConvertPriorityToMFX(int? priority)
 		{
 			if(null != priority){
-				// The pairing goes by position, not by name: Min is UnderToll, Middle is NoToll
-				// and Max is TollPreference. ConvertPriorityFromMFX must change with it.
+				// Each stored priority pairs with the SDK priority of the same meaning.
+				// ConvertPriorityFromMFX must change with it.
 				switch((MFBookmarkRouteCondition.Priority)priority.Value){
-				case MFBookmarkRouteCondition.Priority.Min:
-					return MFXSearchPriority.UnderToll;
-				case MFBookmarkRouteCondition.Priority.Middle:
-					return MFXSearchPriority.NoToll;
-				case MFBookmarkRouteCondition.Priority.Max:
-					return MFXSearchPriority.TollPreference;
+				case MFBookmarkRouteCondition.Priority.Normal:
+					return MFXSearchPriority.Standard;
+				case MFBookmarkRouteCondition.Priority.Straight:
+					return MFXSearchPriority.Straight;
+				case MFBookmarkRouteCondition.Priority.Width:
+					return MFXSearchPriority.Width;
 				case MFBookmarkRouteCondition.Priority.Distance:
 					return MFXSearchPriority.Distance;
-				case MFBookmarkRouteCondition.Priority.Average:
-					return MFXSearchPriority.Average;
+				case MFBookmarkRouteCondition.Priority.Walk:
+					return MFXSearchPriority.Walk;
 				}
 			}
 
-			// A null or unknown priority falls back to UnderToll, which is stored again as Min.
-			return MFXSearchPriority.UnderToll;
+			// A null or unknown priority falls back to Standard, which is stored again as Normal.
+			return MFXSearchPriority.Standard;
 		}
 
 		/// <summary>
@@ -150,19 +151,19 @@ namespace MapFan.Models.Bookmark
 		public static int ConvertPriorityFromMFX(MFXSearchPriority priority)
 		{
 			switch(priority){
-			case MFXSearchPriority.UnderToll:
-				return (int)MFBookmarkRouteCondition.Priority.Min;
-			case MFXSearchPriority.NoToll:
-				return (int)MFBookmarkRouteCondition.Priority.Middle;
-			case MFXSearchPriority.TollPreference:
-				return (int)MFBookmarkRouteCondition.Priority.Max;
+			case MFXSearchPriority.Standard:
+				return (int)MFBookmarkRouteCondition.Priority.Normal;
+			case MFXSearchPriority.Straight:
+				return (int)MFBookmarkRouteCondition.Priority.Straight;
+			case MFXSearchPriority.Width:
+				return (int)MFBookmarkRouteCondition.Priority.Width;
 			case MFXSearchPriority.Distance:
 				return (int)MFBookmarkRouteCondition.Priority.Distance;
-			case MFXSearchPriority.Average:
-				return (int)MFBookmarkRouteCondition.Priority.Average;
-			// Any other SDK priority is stored as Min, the same fallback as the reverse direction.
+			case MFXSearchPriority.Walk:
+				return (int)MFBookmarkRouteCondition.Priority.Walk;
+			// Any other SDK priority is stored as Normal, the same fallback as the reverse direction.
 			default:
-				return (int)MFBookmarkRouteCondition.Priority.Min;
+				return (int)MFBookmarkRouteCondition.Priority.Normal;
 			}
 		}
 
@@ -174,21 +175,20 @@ namespace MapFan.Models.Bookmark
 		public static MFXRegulationCarType ConvertVehicleTypeToMFX(int? vehicletype)
 		{
 			if(null != vehicletype){
-				// Stored Truck pairs with the SDK's Track member. A null or unknown type means no
-				// regulation.
+				// A null or unknown type means no regulation.
 				switch((MFBookmarkRouteCondition.VehicleType)vehicletype.Value){
-				case MFBookmarkRouteCondition.VehicleType.Nomal:
-					return MFXRegulationCarType.NoRegulation;
-				case MFBookmarkRouteCondition.VehicleType.MediuemTruck:
-					return MFXRegulationCarType.MediuemTruck;
-				case MFBookmarkRouteCondition.VehicleType.Truck:
-					return MFXRegulationCarType.Track;
-				case MFBookmarkRouteCondition.VehicleType.Motorcycle:
-					return MFXRegulationCarType.Motorcycle;
+				case MFBookmarkRouteCondition.VehicleType.Unspecified:
+					return MFXRegulationCarType.None;
+				case MFBookmarkRouteCondition.VehicleType.Large:
+					return MFXRegulationCarType.CarOfLarge;
+				case MFBookmarkRouteCondition.VehicleType.Freight:
+					return MFXRegulationCarType.FreightOfLarge;
+				case MFBookmarkRouteCondition.VehicleType.Specialparticular:
+					return MFXRegulationCarType.SpecialparticularOfLarge;
 				}
 			}
 
-			return MFXRegulationCarType.NoRegulation;
+			return MFXRegulationCarType.None;
 		}
 
 		/// <summary>
@@ -198,17 +198,17 @@ namespace MapFan.Models.Bookmark
 		/// <param name="regulationCarType">Regulation car type.</param>
 		public static int ConvertVehicleTypeFromMFX(MFXRegulationCarType regulationCarType)
 		{
-			// NoRegulation has no case of its own, so it and any other value fall to the default
-			// and are stored as Nomal.
+			// None has no case of its own, so it and any other value fall to the default
+			// and are stored as Unspecified.
 			switch(regulationCarType){
-			case MFXRegulationCarType.MediuemTruck:
-				return (int)MFBookmarkRouteCondition.VehicleType.MediuemTruck;
-			case MFXRegulationCarType.Track:
-				return (int)MFBookmarkRouteCondition.VehicleType.Truck;
-			case MFXRegulationCarType.Motorcycle:
-				return (int)MFBookmarkRouteCondition.VehicleType.Motorcycle;
+			case MFXRegulationCarType.CarOfLarge:
+				return (int)MFBookmarkRouteCondition.VehicleType.Large;
+			case MFXRegulationCarType.FreightOfLarge:
+				return (int)MFBookmarkRouteCondition.VehicleType.Freight;
+			case MFXRegulationCarType.SpecialparticularOfLarge:
+				return (int)MFBookmarkRouteCondition.VehicleType.Specialparticular;
 			default:
-				return (int)MFBookmarkRouteCondition.VehicleType.Nomal;
+				return (int)MFBookmarkRouteCondition.VehicleType.Unspecified;
 			}
 		}
 	}

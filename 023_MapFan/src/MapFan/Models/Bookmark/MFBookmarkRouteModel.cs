@@ -12,6 +12,8 @@ using MapFan.Models.RouteSearch;
 using MapFan.Models.RouteGuide;
 using MapFan.Models.SpotInfo;
 using MapFan.Models.Billing;
+using LanvaRex.Common;
+using LibLog;
 
 
 namespace MapFan.Models.Bookmark

@@ -4,14 +4,15 @@ using System.Threading.Tasks;
 using LibBizBookmark;
 using LibLog;
 using MapFan.Base;
-using MapFan.Common.Message;
-using MapFan.Common.Message.Parameter;
+using LanvaRex.Common.Message;
+using LanvaRex.Common.Message.Parameter;
 using MapFan.Models.SpotInfo;
 using MapFan.Resources;
 using MapFan.Utility;
 using Xamarin.Forms;
 using LibGoogleAnalytics;
 using MapFan.Models.Interface;
+using LanvaRex.Models.Bookmark;
 
 namespace MapFan.Models.Bookmark
 {
@@ -82,7 +83,7 @@ namespace MapFan.Models.Bookmark
                                 {
                                         // The code and reason go to the log, while the user gets
                                         // only the text mapped by GetMessageBookmarkError.
-                                        MFLibLog.Instance.LogWrite(MFLibLog.LogLevel.ERROR, string.Format("ブックマーク スポットブックマーク登録失敗：{0},{1}",
+                                        MFLibLog.Instance.LogWrite(MFLibLog.LogLevel.Error, string.Format("ブックマーク スポットブックマーク登録失敗：{0},{1}",
                                                 InsertResult.Code.ToString(), InsertResult.ErrorReason));
                                         this.BookmarkResultErrorMessage = MFUtility.GetMessageBookmarkError(InsertResult);
                                         return false;
@@ -121,7 +122,7 @@ namespace MapFan.Models.Bookmark
                                 MFBookmarkResult InsertResult = await MFBookmarkManager.Instance.InsertHome(Billing.MFMemberManagerModel.Shared().AccessToken, item);
                                 if(!InsertResult.IsSuccess)
                                 {
-                                        MFLibLog.Instance.LogWrite(MFLibLog.LogLevel.ERROR, string.Format("ブックマーク 自宅登録失敗：{0},{1}",
+                                        MFLibLog.Instance.LogWrite(MFLibLog.LogLevel.Error, string.Format("ブックマーク 自宅登録失敗：{0},{1}",
                                                 InsertResult.Code.ToString(), InsertResult.ErrorReason));
                                         this.BookmarkResultErrorMessage = MFUtility.GetMessageBookmarkError(InsertResult);
                                         return false;
@@ -156,7 +157,7 @@ namespace MapFan.Models.Bookmark
                                 MFBookmarkResult InsertResult = await MFBookmarkManager.Instance.InsertWork(Billing.MFMemberManagerModel.Shared().AccessToken, item);
                                 if(!InsertResult.IsSuccess)
                                 {
-                                        MFLibLog.Instance.LogWrite(MFLibLog.LogLevel.ERROR, string.Format("ブックマーク 勤務地登録失敗：{0},{1}",
+                                        MFLibLog.Instance.LogWrite(MFLibLog.LogLevel.Error, string.Format("ブックマーク 勤務地登録失敗：{0},{1}",
                                                 InsertResult.Code.ToString(), InsertResult.ErrorReason));
                                         this.BookmarkResultErrorMessage = MFUtility.GetMessageBookmarkError(InsertResult);
                                         return false;

@@ -4,6 +4,7 @@ using LibMapFanSdk.Common;
 using MapFan.Common;
 using MapFan.Models.Settings;
 using MapFan.Models.UserPreference;
+using LanvaRex.Common;
 
 namespace MapFan.Models.Common
 {

@@ -15,6 +15,8 @@ namespace MapFan.Models.DataManager
 
         private string titleLabel;
 
+        private bool disabled;
+
         /// <summary>
         /// タイプ。
         /// </summary>
@@ -42,6 +44,21 @@ namespace MapFan.Models.DataManager
             set
             {
                 this.SetProperty(ref this.titleLabel, value);
+            }
+        }
+
+        /// <summary>
+        /// 選択不可か。
+        /// </summary>
+        public bool Disabled
+        {
+            get
+            {
+                return this.disabled;
+            }
+            set
+            {
+                this.SetProperty(ref this.disabled, value);
             }
         }
     }

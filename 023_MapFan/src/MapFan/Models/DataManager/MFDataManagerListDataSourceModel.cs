@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using LibMapFanSdk.Download;
 using MapFan.Resources;
+using LibLanvaRexSdk.Download;
 
 namespace MapFan.Models.DataManager
 {
@@ -97,21 +98,18 @@ namespace MapFan.Models.DataManager
 				MFXDownloadErrorCode errorCode = queryResultArgs.ErrorCode;
 				switch (queryResult)
 				{
-					// サーバへの接続前にタイムアウトが発生; 現在準備中かサーバと通信できない
-					case MFXDownloadQueryResult.PreTimeOut:
-					case MFXDownloadQueryResult.ServerError:
-						disabled = false;
-						break;
-					// クエリエラー発生時はオフラインのときのみ有効にする
-					case MFXDownloadQueryResult.Error:
-						if (errorCode == MFXDownloadErrorCode.ResponseOfflineError)
+					// クエリエラー発生時はサーバ異常(タイムアウト含む)かオフラインのときのみ有効にする
+					case MFXDownloadQueryResult.Failed:
+						if (errorCode == MFXDownloadErrorCode.ServerError
+							|| errorCode == MFXDownloadErrorCode.NetworkReadTimeout
+							|| errorCode == MFXDownloadErrorCode.NetworkConnectError)
 						{
 							disabled = false;
 						}
 						break;
 				}
 				// データ情報の取得でエラーが発生したときは常にボタンを無効にする
-				if (serverDataInfoResult.ErrorCode != MFXDownloadErrorCode.None)
+				if (serverDataInfoResult.ErrorCode != MFXDownloadErrorCode.Success)
 				{
 					disabled = true;
 				}
@@ -156,37 +154,22 @@ namespace MapFan.Models.DataManager
 			var queryResult = args.QueryResult;
 			switch (queryResult)
 			{
-				// サーバへの接続前にタイムアウトが発生; 現在準備中かサーバと通信できない
-				case MFXDownloadQueryResult.PreTimeOut:
-				case MFXDownloadQueryResult.ServerError:
-					// With a server data info object present, its edition is shown in place of an
-					// error; that object can still lack fields and then shows the server error
-					// text.
-					if (QueryServerDataInfoResultObject != null)
-					{
-						message = CreateDataInfoVersionString(QueryServerDataInfoResultObject.DataInfo);
-					}
-					else
-					{
-						message = Strings.DataManagerListErrorServer;
-					}
-					break;
 				// クエリエラー発生時
-				case MFXDownloadQueryResult.Error:
+				case MFXDownloadQueryResult.Failed:
 					switch (args.ErrorCode)
 					{
 						// サーバー接続エラー
-						case MFXDownloadErrorCode.NetworkError:
-						case MFXDownloadErrorCode.RequestError:
-						case MFXDownloadErrorCode.ReceiveResponseStringError:
+						case MFXDownloadErrorCode.NetworkConnectError:
+						case MFXDownloadErrorCode.NetworkFileNotFound:
+						case MFXDownloadErrorCode.InternetAccessNotPermitted:
 							message = Strings.DataManagerListErrorConnect;
 							break;
 						// サーバー側の異常
-						case MFXDownloadErrorCode.QueryCnindlyServerInternalError:
-						case MFXDownloadErrorCode.QueryCnindlyServerServiceStopportError:
+						case MFXDownloadErrorCode.ServerError:
 							message = Strings.DataManagerListErrorServer;
 							break;
-						// Other error codes show the server edition when one is known.
+						// Other error codes (a timeout before reaching the server among them) show the
+						// server edition when one is known.
 						default:
 							if (QueryServerDataInfoResultObject != null)
 							{
@@ -200,7 +183,7 @@ namespace MapFan.Models.DataManager
 					}
 					break;
 				// エリア外の場合
-				case MFXDownloadQueryResult.AreaError:
+				case MFXDownloadQueryResult.UpdateDoesNotExist:
 					message = Strings.DataManagerListDoesNotExist;
 					break;
 				// Any unhandled query result is reported as broken data.

@@ -1,4 +1,5 @@
 using LibMapFanSdk.Download;
+using LibLanvaRexSdk.Download;
 
 namespace MapFan.Models.DataManager
 {

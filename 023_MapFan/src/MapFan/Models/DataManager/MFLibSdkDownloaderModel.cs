@@ -12,7 +12,7 @@ namespace MapFan.Models.DataManager
 		/// <summary>
 		/// 保存先種別を取得/設定します.
 		/// </summary>
-		public LibMapFanSdk.Download.MFXDownloadSaveFolderType DownloadSaveType
+		public LibLanvaRexSdk.Download.MFXDownloadSaveFolderType DownloadSaveType
 		{
 			// This reads and writes the SDK singleton directly. It raises no PropertyChanged and
 			// does not update the user preference; SetupSaveDataFolderType does both.
@@ -451,10 +451,10 @@ namespace MapFan.Models.DataManager
 		/// ユーザー設定に保存された保存先フォルダ種別をSDKに設定し、設定後の保存先フォルダ種別をユーザー設定に反映して返却します.
 		/// </summary>
 		/// <returns>設定した保存先フォルダ種別</returns>
-		public static LibMapFanSdk.Download.MFXDownloadSaveFolderType SetupSaveDataFolderType()
+		public static LibLanvaRexSdk.Download.MFXDownloadSaveFolderType SetupSaveDataFolderType()
 		{
 			// 設定値を読み込み、SDKオブジェクトに適用
-			LibMapFanSdk.Download.MFXDownloadSaveFolderType savedType
+			LibLanvaRexSdk.Download.MFXDownloadSaveFolderType savedType
 				= UserPreference.MFUserPreferenceModel.Instance.SaveFolderType;
 			LibMapFanSdk.Download.MFXDownload downloadSdk
 				= LibMapFanSdk.Download.MFXDownload.Instance;
@@ -472,7 +472,7 @@ namespace MapFan.Models.DataManager
 		/// </summary>
 		/// <param name="type">設定する保存先フォルダ種別</param>
 		/// <returns>設定した保存先フォルダ種別</returns>
-		public static LibMapFanSdk.Download.MFXDownloadSaveFolderType SetupSaveDataFolderType(LibMapFanSdk.Download.MFXDownloadSaveFolderType type)
+		public static LibLanvaRexSdk.Download.MFXDownloadSaveFolderType SetupSaveDataFolderType(LibLanvaRexSdk.Download.MFXDownloadSaveFolderType type)
 		{
 			// 保存先フォルダ情報を変更	
 			LibMapFanSdk.Download.MFXDownload downloadSdk
@@ -490,7 +490,7 @@ namespace MapFan.Models.DataManager
 		/// 現在の保存先フォルダ情報を返却します.<br />
 		/// </summary>
 		/// <returns>保存先フォルダ種別</returns>
-		public static LibMapFanSdk.Download.MFXDownloadSaveFolderType CurrentSaveDataFolderType()
+		public static LibLanvaRexSdk.Download.MFXDownloadSaveFolderType CurrentSaveDataFolderType()
 		{
 			return LibMapFanSdk.Download.MFXDownload.Instance.SaveDataFolderType;
 		}
@@ -678,7 +678,7 @@ namespace MapFan.Models.DataManager
 		/// <br />
 		/// Start move Data.
 		/// </summary>
-		public void SendStartMoveData(LibMapFanSdk.Download.MFXDownloadSaveFolderType fromType, LibMapFanSdk.Download.MFXDownloadSaveFolderType toType)
+		public void SendStartMoveData(LibLanvaRexSdk.Download.MFXDownloadSaveFolderType fromType, LibLanvaRexSdk.Download.MFXDownloadSaveFolderType toType)
 		{
 			// No status is tracked for moves; progress and completion arrive only through MoveData
 			// and FinishMoveData.
@@ -690,7 +690,7 @@ namespace MapFan.Models.DataManager
 		/// <br />
 		/// Restart move of Data.
 		/// </summary>
-		public void SendRestartMoveData(LibMapFanSdk.Download.MFXDownloadSaveFolderType fromType, LibMapFanSdk.Download.MFXDownloadSaveFolderType toType)
+		public void SendRestartMoveData(LibLanvaRexSdk.Download.MFXDownloadSaveFolderType fromType, LibLanvaRexSdk.Download.MFXDownloadSaveFolderType toType)
 		{
 			LibMapFanSdk.Download.MFXDownload.Instance.RestartMoveData(fromType, toType);
 		}

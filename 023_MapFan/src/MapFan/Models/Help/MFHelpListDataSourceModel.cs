@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using LibMapFanSdk.Map;
+using LibLanvaRexSdk.Map;
 
 namespace MapFan.Models.Help
 {
@@ -121,7 +122,7 @@ namespace MapFan.Models.Help
         {
             // On success the text is the provider name followed directly by the data version, with
             // no separator; any other result clears it so that entry is left out.
-            if (args.Result == MFXOrbisLoadResult.Succeeded)
+            if (args.Result == MFXOrbisLoadResult.Success)
             {
                 this.orbisDataVersion = args.Orbis.ProviderName + args.Orbis.DataVersion;
             }

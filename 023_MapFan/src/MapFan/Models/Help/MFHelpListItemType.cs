@@ -28,6 +28,18 @@ namespace MapFan.Models.Help
         ///<summary>
         ///初めてご利用の方へ
         ///</summary>
-        HowToUse
+        HowToUse,
+        ///<summary>
+        ///よくある質問
+        ///</summary>
+        GeneralQa,
+        ///<summary>
+        ///お問い合わせ
+        ///</summary>
+        Inquiry,
+        ///<summary>
+        ///オープンソースライセンス
+        ///</summary>
+        OpenSourceLicense
     }
 }

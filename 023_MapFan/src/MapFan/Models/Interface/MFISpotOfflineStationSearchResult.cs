@@ -1,4 +1,5 @@
 using MapFan.Common;
+using LanvaRex.Common;
 
 namespace MapFan.Models.Interface
 {

@@ -15,7 +15,7 @@ using LibMapFanSdk;
 using LibMapFanSdk.Common;
 using LibMapFanSdk.RouteGuide;
 using LibMapFanSdk.RouteSearch;
-using LibMapFanSdk.Utilities;
+using LanvaRex.Common;
 
 namespace MapFan.Models.LocationControl {
 
@@ -289,7 +289,7 @@ namespace MapFan.Models.LocationControl {
             this.GooglePlayServiceErrorCode = DependencyService.Get<MFILocationSettingControl>().GetGooglePlayServiceEnableValue();
 
             //  位置情報取得開始時は、ロケーション更新間隔を高精度に設定しておく
-            locationManager.AccurracySetting = LibLocation.LocationAccurracy.Accurracy;
+            locationManager.AccurracySetting = LibLocation.LocationAccurracy.AccurracyLevelHigh;
 
             #endregion
 
@@ -681,8 +681,8 @@ namespace MapFan.Models.LocationControl {
             // A failure only counts when online, the online cache was not used, and nothing
             // matched.
             if (this.isOnline &&
-                matchingLocation.GetOnlineCacheStatus() != MFXMatchingLocation.OnlineCacheStatus.Used &&
-                matchingLocation.GetMatchingStatus() == MFXMatchingLocation.MatchingStatus.NotMatching
+                matchingLocation.GetOnlineCacheStatus() != MFXMatchingLocation.OnlineCacheStatus.None &&
+                matchingLocation.GetMatchingStatus() == MFXMatchingLocation.MatchingStatus.OffRoad
                 )
             {
                 return false;
@@ -767,9 +767,9 @@ namespace MapFan.Models.LocationControl {
             {
                 // 徒歩ルートの場合は比較的マップマッチングが失敗しやすい為、
                 // GPSまたはセンサ併用位置決定でなければマッチング結果を捨てる
-                if(MFXMatchingLocation.MatchingStatus.Matching == matchingStatus &&
-                    (MFXMatchingLocation.PositioningStatus.GpsUsage == positioningStatus ||
-                    MFXMatchingLocation.PositioningStatus.UsingGpsSensor == positioningStatus) )
+                if(MFXMatchingLocation.MatchingStatus.OnRoute == matchingStatus &&
+                    (MFXMatchingLocation.PositioningStatus.UsedLocation == positioningStatus ||
+                    MFXMatchingLocation.PositioningStatus.UsedLocation == positioningStatus) )
                 {
                     result = true;
                 }
@@ -777,8 +777,8 @@ namespace MapFan.Models.LocationControl {
             else
             {
                 // その他のルートの場合はGPSまたはセンサ併用位置決定以外ならマッチング結果を捨てる
-                if (MFXMatchingLocation.PositioningStatus.GpsUsage == positioningStatus ||
-                    MFXMatchingLocation.PositioningStatus.UsingGpsSensor == positioningStatus )
+                if (MFXMatchingLocation.PositioningStatus.UsedLocation == positioningStatus ||
+                    MFXMatchingLocation.PositioningStatus.UsedLocation == positioningStatus )
                 {
                     result = true;
                 }
@@ -796,13 +796,5 @@ namespace MapFan.Models.LocationControl {
         public double Longitude { get; set; }
         public double Latitude { get; set; }
         public double Accuracy { get; set; }
-    }
-
-    /// <summary>
-    /// 方角取得引数
-    /// </summary>
-    public class DirectionSensorEventArgs : EventArgs
-    {
-        public int Direction { get; set; }
     }
 }

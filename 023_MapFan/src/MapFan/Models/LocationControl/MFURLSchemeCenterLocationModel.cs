@@ -1,5 +1,6 @@
 using System;
 using MapFan.Common;
+using LanvaRex.Common;
 
 namespace MapFan.Models.LocationControl
 {

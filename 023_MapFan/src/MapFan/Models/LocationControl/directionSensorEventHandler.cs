@@ -1,3 +1,5 @@
+using LibLocation;
+
 namespace MapFan.Models.LocationControl
 {
     /// <summary>

@@ -94,7 +94,7 @@ namespace MapFan.Models.Map
             MFHttpManager httpManager = new MFHttpManager
             {
                 Timeout = MFAddressReverseGeoCodingModel.MFTimeRequestTimeOut,
-                MethodType = MFHttpMethodType.GET
+                MethodType = MFHttpMethodType.Get
             };
 
             // A non-200 or unsuccessful response falls through to the null result, the same as a
@@ -132,7 +132,7 @@ namespace MapFan.Models.Map
             {
                 // Parse errors are only logged and then end as null, so a malformed body never
                 // reaches the caller as an exception.
-                MFLibLog.Instance.LogWrite(MFLibLog.LogLevel.ERROR, ex.Message);
+                MFLibLog.Instance.LogWrite(MFLibLog.LogLevel.Error, ex.Message);
             }
 
             return null;

@@ -13,7 +13,8 @@ using MapFan.Models.UserPreference;
 using MapFan.Resources;
 using MapFan.Utility;
 using Xamarin.Forms;
-using MFLocation = MapFan.Common.MFLocation;
+using LibLanvaRexSdk.Map;
+using MFLocation = LanvaRex.Common.MFLocation;
 
 namespace MapFan.Models.Map
 {
@@ -303,7 +304,7 @@ namespace MapFan.Models.Map
 				marker.ImagePath = MFUtility.ImagePath(Images.MapCurrentBody);
 
 				marker.Size = MFUtility.ConvertDipToPx(Convert.ToInt32(Dimensions.MapCurrentBodySize));
-				marker.ImageOffset = MFXGeometryImageOffset.MFXGeometryImageOffsetBottomCenter;
+				marker.ImageOffset = MFXGeometryImageOffset.Top;
 
 				marker.Tag = GeometryKeyCurrentPointBody;
 
@@ -329,7 +330,7 @@ namespace MapFan.Models.Map
 
 				arrow.ImagePath = MFUtility.ImagePath(Images.MapCurrentArrow);
                 arrow.Size = MFUtility.ConvertDipToPx(Convert.ToInt32(Dimensions.MapCurrentArrowSize));
-                arrow.ImageOffset = MFXGeometryImageOffset.MFXGeometryImageOffsetBottomCenter;
+                arrow.ImageOffset = MFXGeometryImageOffset.Top;
 				arrow.ImageRotate = MFUtility.ConvertAngle(angle);
 
 				arrow.Tag = GeometryKeyCurrentPointArrow;
@@ -400,7 +401,7 @@ namespace MapFan.Models.Map
 				car.ImagePath = MFUtility.ImagePath(Images.MapCurrentCar);
 
                 car.Size = MFUtility.ConvertDipToPx(Convert.ToInt32(Dimensions.MapCurrentCarSize));
-                car.ImageOffset = MFXGeometryImageOffset.MFXGeometryImageOffsetBottomCenter;
+                car.ImageOffset = MFXGeometryImageOffset.Top;
 				car.ImageRotate = MFUtility.ConvertAngle(angle);
 
 				car.Tag = GeometryKeyCurrentCar;
@@ -1075,7 +1076,7 @@ namespace MapFan.Models.Map
 
 			marker.ImagePath = MFUtility.ImagePath(Images.MapPinRoutePointGoal);
 			marker.Size = MFUtility.ConvertDipToPx(Convert.ToInt32(Dimensions.MapPinSize));
-			marker.ImageOffset = MFXGeometryImageOffset.MFXGeometryImageOffsetPinCenter;
+			marker.ImageOffset = MFXGeometryImageOffset.Center;
 
 			marker.Tag = GeometryKeyRouteGuideGoalPointPin;
 
@@ -1152,7 +1153,7 @@ namespace MapFan.Models.Map
 				parent.AddObject(layer, key);
 			}
 
-			parent.ZOrderAtKey(key, MFXGeometryCollectionZOrder.MFXGeometryCollectionZOrderFront);
+			parent.ZOrderAtKey(key, MFXGeometryCollectionZOrder.BringToFront);
 		}
 
 		/// <summary>
@@ -1172,7 +1173,7 @@ namespace MapFan.Models.Map
 			marker.ImagePath = imagePath;
 
 			marker.Size = MFUtility.ConvertDipToPx(Convert.ToInt32(Dimensions.MapPinSize));
-			marker.ImageOffset = MFXGeometryImageOffset.MFXGeometryImageOffsetPinCenter;
+			marker.ImageOffset = MFXGeometryImageOffset.Center;
 
 			marker.Tag = GeometryKeySpotPin;
 
@@ -1333,7 +1334,7 @@ namespace MapFan.Models.Map
 			geometry.Label.Text = MFUtility.ConvertGasStationFee(gasFee);
 			geometry.Label.TextColor = Color.FromHex(Colors.MapGasStationFeeLabelTextColor);
 			geometry.Label.TextSize = (ulong)MFUtility.ConvertDipToPx(Convert.ToInt32(Dimensions.Font14));
-			geometry.Label.TextGravity = MFXLabelTextGravity.MFXLabelTextGravityTop;
+			geometry.Label.TextGravity = MFXLabelTextGravity.Center;
 			geometry.Label.BackgroundColor = Color.FromHex(Colors.MapGasStationFeeLabelBackgroundColor);
 
 			return key;
@@ -1615,7 +1616,7 @@ namespace MapFan.Models.Map
 
 			marker.ImagePath = MFUtility.ImagePath(Images.MapPinRoutePointGoalSearchResult);
 			marker.Size = MFUtility.ConvertDipToPx(Convert.ToInt32(Dimensions.MapPinSize));
-			marker.ImageOffset = MFXGeometryImageOffset.MFXGeometryImageOffsetPinCenter;
+			marker.ImageOffset = MFXGeometryImageOffset.Center;
 			marker.Tag = key;
 			this.ShowGeometry(key, marker);
 		}

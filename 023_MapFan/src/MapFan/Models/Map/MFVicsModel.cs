@@ -4,22 +4,18 @@ using LibGoogleAnalytics;
 using LibLog;
 using LibMapFanSdk.Map;
 using LibMapFanSdk.Search;
-using LibMapFanSdk.Service;
 using LibTts;
 using LibUserPreference;
 using MapFan.Base;
-using MapFan.Common.Message;
-using MapFan.Common.Web;
-using MapFan.Common.Message.Parameter;
-using MapFan.Common.UserPreference;
+using LanvaRex.Common.Message;
+using LanvaRex.Common.Message.Parameter;
 using MapFan.Models.Billing;
-using MapFan.Models.Common.Location;
 using MapFan.Models.Common;
-using MapFan.Models.MFService;
 using MapFan.Models.TallyUsage;
 using MapFan.Models.UserPreference;
-using MapFan.Models.Voice;
 using MapFan.Resources;
+using LanvaRex.Models.Billing;
+using LibLanvaRexSdk.Map;
 namespace MapFan.Models.Map
 {
 	/// <summary>
@@ -339,7 +335,7 @@ namespace MapFan.Models.Map
 
 				// メッセージ表示判定
 				LibLog.MFLibLog.Instance.LogWrite (
-					MFLibLog.LogLevel.INFO,
+					MFLibLog.LogLevel.Info,
 					"VICS機能利用不可");
 				var param = new MFDisplayAlertParameter () {
 					Message = Strings.VicsMessageAccessDenied,
@@ -371,7 +367,7 @@ namespace MapFan.Models.Map
 			MFUserPreferenceModel.Instance.UseVics = this.IsUseVics;
 			//VICS利用状況送信
 			MFTallyUsageModel tallyModel = new MFTallyUsageModel ();
-			tallyModel.SendUsage(LibBizTallyUsage.MFLibBizTallyUsage.MFLibBizTallyUsageType.COS08);
+			tallyModel.SendUsage(LibBizTallyUsage.MFLibBizTallyUsage.MFLibBizTallyUsageType.VICS);
 			//表示リフレッシュ
 			this.AttachVicsEvent ();
 			this.isProcessing = false;
@@ -400,7 +396,7 @@ namespace MapFan.Models.Map
 		private void MapViewVicsUpdated(object sender, MFXVicsUpdateEventArgs args)
 		{
 			// Other statuses leave the last completed time in place.
-			if (args.Status == MFXVicsUpdateStatus.Completed) {
+			if (args.Status == MFXVicsUpdateStatus.Success) {
 				LastUpdateTime = args.Time;
 			}
 		}

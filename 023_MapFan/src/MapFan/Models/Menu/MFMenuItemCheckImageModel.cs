@@ -2,7 +2,7 @@ using System;
 using System.Threading.Tasks;
 using LibGoogleAnalytics;
 using LibLog;
-using MapFan.Common.Message;
+using LanvaRex.Common.Message;
 using MapFan.Models.DataManager;
 using MapFan.Models.UserPreference;
 using MapFan.Views;
@@ -37,7 +37,7 @@ namespace MapFan.Models.Menu
 				if (MFLibSdkDownloaderModel.IsExistDownloadData() == false && value == true)
 				{
 					LibLog.MFLibLog.Instance.LogWrite(
-						LibLog.MFLibLog.LogLevel.INFO,
+						LibLog.MFLibLog.LogLevel.Info,
 						string.Format("【メニュー】ダウンロード地図無しによりトグルを戻す"));
 					MFToast.Show(MapFan.Resources.Strings.MenuChangeOnlineModeErrorDataNotExist, MFToast.LENGTH_SHORT);
 					// The true value is stored and raised first, then set back to false, so a

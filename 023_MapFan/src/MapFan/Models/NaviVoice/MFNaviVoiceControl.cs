@@ -12,6 +12,8 @@ using LibVoiceControl;
 using MapFan.Models.Settings;
 using MapFan.Models.UserPreference;
 using MapFan.Resources;
+using LanvaRex.Models.NaviVoice;
+using LibLanvaRexSdk;
 
 namespace MapFan.Models.NaviVoice
 {
@@ -265,12 +267,12 @@ namespace MapFan.Models.NaviVoice
 			{
 				case MFSettingsVoiceType.StandardJapanese:
 				case MFSettingsVoiceType.SynthesisJapanese:
-					return MFXGuideLanguage.Japanese;
+					return MFXGuideLanguage.Ja;
 				case MFSettingsVoiceType.StandardEnglish:
-					return MFXGuideLanguage.English;
+					return MFXGuideLanguage.En;
 
 				default:
-					return MFXGuideLanguage.Japanese;
+					return MFXGuideLanguage.Ja;
 			}
 		}
 
@@ -504,8 +506,8 @@ namespace MapFan.Models.NaviVoice
 					// On Android vibration is limited to manner and ringer modes, so silent mode
 					// never vibrates; iOS always vibrates when the setting is on.
 					switch (voiceManager.RingerMode) {
-						case MFVoiceControlManager.MFRingerMode.MannerMode: // マナーモード
-						case MFVoiceControlManager.MFRingerMode.Ringer:     // ベルモード
+						case MFVoiceControlManager.MFRingerMode.Vibrate: // マナーモード
+						case MFVoiceControlManager.MFRingerMode.Normal:     // ベルモード
 							voiceManager.PlayVibration();
 							break;
 					}
@@ -718,17 +720,17 @@ namespace MapFan.Models.NaviVoice
 			string languagePrefix = GetLanguagePrefix(MFUserPreferenceModel.Instance.VoiceType);
 			switch (orbisVoiceType)
 			{
-				case MFXOrbisVoiceType.Mousetrap_Highway:
-				case MFXOrbisVoiceType.Mousetrap_General:
+				case MFXOrbisVoiceType.AlarmMouseTrapHighway:
+				case MFXOrbisVoiceType.AlarmMouseTrapGeneral:
 					audioName = Resources.Sounds.ResourceManager.GetString(guidePrefix + languagePrefix +
 						GetOrbisPhraseNumberList()[orbisVoiceType]);
 					break;
-				case MFXOrbisVoiceType.Alarm1_Highway:
-				case MFXOrbisVoiceType.Alarm1_General:
-				case MFXOrbisVoiceType.Alarm2_Highway:
-				case MFXOrbisVoiceType.Alarm2_General:
-				case MFXOrbisVoiceType.Alarm3_Highway:
-				case MFXOrbisVoiceType.Alarm3_General:
+				case MFXOrbisVoiceType.Alarm1Highway:
+				case MFXOrbisVoiceType.Alarm1General:
+				case MFXOrbisVoiceType.Alarm2Highway:
+				case MFXOrbisVoiceType.Alarm2General:
+				case MFXOrbisVoiceType.Alarm3Highway:
+				case MFXOrbisVoiceType.Alarm3General:
 					// Alarm clips use the language-common prefix and the orbis prefix, so the same
 					// clip plays for Japanese and English; mousetrap warnings use the
 					// language-specific guide clips.
@@ -757,20 +759,20 @@ namespace MapFan.Models.NaviVoice
 
 			switch (orbisVoiceType)
 			{
-				case MFXOrbisVoiceType.Mousetrap_Highway:
-				case MFXOrbisVoiceType.Mousetrap_General:
+				case MFXOrbisVoiceType.AlarmMouseTrapHighway:
+				case MFXOrbisVoiceType.AlarmMouseTrapGeneral:
 					string speakText = Resources.SpeechTexts.ResourceManager.GetString(guidePrefix + languagePrefix +
 						GetOrbisPhraseNumberList()[orbisVoiceType]);
 					List<string> speakTextList = new List<string> { speakText };
 					this.ttsManager.FinishRemoveTextQueue += this.OnFinishSpeakText;
 					this.ttsManager.Speak(speakTextList);
 					break;
-				case MFXOrbisVoiceType.Alarm1_Highway:
-				case MFXOrbisVoiceType.Alarm1_General:
-				case MFXOrbisVoiceType.Alarm2_Highway:
-				case MFXOrbisVoiceType.Alarm2_General:
-				case MFXOrbisVoiceType.Alarm3_Highway:
-				case MFXOrbisVoiceType.Alarm3_General:
+				case MFXOrbisVoiceType.Alarm1Highway:
+				case MFXOrbisVoiceType.Alarm1General:
+				case MFXOrbisVoiceType.Alarm2Highway:
+				case MFXOrbisVoiceType.Alarm2General:
+				case MFXOrbisVoiceType.Alarm3Highway:
+				case MFXOrbisVoiceType.Alarm3General:
 					string audioName = Resources.Sounds.ResourceManager.GetString(orbisPrefix + GetLanguagePrefix() +
 						GetOrbisPhraseNumberList()[orbisVoiceType]);
 					List<string> fileNameList = new List<string> { audioName };
@@ -946,14 +948,14 @@ namespace MapFan.Models.NaviVoice
 		private Dictionary<MFXOrbisVoiceType, string> GetOrbisPhraseNumberList()
 		{
 			Dictionary<MFXOrbisVoiceType, string> orbisPhraseNumberList = new Dictionary<MFXOrbisVoiceType, string>();
-			orbisPhraseNumberList.Add(MFXOrbisVoiceType.Alarm1_Highway, PhraseNumbers.ResourceManager.GetString("Alarm1Highway"));
-			orbisPhraseNumberList.Add(MFXOrbisVoiceType.Alarm2_Highway, PhraseNumbers.ResourceManager.GetString("Alarm2Highway"));
-			orbisPhraseNumberList.Add(MFXOrbisVoiceType.Alarm3_Highway, PhraseNumbers.ResourceManager.GetString("Alarm3Highway"));
-			orbisPhraseNumberList.Add(MFXOrbisVoiceType.Alarm1_General, PhraseNumbers.ResourceManager.GetString("Alarm1General"));
-			orbisPhraseNumberList.Add(MFXOrbisVoiceType.Alarm2_General, PhraseNumbers.ResourceManager.GetString("Alarm2General"));
-			orbisPhraseNumberList.Add(MFXOrbisVoiceType.Alarm3_General, PhraseNumbers.ResourceManager.GetString("Alarm3General"));
-			orbisPhraseNumberList.Add(MFXOrbisVoiceType.Mousetrap_Highway, PhraseNumbers.ResourceManager.GetString("AlarmMousetrapHighway"));
-			orbisPhraseNumberList.Add(MFXOrbisVoiceType.Mousetrap_General, PhraseNumbers.ResourceManager.GetString("AlarmMousetrapGeneral"));
+			orbisPhraseNumberList.Add(MFXOrbisVoiceType.Alarm1Highway, PhraseNumbers.ResourceManager.GetString("Alarm1Highway"));
+			orbisPhraseNumberList.Add(MFXOrbisVoiceType.Alarm2Highway, PhraseNumbers.ResourceManager.GetString("Alarm2Highway"));
+			orbisPhraseNumberList.Add(MFXOrbisVoiceType.Alarm3Highway, PhraseNumbers.ResourceManager.GetString("Alarm3Highway"));
+			orbisPhraseNumberList.Add(MFXOrbisVoiceType.Alarm1General, PhraseNumbers.ResourceManager.GetString("Alarm1General"));
+			orbisPhraseNumberList.Add(MFXOrbisVoiceType.Alarm2General, PhraseNumbers.ResourceManager.GetString("Alarm2General"));
+			orbisPhraseNumberList.Add(MFXOrbisVoiceType.Alarm3General, PhraseNumbers.ResourceManager.GetString("Alarm3General"));
+			orbisPhraseNumberList.Add(MFXOrbisVoiceType.AlarmMouseTrapHighway, PhraseNumbers.ResourceManager.GetString("AlarmMousetrapHighway"));
+			orbisPhraseNumberList.Add(MFXOrbisVoiceType.AlarmMouseTrapGeneral, PhraseNumbers.ResourceManager.GetString("AlarmMousetrapGeneral"));
 			return orbisPhraseNumberList;
 		}
 

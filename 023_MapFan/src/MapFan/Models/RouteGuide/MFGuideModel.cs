@@ -7,8 +7,8 @@ using LibMapFanSdk.Common;
 using LibMapFanSdk.RouteGuide;
 using MapFan.Base;
 using MapFan.Common;
-using MapFan.Common.Message;
-using MapFan.Common.Message.Parameter;
+using LanvaRex.Common.Message;
+using LanvaRex.Common.Message.Parameter;
 using MapFan.Models.LocationControl;
 using MapFan.Models.NaviVoice;
 using MapFan.Models.RouteSearch;
@@ -18,6 +18,8 @@ using MapFan.Resources;
 using MapFan.Utility;
 using MapFan.Views;
 using Xamarin.Forms;
+using LanvaRex.Common;
+using LibLanvaRexSdk;
 using GoogleAnalytics = LibGoogleAnalytics.MFAnalytics;
 
 namespace MapFan.Models.RouteGuide
@@ -421,7 +423,7 @@ namespace MapFan.Models.RouteGuide
                     MFLibLog.Instance.LogWrite(MFLibLog.LogLevel.Debug, "====== 目的地到着 ======");
                     OnReachDest();
                     break;
-                case MFXGuideEvent.AutoReroute: // 自動リルート
+                case MFXGuideEvent.Reroute: // 自動リルート
                     MFLibLog.Instance.LogWrite(MFLibLog.LogLevel.Debug, "====== リルート通知 ======");
                     AutoReRoute();
                     break;
@@ -433,11 +435,11 @@ namespace MapFan.Models.RouteGuide
                     MFLibLog.Instance.LogWrite(MFLibLog.LogLevel.Debug, "====== 誘導開始 ======");
                     OnStartGuide();
                     break;
-                case MFXGuideEvent.SuppressReroute: // リルート抑止
+                case MFXGuideEvent.SuppressionReroute: // リルート抑止
                     MFLibLog.Instance.LogWrite(MFLibLog.LogLevel.Debug, "====== リルート抑止 ======");
                     // Only logged; guidance continues unchanged.
                     break;
-                case MFXGuideEvent.Update: // 誘導情報更新
+                case MFXGuideEvent.UpdateGuideInfo: // 誘導情報更新
                     // Updates are applied under guideLock and only while guiding, so none is
                     // applied after Finish has cleared the state.
                     lock (guideLock)
@@ -1093,31 +1095,31 @@ namespace MapFan.Models.RouteGuide
             // out Unknown before calling this.
             switch (direction)
             {
-                case MFXGuideDirection.Clockwise12:
+                case MFXGuideDirection.Direction12:
                     return MFGuidePointType.Direction12;
-                case MFXGuideDirection.Clockwise1:
+                case MFXGuideDirection.Direction1:
                     return MFGuidePointType.Direction1;
-                case MFXGuideDirection.Clockwise2:
+                case MFXGuideDirection.Direction2:
                     return MFGuidePointType.Direction2;
-                case MFXGuideDirection.Clockwise3:
+                case MFXGuideDirection.Direction3:
                     return MFGuidePointType.Direction3;
-                case MFXGuideDirection.Clockwise4:
+                case MFXGuideDirection.Direction4:
                     return MFGuidePointType.Direction4;
-                case MFXGuideDirection.Clockwise5:
+                case MFXGuideDirection.Direction5:
                     return MFGuidePointType.Direction5;
-                case MFXGuideDirection.Clockwise6:
+                case MFXGuideDirection.Direction6:
                     return MFGuidePointType.Direction6;
-                case MFXGuideDirection.Clockwise7:
+                case MFXGuideDirection.Direction7:
                     return MFGuidePointType.Direction7;
-                case MFXGuideDirection.Clockwise8:
+                case MFXGuideDirection.Direction8:
                     return MFGuidePointType.Direction8;
-                case MFXGuideDirection.Clockwise9:
+                case MFXGuideDirection.Direction9:
                     return MFGuidePointType.Direction9;
-                case MFXGuideDirection.Clockwise10:
+                case MFXGuideDirection.Direction10:
                     return MFGuidePointType.Direction10;
-                case MFXGuideDirection.Clockwise11:
+                case MFXGuideDirection.Direction11:
                     return MFGuidePointType.Direction11;
-                case MFXGuideDirection.Straight:
+                case MFXGuideDirection.Follow:
                     return MFGuidePointType.Follow;
                 default:
                     return MFGuidePointType.Other;
@@ -1192,11 +1194,11 @@ namespace MapFan.Models.RouteGuide
                     case MFXLaneDirection.BackRight:
                         hasRight = true;
                         break;
-                    case MFXLaneDirection.LeftDiagonal:
+                    case MFXLaneDirection.DiagonalLeft:
                         hasLeft = true;
                         hasFront = true;
                         break;
-                    case MFXLaneDirection.RightDiagonal:
+                    case MFXLaneDirection.DiagonalRight:
                         hasRight = true;
                         hasFront = true;
                         break;
@@ -1523,7 +1525,7 @@ namespace MapFan.Models.RouteGuide
             // Index i reads both lists, so lanes are built only when the counts match.
             if (directionCount != lane.LaneTypeList.Count)
             {
-                MFLibLog.Instance.LogWrite(MFLibLog.LogLevel.Warning, "レーン本数が一致しない");
+                MFLibLog.Instance.LogWrite(MFLibLog.LogLevel.Warn, "レーン本数が一致しない");
                 return null;
             }
 
@@ -1548,7 +1550,7 @@ namespace MapFan.Models.RouteGuide
                 var info = new MFRouteGuideLaneDataModel();
 
                 //移動方向がUnknown以外はハイライト
-                if (lane.DirectionList[i] != MFXLaneDirection.Unknown)
+                if (lane.DirectionList[i] != MFXLaneDirection.None)
                 {
                     // Highlight marks lanes the guide gives a direction for. The arrows themselves
                     // come from LaneTypeList.
@@ -1631,7 +1633,7 @@ namespace MapFan.Models.RouteGuide
                                 }
                             }
                             break;
-                        case MFXLaneDirection.LeftDiagonal:
+                        case MFXLaneDirection.DiagonalLeft:
                             if (hasRight)
                             {
                                 info.Types.Add(MFLaneDirectionType.DiagonalLeftAlignCenter);
@@ -1641,7 +1643,7 @@ namespace MapFan.Models.RouteGuide
                                 info.Types.Add(MFLaneDirectionType.DiagonalLeftAlignRight);
                             }
                             break;
-                        case MFXLaneDirection.RightDiagonal:
+                        case MFXLaneDirection.DiagonalRight:
                             if (hasLeft)
                             {
                                 info.Types.Add(MFLaneDirectionType.DiagonalRightAlignCenter);

@@ -5,7 +5,7 @@ using System.Linq;
 using System.Threading.Tasks;
 using LibLog;
 using MapFan.Common;
-using MapFan.Common.Message;
+using LanvaRex.Common.Message;
 using MapFan.Models.LocationControl;
 using MapFan.Models.Map;
 using MapFan.Models.RouteGuide;
@@ -14,28 +14,29 @@ using MapFan.Models.SpotInfo;
 using MapFan.Models.UserPreference;
 using MapFan.Utility;
 using Xamarin.Forms;
+using LanvaRex.Common;
 using MFXLocation = LibMapFanSdk.Common.MFXLocation;
 using MFXMarker = LibMapFanSdk.Map.MFXMarker;
-using MFXCarType = LibMapFanSdk.RouteSearch.MFXCarType;
+using MFXCarType = LibLanvaRexSdk.RouteSearch.MFXCarType;
 using MFXGeometryCollection = LibMapFanSdk.Map.MFXGeometryCollection;
-using MFXGeometryImageOffset = LibMapFanSdk.Map.MFXGeometryImageOffset;
+using MFXGeometryImageOffset = LibLanvaRexSdk.Map.MFXGeometryImageOffset;
 using MFXMapView = LibMapFanSdk.Map.MFXMapView;
 using MFXRouteLayer = LibMapFanSdk.Map.MFXRouteLayer;
-using MFXRouteLayerZOrder = LibMapFanSdk.Map.MFXRouteLayerZOrder;
+using MFXRouteLayerZOrder = LibLanvaRexSdk.Map.MFXRouteLayerZOrder;
 using MFXRouteLine = LibMapFanSdk.Map.MFXRouteLine;
-using MFXRouteLineRoadType = LibMapFanSdk.Map.MFXRouteLineRoadType;
-using MFXPointRoadType = LibMapFanSdk.RouteSearch.MFXPointRoadType;
-using MFXRegulationCarType = LibMapFanSdk.RouteSearch.MFXRegulationCarType;
-using MFXRoadTypeResult = LibMapFanSdk.RouteSearch.MFXRoadTypeResult;
+using MFXRouteLineRoadType = LibLanvaRexSdk.Map.MFXRouteLineRoadType;
+using MFXPointRoadType = LibLanvaRexSdk.RouteSearch.MFXPointRoadType;
+using MFXRegulationCarType = LibLanvaRexSdk.RouteSearch.MFXRegulationCarType;
+using MFXRoadTypeResult = LibLanvaRexSdk.RouteSearch.MFXRoadTypeResult;
 using MFXRouteResult = LibMapFanSdk.RouteSearch.MFXRouteResult;
 using MFXRouteSection = LibMapFanSdk.RouteSearch.MFXRouteSection;
 using MFXRouteSearch = LibMapFanSdk.RouteSearch.MFXRouteSearch;
 using MFXRouteSearchCompleteArgs = LibMapFanSdk.RouteSearch.MFXRouteSearchCompleteArgs;
 using MFXRouteSearchParameter = LibMapFanSdk.RouteSearch.MFXRouteSearchParameter;
-using MFXRouteSearchStatus = LibMapFanSdk.RouteSearch.MFXRouteSearchStatus;
-using MFXRouteSearchType = LibMapFanSdk.RouteSearch.MFXRouteSearchType;
-using MFXSearchPriority = LibMapFanSdk.RouteSearch.MFXSearchPriority;
-using MFXUseLevel = LibMapFanSdk.RouteSearch.MFXUseLevel;
+using MFXRouteSearchStatus = LibLanvaRexSdk.RouteSearch.MFXRouteSearchStatus;
+using MFXRouteSearchType = LibLanvaRexSdk.RouteSearch.MFXRouteSearchType;
+using MFXSearchPriority = LibLanvaRexSdk.RouteSearch.MFXSearchPriority;
+using MFXUseLevel = LibLanvaRexSdk.RouteSearch.MFXUseLevel;
 using Color = Xamarin.Forms.Color;
 using MFXAddressName = LibMapFanSdk.Search.MFXAddressName;
 
@@ -704,16 +705,16 @@ namespace MapFan.Models.RouteSearch
                 RouteTypeTarget[MFRouteSearchRouteType.GeneralRouteTag].StartSpot = spotInfo;
 
                 RouteTypeTarget[MFRouteSearchRouteType.WalkRouteTag].RouteSearchParameter
-                    .SetStartingPoint(trueLoc, angle, MFXPointRoadType.Free);
+                    .SetStartingPoint(trueLoc, angle, MFXPointRoadType.Normal);
                 RouteTypeTarget[MFRouteSearchRouteType.WalkRouteTag].StartSpot = spotInfo;
             }
             else
             {
                 // With an explicit parameter, the same car/walk split is decided by the
                 // parameter's search priority instead of by route type.
-                if (searchParameter.GetSearchPriority() == MFXSearchPriority.Walker)
+                if (searchParameter.GetSearchPriority() == MFXSearchPriority.Walk)
                 {
-                    searchParameter.SetStartingPoint(trueLoc, angle, MFXPointRoadType.Free);
+                    searchParameter.SetStartingPoint(trueLoc, angle, MFXPointRoadType.Normal);
                 }
                 else
                 {
@@ -757,14 +758,14 @@ namespace MapFan.Models.RouteSearch
                 RouteTypeTarget[MFRouteSearchRouteType.GeneralRouteTag].GoalSpot = spotInfo;
 
                 RouteTypeTarget[MFRouteSearchRouteType.WalkRouteTag].RouteSearchParameter
-                    .SetDestinationPoint(trueLoc, angle, MFXPointRoadType.Free);
+                    .SetDestinationPoint(trueLoc, angle, MFXPointRoadType.Normal);
                 RouteTypeTarget[MFRouteSearchRouteType.WalkRouteTag].GoalSpot = spotInfo;
             }
             else
             {
-                if (searchParameter.GetSearchPriority() == MFXSearchPriority.Walker)
+                if (searchParameter.GetSearchPriority() == MFXSearchPriority.Walk)
                 {
-                    searchParameter.SetDestinationPoint(trueLoc, angle, MFXPointRoadType.Free);
+                    searchParameter.SetDestinationPoint(trueLoc, angle, MFXPointRoadType.Normal);
                 }
                 else
                 {
@@ -811,14 +812,14 @@ namespace MapFan.Models.RouteSearch
                 RouteTypeTarget[MFRouteSearchRouteType.GeneralRouteTag].ViaSpotList.Add(spotInfo);
 
                 RouteTypeTarget[MFRouteSearchRouteType.WalkRouteTag].RouteSearchParameter
-                    .SetViaPoint(trueLoc, angle, MFXPointRoadType.Free);
+                    .SetViaPoint(trueLoc, angle, MFXPointRoadType.Normal);
                 RouteTypeTarget[MFRouteSearchRouteType.WalkRouteTag].ViaSpotList.Add(spotInfo);
             }
             else
             {
-                if (searchParameter.GetSearchPriority() == MFXSearchPriority.Walker)
+                if (searchParameter.GetSearchPriority() == MFXSearchPriority.Walk)
                 {
-                    searchParameter.SetViaPoint(trueLoc, angle, MFXPointRoadType.Free);
+                    searchParameter.SetViaPoint(trueLoc, angle, MFXPointRoadType.Normal);
                 }
                 else
                 {
@@ -917,7 +918,7 @@ namespace MapFan.Models.RouteSearch
             // model returns to idle.
             if (!Map.getRouteLayer().RemoveAllRoutes())
             {
-                MFLibLog.Instance.LogWrite(MFLibLog.LogLevel.DEBUG, "RemoveAllRoutes() Error");
+                MFLibLog.Instance.LogWrite(MFLibLog.LogLevel.Debug, "RemoveAllRoutes() Error");
             }
 
             RouteTypeTarget[MFRouteSearchRouteType.NormalRouteTag].RouteSearchParameter.ClearPoints();
@@ -998,7 +999,7 @@ namespace MapFan.Models.RouteSearch
             oneRouteSearchRouteType = routeType;
             // Unlike SearchNextRoute, SetParameter is not called here. The given parameter is
             // searched as it is.
-            RouteSearch.GetRouteSimple(searchparameter, MFXRouteSearchType.Normal);
+            RouteSearch.GetRouteSimple(searchparameter, MFXRouteSearchType.Route);
         }
 
         /// <summary>
@@ -1020,7 +1021,7 @@ namespace MapFan.Models.RouteSearch
 
                 SetParameter(keyTag, RouteTypeTarget[keyTag].RouteSearchParameter);
                 // ルート探索をする
-                RouteSearch.GetRouteSimple(RouteTypeTarget[keyTag].RouteSearchParameter, MFXRouteSearchType.Normal);
+                RouteSearch.GetRouteSimple(RouteTypeTarget[keyTag].RouteSearchParameter, MFXRouteSearchType.Route);
             }
             else
             {
@@ -1207,7 +1208,7 @@ namespace MapFan.Models.RouteSearch
                                     //ルート線の色を選択時カラーにする
                                     SetSelectLineColor(routeLine);
                                     // 表示位置をZOrder
-                                    ChangeRouteZOrder(routeLine, MFXRouteLayerZOrder.Front);
+                                    ChangeRouteZOrder(routeLine, MFXRouteLayerZOrder.BringToFront);
                                     // ルートステータスを更新する
                                     routeCollection.routeColor = MFRouteColor.SelectedRouteColor;
                                     // MFRouteCollection is a struct, so the changed copy must be
@@ -1220,7 +1221,7 @@ namespace MapFan.Models.RouteSearch
                                     //ルート線の色を非選択時カラーにする
                                     SetLineColor(routeLine, Color.FromHex(Resources.Colors.CommonPartsGrayFF));
                                     // 表示位置をZOrder
-                                    ChangeRouteZOrder(routeLine, MFXRouteLayerZOrder.Back);
+                                    ChangeRouteZOrder(routeLine, MFXRouteLayerZOrder.SendToBack);
                                     // ルートステータスを更新する
                                     routeCollection.routeColor = MFRouteColor.NotSelectedRouteColor;
                                     RouteCollectionDictionary[RouteTagTable[i].ToString()] = routeCollection;
@@ -1407,7 +1408,7 @@ namespace MapFan.Models.RouteSearch
             }
             else
             {
-                MFLibLog.Instance.LogWrite(MFLibLog.LogLevel.DEBUG, "tag:" + key);
+                MFLibLog.Instance.LogWrite(MFLibLog.LogLevel.Debug, "tag:" + key);
                 return;
             }
 
@@ -1429,7 +1430,7 @@ namespace MapFan.Models.RouteSearch
 
             if (null == baseLocation)
             {
-                MFLibLog.Instance.LogWrite(MFLibLog.LogLevel.DEBUG, "baseLocation is null");
+                MFLibLog.Instance.LogWrite(MFLibLog.LogLevel.Debug, "baseLocation is null");
                 return;
             }
 
@@ -1491,11 +1492,11 @@ namespace MapFan.Models.RouteSearch
             // 表示領域
             MFXLocation center = new MFXLocation(y_min + (y_fullLength / 2), x_min + (x_fullLength / 2));
 
-            MFLibLog.Instance.LogWrite(MFLibLog.LogLevel.DEBUG,
+            MFLibLog.Instance.LogWrite(MFLibLog.LogLevel.Debug,
                 "upperLeft: Lon:" + upperLeft.Longitude + ", Lat:" + upperLeft.Latitude);
-            MFLibLog.Instance.LogWrite(MFLibLog.LogLevel.DEBUG,
+            MFLibLog.Instance.LogWrite(MFLibLog.LogLevel.Debug,
                 "lowerRight: Lon:" + lowerRight.Longitude + ", Lat:" + lowerRight.Latitude);
-            MFLibLog.Instance.LogWrite(MFLibLog.LogLevel.DEBUG,
+            MFLibLog.Instance.LogWrite(MFLibLog.LogLevel.Debug,
                 "center: Lon:" + center.Longitude + ", Lat:" + center.Latitude);
 
             Map.SetCenterLocation(center, false);
@@ -1522,7 +1523,7 @@ namespace MapFan.Models.RouteSearch
             MFLocation startMFLocation = new MFLocation(longitude, latitude);
             // During a reroute, the start is always the current position, with a None road type,
             // so the engine chooses the road. The via and goal angles are left unset (-1).
-            parameter.SetStartingPoint(loc, MFLocationControlModel.Instance.CurrentAngle, MFXPointRoadType.None);
+            parameter.SetStartingPoint(loc, MFLocationControlModel.Instance.CurrentAngle, MFXPointRoadType.All);
 
             // 地図にピンを打つ
             SetStartRoutePointPin(startMFLocation);
@@ -1545,7 +1546,7 @@ namespace MapFan.Models.RouteSearch
             MFGuideModel.GetInstance().NavigationTarget.StartSpot =
                 new MFSpotInfoModel(startMFLocation, startName);
 
-            MFLibLog.Instance.LogWrite(MFLibLog.LogLevel.DEBUG,
+            MFLibLog.Instance.LogWrite(MFLibLog.LogLevel.Debug,
                 "出発地: Lon:" + longitude + ", Lat:" + latitude);
 
 
@@ -1578,7 +1579,7 @@ namespace MapFan.Models.RouteSearch
                     SetViaRoutePointPin(viaMFLocation, viaNum);
                     viaNum++;
 
-                    MFLibLog.Instance.LogWrite(MFLibLog.LogLevel.DEBUG,
+                    MFLibLog.Instance.LogWrite(MFLibLog.LogLevel.Debug,
                         "経由地: Lon:" + via.Longitude + ", Lat:" + via.Latitude);
                 }
 
@@ -1611,7 +1612,7 @@ namespace MapFan.Models.RouteSearch
             // ガイド情報の設定
             MFGuideModel.GetInstance().NavigationTarget.GoalSpot = goal;
 
-            MFLibLog.Instance.LogWrite(MFLibLog.LogLevel.DEBUG,
+            MFLibLog.Instance.LogWrite(MFLibLog.LogLevel.Debug,
                 "目的地: Lon:" + goal.Longitude + ", Lat:" + goal.Latitude);
 
 
@@ -1626,7 +1627,7 @@ namespace MapFan.Models.RouteSearch
             RouteSearch.SetIsOnline(MFUserPreferenceModel.Instance.UseOnlineData);
 
             // ルート探索を開始
-            RouteSearch.GetRouteSimple(parameter, MFXRouteSearchType.Normal);
+            RouteSearch.GetRouteSimple(parameter, MFXRouteSearchType.Route);
         }
 
         /// <summary>
@@ -1711,7 +1712,7 @@ namespace MapFan.Models.RouteSearch
             {
                 // 指定ルートの場合はそのルートの探索条件を設定する
                 MFGuideModel.GetInstance().NavigationTarget = RouteTypeTarget[oneRouteSearchRouteType];
-                RouteSearch.GetRouteSimple(searchParameter, MFXRouteSearchType.Normal);
+                RouteSearch.GetRouteSimple(searchParameter, MFXRouteSearchType.Route);
             }
             else
             {
@@ -1724,7 +1725,7 @@ namespace MapFan.Models.RouteSearch
                 SetParameter(keyTag, MFGuideModel.GetInstance().NavigationTarget.RouteSearchParameter);
 
                 RouteSearch.GetRouteSimple(MFGuideModel.GetInstance().NavigationTarget.RouteSearchParameter,
-                    MFXRouteSearchType.Normal);
+                    MFXRouteSearchType.Route);
             }
 
             // 設定情報（VICS使用有無、大型車）を保存する
@@ -1999,7 +2000,7 @@ namespace MapFan.Models.RouteSearch
             switch (args.Status)
             {
                 // 正常終了
-                case MFXRouteSearchStatus.NoError:
+                case MFXRouteSearchStatus.Ok:
                     // Completion is routed by mode flag in a fixed precedence: reroute, then
                     // guidance preparation, then single-route search, then the four-route
                     // sequence. Changing this order changes which listener receives a result when
@@ -2026,7 +2027,7 @@ namespace MapFan.Models.RouteSearch
                     }
                     break;
                     // ユーザーによる中断（エラーではない正常なキャンセル）
-                case MFXRouteSearchStatus.UserCancel:
+                case MFXRouteSearchStatus.SearchCancel:
                     if (isReRoute)
                     {
                         // 再検索キャンセル完了通知
@@ -2123,7 +2124,7 @@ namespace MapFan.Models.RouteSearch
                 {
                     // 目的をキーにした道路線を消す
                     routeLayer.RemoveRouteAtKey(keyTag.ToString());
-                    MFLibLog.Instance.LogWrite(MFLibLog.LogLevel.DEBUG, "IsRouteAtKey is True key:" + keyTag);
+                    MFLibLog.Instance.LogWrite(MFLibLog.LogLevel.Debug, "IsRouteAtKey is True key:" + keyTag);
                 }
 
                 // 道路線の描画／描画したものを取得
@@ -2139,7 +2140,7 @@ namespace MapFan.Models.RouteSearch
                 {
                     // 目的をキーにしたルートの線を消す
                     RouteCollectionDictionary.Remove(keyTag.ToString());
-                    MFLibLog.Instance.LogWrite(MFLibLog.LogLevel.DEBUG, "ContainsKey is True key:" + keyTag);
+                    MFLibLog.Instance.LogWrite(MFLibLog.LogLevel.Debug, "ContainsKey is True key:" + keyTag);
                 }
 
                 RouteCollectionDictionary.Add(keyTag.ToString(), routeCollection);
@@ -2172,7 +2173,7 @@ namespace MapFan.Models.RouteSearch
             {
                 // 目的をキーにしたルートの線を消す
                 RouteCollectionDictionary.Remove(oneRouteSearchRouteType.ToString());
-                MFLibLog.Instance.LogWrite(MFLibLog.LogLevel.DEBUG, "ContainsKey is True key:" + oneRouteSearchRouteType);
+                MFLibLog.Instance.LogWrite(MFLibLog.LogLevel.Debug, "ContainsKey is True key:" + oneRouteSearchRouteType);
             }
 
             RouteCollectionDictionary.Add(oneRouteSearchRouteType.ToString(), routeCollection);
@@ -2244,7 +2245,7 @@ namespace MapFan.Models.RouteSearch
         /// <param name="errorCode">エラーコード</param>
         private void NotifyError(MFXRouteSearchStatus errorCode)
         {
-            MFLibLog.Instance.LogWrite(MFLibLog.LogLevel.ERROR, errorCode.ToString());
+            MFLibLog.Instance.LogWrite(MFLibLog.LogLevel.Error, errorCode.ToString());
 
             // RouteNumber is NotRouteSearch here for an error that arrives after a cancel. That
             // case is handled the same way as a late successful result.
@@ -2281,7 +2282,7 @@ namespace MapFan.Models.RouteSearch
         /// <param name="errorCode">エラーコード</param>
         private void NotifyOneRouteSearchError(MFXRouteSearchStatus errorCode)
         {
-            MFLibLog.Instance.LogWrite(MFLibLog.LogLevel.ERROR, errorCode.ToString());
+            MFLibLog.Instance.LogWrite(MFLibLog.LogLevel.Error, errorCode.ToString());
 
             MFRouteSearchRouteType routeType;
 
@@ -2315,7 +2316,7 @@ namespace MapFan.Models.RouteSearch
         /// <param name="errorCode">エラーコード</param>
         private void NotifyReRouteError(MFXRouteSearchStatus errorCode)
         {
-            MFLibLog.Instance.LogWrite(MFLibLog.LogLevel.ERROR, errorCode.ToString());
+            MFLibLog.Instance.LogWrite(MFLibLog.LogLevel.Error, errorCode.ToString());
 
             // The reported route type is the last single-route type, not the rerouted route. It
             // stays Unknown if DoOneRouteSearch has never run or ClearGeometories has reset it.
@@ -2342,10 +2343,10 @@ namespace MapFan.Models.RouteSearch
 
             switch (errorCode)
             {
-                case MFXRouteSearchStatus.InvalidRouteReqiest:
+                case MFXRouteSearchStatus.BadOption:
                     errorMessage = Resources.Strings.RouteSearchErrorFatal;
                     break;
-                case MFXRouteSearchStatus.NoRoute:
+                case MFXRouteSearchStatus.FatalError:
                     {
                         if (routeType == MFRouteSearchRouteType.WalkRouteTag)
                         {
@@ -2360,22 +2361,22 @@ namespace MapFan.Models.RouteSearch
                 case MFXRouteSearchStatus.NetworkError:
                     errorMessage = Resources.Strings.RouteSearchErrorNetwork;
                     break;
-                case MFXRouteSearchStatus.ProductExpireLimit:
+                case MFXRouteSearchStatus.TimeReg:
                     errorMessage = Resources.Strings.RouteSearchErrorTimeReg;
                     break;
-                case MFXRouteSearchStatus.Alune:
+                case MFXRouteSearchStatus.IsolatedIsland:
                     errorMessage = Resources.Strings.RouteSearchErrorIsolatedIsland;
                     break;
-                case MFXRouteSearchStatus.StartLinkNotFound:
+                case MFXRouteSearchStatus.NoStartLink:
                     errorMessage = Resources.Strings.RouteSearchErrorNoStartLink;
                     break;
-                case MFXRouteSearchStatus.EndLinkNotFound:
+                case MFXRouteSearchStatus.NoEndLink:
                     errorMessage = Resources.Strings.RouteSearchErrorNoEndLink;
                     break;
                 case MFXRouteSearchStatus.SameLink:
                     errorMessage = Resources.Strings.RouteSearchErrorSameLink;
                     break;
-                case MFXRouteSearchStatus.EngineVersionErrror:
+                case MFXRouteSearchStatus.NoCompatibleEngineVersion:
                     errorMessage = Resources.Strings.RouteSearchErrorCompatibleEngineVersion;
                     break;
                 default:
@@ -2447,7 +2448,7 @@ namespace MapFan.Models.RouteSearch
                         bool existsTollLink = roadType.SpotInfo.HasRoutePointOnTollRoad();
 
                         // 取得結果が道路種別無しの場合
-                        if (args.RoadType == MFXPointRoadType.None)
+                        if (args.RoadType == MFXPointRoadType.All)
                         {
                             if (existsFreeLink && existsTollLink)
                             {
@@ -2485,7 +2486,7 @@ namespace MapFan.Models.RouteSearch
                             else if (!existsFreeLink && !existsTollLink)
                             {
                                 // 取得結果が道路種別有りの場合
-                                if (args.RoadType == MFXPointRoadType.Free)
+                                if (args.RoadType == MFXPointRoadType.Normal)
                                 {
                                     // 距離付近に道路が「無し」かつリンク「無料」
                                     roadType.RoadType = MFRoadSelectDialogStatus.NoDialogFree;
@@ -2517,7 +2518,7 @@ namespace MapFan.Models.RouteSearch
 
                         break;
                     }
-                    else if (args.SearchResult == MFXRoadTypeResult.NoResult)
+                    else if (args.SearchResult == MFXRoadTypeResult.NotFound)
                     {
                         // 高速道路の入り口印象ポイントで、半径100m以内に道路リンクがないと
                         // 近傍リンク探索の結果がNoResultとなるため、探索したポイントの道路種別を無としておく
@@ -2530,17 +2531,13 @@ namespace MapFan.Models.RouteSearch
                     {
                         // 検索成功（リンクが有/無）以外は近傍リンクを上位に知らせるのみ
                         // 後続の処理はストップ
-                        MFLibLog.Instance.LogWrite(MFLibLog.LogLevel.ERROR, "近傍リンク道路種別取得結果：" + args.SearchResult);
-                        MFLibLog.Instance.LogWrite(MFLibLog.LogLevel.ERROR, "近傍リンク道路種別：" + args.RoadType);
+                        MFLibLog.Instance.LogWrite(MFLibLog.LogLevel.Error, "近傍リンク道路種別取得結果：" + args.SearchResult);
+                        MFLibLog.Instance.LogWrite(MFLibLog.LogLevel.Error, "近傍リンク道路種別：" + args.RoadType);
 
                         string errorMessage = string.Empty;
                         switch (args.SearchResult)
                         {
-                            case MFXRoadTypeResult.Cancel:
-                                // キャンセル（利用されないはず）
-                                errorMessage = Resources.Strings.RouteSearchErrorFatal;
-                                break;
-                            case MFXRoadTypeResult.Fatal:
+                            case MFXRoadTypeResult.FatalError:
                                 // 致命的なエラー（リトライでは正常復帰認められないので、キャンセルの意味も兼ねている）
                                 errorMessage = Resources.Strings.RouteSearchErrorFatal;
                                 break;
@@ -2683,11 +2680,11 @@ namespace MapFan.Models.RouteSearch
             {
                 // Tollway use by route: normal is Not, highway is LikeAsPossible, toll is Prior.
                 // Walk leaves the parameter's existing tollway setting unchanged.
-                parameter.SetUseTollway(MFXUseLevel.Not);
+                parameter.SetUseTollway(MFXUseLevel.Avoid);
             }
             else if (route == MFRouteSearchRouteType.HighwayRouteTag)
             {
-                parameter.SetUseTollway(MFXUseLevel.LikeAsPossible);
+                parameter.SetUseTollway(MFXUseLevel.Prior);
             }
             else if (route == MFRouteSearchRouteType.GeneralRouteTag)
             {
@@ -2702,7 +2699,7 @@ namespace MapFan.Models.RouteSearch
             int seachPriorityType = MFUserPreferenceModel.Instance.SearchPriorityType;
             if (route == MFRouteSearchRouteType.WalkRouteTag)
             {
-                parameter.SetSearchPriority(MFXSearchPriority.Walker);
+                parameter.SetSearchPriority(MFXSearchPriority.Walk);
             }
             else
             {
@@ -2715,7 +2712,7 @@ namespace MapFan.Models.RouteSearch
             int useFerry = MFUserPreferenceModel.Instance.UseFerry;
             if (route == MFRouteSearchRouteType.WalkRouteTag)
             {
-                useFerry = (int)MFXUseLevel.Not;
+                useFerry = (int)MFXUseLevel.Avoid;
             }
             parameter.SetUseFerry((MFXUseLevel)useFerry);
 
@@ -2765,7 +2762,7 @@ namespace MapFan.Models.RouteSearch
                         searchRegulationCarType = MFXRegulationCarType.SpecialparticularOfLarge;
                         break;
                     default: // RegulationCarTypeNone
-                        searchRegulationCarType = MFXRegulationCarType.NoSpecified;
+                        searchRegulationCarType = MFXRegulationCarType.None;
                         break;
                 }
                 parameter.SetRegulationCarType(searchRegulationCarType);
@@ -2844,7 +2841,7 @@ namespace MapFan.Models.RouteSearch
             else
             {
                 // 大型規制のパラメータ全て初期値する
-                parameter.SetRegulationCarType(MFXRegulationCarType.NoSpecified);
+                parameter.SetRegulationCarType(MFXRegulationCarType.None);
                 parameter.SetRouteCarWidth(CarWidthNone);
                 parameter.SetRouteCarHeight(CarHeightNone);
                 parameter.SetRouteCarWeight(CarWeightNone);
@@ -2873,17 +2870,17 @@ namespace MapFan.Models.RouteSearch
 
             if (roadType == SpotRoadType.Free)
             {
-                searchRoadType = MFXPointRoadType.Free;
+                searchRoadType = MFXPointRoadType.Normal;
             }
             else if (roadType == SpotRoadType.Toll)
             {
-                searchRoadType = MFXPointRoadType.Toll;
+                searchRoadType = MFXPointRoadType.TollWay;
             }
             else
             {
                 // Any road type other than Free or Toll, including Unknown, maps to None, leaving
                 // the road choice to the engine.
-                searchRoadType = MFXPointRoadType.None;
+                searchRoadType = MFXPointRoadType.All;
             }
 
             return searchRoadType;
@@ -3024,7 +3021,7 @@ namespace MapFan.Models.RouteSearch
             switch (type)
             {
                 case MFSettingsRegulationCarType.Unspecified:
-                    return MFXRegulationCarType.NoSpecified;
+                    return MFXRegulationCarType.None;
                 case MFSettingsRegulationCarType.Large:
                     return MFXRegulationCarType.CarOfLarge;
                 case MFSettingsRegulationCarType.Freight:
@@ -3032,7 +3029,7 @@ namespace MapFan.Models.RouteSearch
                 case MFSettingsRegulationCarType.Specialparticular:
                     return MFXRegulationCarType.SpecialparticularOfLarge;
                 default:
-                    return MFXRegulationCarType.NoSpecified;
+                    return MFXRegulationCarType.None;
             }
 
         }

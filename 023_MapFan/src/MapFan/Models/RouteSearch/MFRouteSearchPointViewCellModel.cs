@@ -6,7 +6,7 @@ using MapFan.Models.SpotInfo;
 
 using Xamarin.Forms;
 
-using MapFan.Common.Message;
+using LanvaRex.Common.Message;
 using MapFan.Resources;
 
 namespace MapFan.Models.RouteSearch

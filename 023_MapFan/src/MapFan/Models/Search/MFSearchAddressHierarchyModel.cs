@@ -3,6 +3,7 @@ using LibMapFanSdk.Search;
 using MapFan.Resources;
 using System.Collections.Generic;
 using System.Threading.Tasks;
+using LibLanvaRexSdk.Search;
 
 namespace MapFan.Models.Search
 {
@@ -74,11 +75,11 @@ namespace MapFan.Models.Search
             // Levels up to City are sorted in list order; deeper levels use Fifo.
             if (level <= MFSearchAddressLevel.City)
             {
-                addressHierarchySearchOnline.SortType = MFAddressHierarchySearchSortType.List;
+                addressHierarchySearchOnline.SortType = MFAddressHierarchySearchSortType.AddressCodeAscendingOrder;
             }
             else
             {
-                addressHierarchySearchOnline.SortType = MFAddressHierarchySearchSortType.Fifo;
+                addressHierarchySearchOnline.SortType = MFAddressHierarchySearchSortType.AddressKanaAscendingOrder;
             }
 
             // Results are held one per level, with index equal to the level value. Entries at the
@@ -100,7 +101,7 @@ namespace MapFan.Models.Search
 
             MFSearchResultCode status = await addressHierarchySearchOnline.Search();
             // On failure nothing is added, so the list ends at the level before the requested one.
-            if (status == MFSearchResultCode.SearchSuccess)
+            if (status == MFSearchResultCode.Success)
             {
                 SearchOnlineResults.Add(addressHierarchySearchOnline.SearchResult as MFAddressHierarchySearchOnlineResult);
             }
@@ -136,10 +137,10 @@ namespace MapFan.Models.Search
                     mfxlevel = MFXAddressLevel.City;
                     break;
                 case MFSearchAddressLevel.City:
-                    mfxlevel = MFXAddressLevel.CityGaiku;
+                    mfxlevel = MFXAddressLevel.Town;
                     break;
                 case MFSearchAddressLevel.Chomoku:
-                    mfxlevel = MFXAddressLevel.Gaiku;
+                    mfxlevel = MFXAddressLevel.UptoTown;
                     break;
                 default:
                     break;

@@ -3,6 +3,7 @@ using System.Threading.Tasks;
 using LibBizSearchOnline;
 using LibMapFanSdk.Search;
 using MapFan.Resources;
+using LibLanvaRexSdk.Search;
 
 namespace MapFan.Models.Search
 {
@@ -170,16 +171,16 @@ namespace MapFan.Models.Search
             // All five kinds are requested so that SearchHitResult ends up with one entry per
             // kind.
             allSearchOnline.DataResourceTypes = new List<MFDataResourceType>();
-            allSearchOnline.DataResourceTypes.Add(MFDataResourceType.Spot);
-            allSearchOnline.DataResourceTypes.Add(MFDataResourceType.Address);
-            allSearchOnline.DataResourceTypes.Add(MFDataResourceType.Station);
-            allSearchOnline.DataResourceTypes.Add(MFDataResourceType.TelephoneNumber);
-            allSearchOnline.DataResourceTypes.Add(MFDataResourceType.ZipCode);
+            allSearchOnline.DataResourceTypes.Add(MFDataResourceType.IpcWebSpotAll);
+            allSearchOnline.DataResourceTypes.Add(MFDataResourceType.IpcWebAddr);
+            allSearchOnline.DataResourceTypes.Add(MFDataResourceType.IpcWebStation);
+            allSearchOnline.DataResourceTypes.Add(MFDataResourceType.IpcWebTel);
+            allSearchOnline.DataResourceTypes.Add(MFDataResourceType.IpcWebZipcode);
 
             var searchResult = await allSearchOnline.Search();
             switch (searchResult)
             {
-                case MFSearchResultCode.SearchSucceeded:
+                case MFSearchResultCode.Success:
                     // The result is read as a hit-count result. If SearchResult is some other
                     // type, the "as" cast yields null and the loop throws.
                     foreach (var item in (allSearchOnline.SearchResult as MFSearchOnlineHitCountResult).HitCounts)
@@ -196,7 +197,7 @@ namespace MapFan.Models.Search
                         SearchHitResult.Add(ConvertToFreeWordType(dataType), hit);
                     }
                     break;
-                case MFSearchResultCode.CommunicationErrorOrInputCheckError:
+                case MFSearchResultCode.NetworkError:
                 default:
                     break;
 
@@ -227,7 +228,7 @@ namespace MapFan.Models.Search
             var searchResult = await allSearchOnline.Search();
             switch (searchResult)
             {
-                case MFSearchResultCode.SearchSucceeded:
+                case MFSearchResultCode.Success:
                     // Each kind casts SearchResult to its own result type. A mismatched type gives
                     // null and throws on TotalHitCount.
                     switch (type)
@@ -281,7 +282,7 @@ namespace MapFan.Models.Search
                             break;
                     }
                     break;
-                case MFSearchResultCode.CommunicationErrorOrInputCheckError:
+                case MFSearchResultCode.NetworkError:
                 default:
                     break;
             }
@@ -298,7 +299,7 @@ namespace MapFan.Models.Search
         public async Task<bool> SearchOfflineHitConfirmation()
         {
             // オフラインの住所検索、
-            var addressResult = addressSearchOffline.CheckSearchResultExistence(KeyWord, MFXAddressLevel.None);
+            var addressResult = addressSearchOffline.CheckSearchResultExistence(KeyWord, MFXAddressLevel.All);
             // A zero return means the offline check could not be started. The actual hit/no-hit
             // answer arrives later through the FinishedSearchResultHit callbacks.
             if (addressResult == 0)
@@ -308,7 +309,7 @@ namespace MapFan.Models.Search
 
             // Each check starts only if the previous one started. An early false leaves later
             // kinds without an entry, so the completion event will not fire.
-            var stationResult = stationSearchOffline.CheckSearchResultExistence(KeyWord, MFXStationLevel.NitureiOnly);
+            var stationResult = stationSearchOffline.CheckSearchResultExistence(KeyWord, MFXStationLevel.Station);
             if (stationResult == 0)
             {
                 return false;
@@ -329,12 +330,12 @@ namespace MapFan.Models.Search
             // Only spot and phone number go online here. Address, station and postal code come
             // from the offline callbacks.
             allSearchOnline.DataResourceTypes = new List<MFDataResourceType>();
-            allSearchOnline.DataResourceTypes.Add(MFDataResourceType.Spot);
-            allSearchOnline.DataResourceTypes.Add(MFDataResourceType.TelephoneNumber);
+            allSearchOnline.DataResourceTypes.Add(MFDataResourceType.IpcWebSpotAll);
+            allSearchOnline.DataResourceTypes.Add(MFDataResourceType.IpcWebTel);
 
             var searchResult = await allSearchOnline.Search();
 
-            if (searchResult == MFSearchResultCode.SearchSucceeded)
+            if (searchResult == MFSearchResultCode.Success)
             {
                 foreach (var item in (allSearchOnline.SearchResult as MFSearchOnlineHitCountResult).HitCounts)
                 {
@@ -349,8 +350,8 @@ namespace MapFan.Models.Search
             {
                 // On failure the two online kinds are still recorded as "no hit" so the entry
                 // count can reach five.
-                SearchHitResult.Add(ConvertToFreeWordType(MFDataResourceType.Spot), false);
-                SearchHitResult.Add(ConvertToFreeWordType(MFDataResourceType.TelephoneNumber), false);
+                SearchHitResult.Add(ConvertToFreeWordType(MFDataResourceType.IpcWebSpotAll), false);
+                SearchHitResult.Add(ConvertToFreeWordType(MFDataResourceType.IpcWebTel), false);
             }
             // This may be the call that completes the set, if the offline callbacks have already
             // added their three entries.
@@ -374,10 +375,10 @@ namespace MapFan.Models.Search
                 case MFSearchFreeWordType.Contact:
                     // Contact uses the offline address search. Results arrive through
                     // FinishedAddressSearchOffline.
-                    result = addressSearchOffline.Search(KeyWord, MFXAddressLevel.None);
+                    result = addressSearchOffline.Search(KeyWord, MFXAddressLevel.All);
                     break;
                 case MFSearchFreeWordType.Station:
-                    result = stationSearchOffline.Search(KeyWord, MFXStationLevel.NitureiOnly);
+                    result = stationSearchOffline.Search(KeyWord, MFXStationLevel.Station);
                     break;
                 case MFSearchFreeWordType.ZipCode:
                     result = zipCodeSearchOffline.Search(KeyWord);
@@ -673,22 +674,22 @@ namespace MapFan.Models.Search
             var convertType = MFSearchFreeWordType.Max;
             switch (type)
             {
-                case MFDataResourceType.Station:
+                case MFDataResourceType.IpcWebStation:
                     convertType = MFSearchFreeWordType.Station;
                     break;
-                case MFDataResourceType.Spot:
+                case MFDataResourceType.IpcWebSpotAll:
                     convertType = MFSearchFreeWordType.Spot;
                     break;
-                case MFDataResourceType.Address:
+                case MFDataResourceType.IpcWebAddr:
                     convertType = MFSearchFreeWordType.Address;
                     break;
-                case MFDataResourceType.TelephoneNumber:
+                case MFDataResourceType.IpcWebTel:
                     convertType = MFSearchFreeWordType.TelNumber;
                     break;
-                case MFDataResourceType.ZipCode:
+                case MFDataResourceType.IpcWebZipcode:
                     convertType = MFSearchFreeWordType.ZipCode;
                     break;
-                case MFDataResourceType.Contact:
+                case MFDataResourceType.Gousrch:
                     convertType = MFSearchFreeWordType.Contact;
                     break;
                 default:
@@ -706,27 +707,27 @@ namespace MapFan.Models.Search
         {
             // Unmapped free-word types fall back to the Spot resource type. An unknown type
             // therefore queries spots rather than failing.
-            var convertType = MFDataResourceType.Spot;
+            var convertType = MFDataResourceType.IpcWebSpotAll;
 
             switch (type)
             {
                 case MFSearchFreeWordType.Station:
-                    convertType = MFDataResourceType.Station;
+                    convertType = MFDataResourceType.IpcWebStation;
                     break;
                 case MFSearchFreeWordType.Spot:
-                    convertType = MFDataResourceType.Spot;
+                    convertType = MFDataResourceType.IpcWebSpotAll;
                     break;
                 case MFSearchFreeWordType.Address:
-                    convertType = MFDataResourceType.Address;
+                    convertType = MFDataResourceType.IpcWebAddr;
                     break;
                 case MFSearchFreeWordType.TelNumber:
-                    convertType = MFDataResourceType.TelephoneNumber;
+                    convertType = MFDataResourceType.IpcWebTel;
                     break;
                 case MFSearchFreeWordType.ZipCode:
-                    convertType = MFDataResourceType.ZipCode;
+                    convertType = MFDataResourceType.IpcWebZipcode;
                     break;
                 case MFSearchFreeWordType.Contact:
-                    convertType = MFDataResourceType.Contact;
+                    convertType = MFDataResourceType.Gousrch;
                     break;
                 default:
                     break;

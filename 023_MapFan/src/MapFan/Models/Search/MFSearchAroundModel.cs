@@ -1,10 +1,9 @@
 using LibBizSearchOnline;
 using LibLog;
 using LibMapFanSdk.Common;
+using LibMapFanSdk.Utilities;
 using LibMapFanSdk.RouteGuide;
 using LibMapFanSdk.RouteSearch;
-using LibMapFanSdk.SdkVector;
-using LibMapFanSdk.Utilities;
 using MapFan.Base;
 using MapFan.Models.Map;
 using MapFan.Models.SpotInfo;
@@ -12,6 +11,7 @@ using MapFan.Utility;
 using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;
+using LibLanvaRexSdk.RouteSearch;
 
 namespace MapFan.Models.Search
 {
@@ -89,13 +89,13 @@ namespace MapFan.Models.Search
                     if (location == null)
                     {
                         MFLibLog.Instance.LogWrite(MFLibLog.LogLevel.Error, "検索中心点取得失敗");
-                        return MFSearchResultCode.Failure;
+                        return MFSearchResultCode.NotBeExecuted;
                     }
                 }
                 catch (Exception e)
                 {
                     MFLibLog.Instance.LogWrite(MFLibLog.LogLevel.Error, string.Format("{0},{1}", e.Message, e.StackTrace));
-                    return MFSearchResultCode.Failure;
+                    return MFSearchResultCode.NotBeExecuted;
                 }
                 aroundSearchOnline.Latitude = location.Location.Latitude;
                 aroundSearchOnline.Longitude = location.Location.Longitude;
@@ -168,12 +168,12 @@ namespace MapFan.Models.Search
                     {
                         try
                         {
-                            foreach (KeyValuePair<int, MFRouteSearchPointModel> item in spotInfoModel.RoutePointListOnFreeRoad)
+                            foreach (KeyValuePair<int, SpotInfo.MFRouteSearchPointModel> item in spotInfoModel.RoutePointListOnFreeRoad)
                             {
                                 // Only the first ordinary-road connection point is tested, because
                                 // the loop breaks on both a miss and a hit. It is matched against
                                 // the freeway road type with a 15 m perpendicular tolerance.
-                                MFXAlongRoutePoint point = MFXGuide.GetInstance().GetAlongRoutePoint(new MFXLocation(item.Value.Location.latitude, item.Value.Location.longitude), SearchAlongRouteStartRangeDistance, SearchAlongRouteEndRangeDistance, MFXPointRoadType.POINTROADTYPE_FREEWAY, SearchAlongRoutePerpendicularDistanceForRoutePoint);
+                                MFXAlongRoutePoint point = MFXGuide.GetInstance().GetAlongRoutePoint(new MFXLocation(item.Value.Location.latitude, item.Value.Location.longitude), SearchAlongRouteStartRangeDistance, SearchAlongRouteEndRangeDistance, MFXPointRoadType.Normal, SearchAlongRoutePerpendicularDistanceForRoutePoint);
                                 if (null == point)
                                 {
                                     break;  // 同一経路なし
@@ -204,11 +204,11 @@ namespace MapFan.Models.Search
                     // 有料道接続点
                     if (spotInfoModel.HasRoutePointOnTollRoad()) {
                         try {
-                            foreach (KeyValuePair<int, MFRouteSearchPointModel> item in spotInfoModel.RoutePointListOnTollRoad) {
+                            foreach (KeyValuePair<int, SpotInfo.MFRouteSearchPointModel> item in spotInfoModel.RoutePointListOnTollRoad) {
                                 // Toll-road connection points follow the same rule: only the first
                                 // is tested, against the expressway road type with a 15 m
                                 // tolerance.
-                                MFXAlongRoutePoint point = MFXGuide.GetInstance().GetAlongRoutePoint(new MFXLocation(item.Value.Location.latitude, item.Value.Location.longitude), SearchAlongRouteStartRangeDistance, SearchAlongRouteEndRangeDistance, MFXPointRoadType.POINTROADTYPE_EXPRESSWAY, SearchAlongRoutePerpendicularDistanceForRoutePoint);
+                                MFXAlongRoutePoint point = MFXGuide.GetInstance().GetAlongRoutePoint(new MFXLocation(item.Value.Location.latitude, item.Value.Location.longitude), SearchAlongRouteStartRangeDistance, SearchAlongRouteEndRangeDistance, MFXPointRoadType.TollWay, SearchAlongRoutePerpendicularDistanceForRoutePoint);
                                 if (null == point) {
                                     break;  // 同一経路なし
                                 }

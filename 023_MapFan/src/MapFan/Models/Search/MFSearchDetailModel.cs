@@ -54,7 +54,7 @@ namespace MapFan.Models.Search
             // previous call. The key joins the three codes, so 2510, 12 and 3 give "2510-12-3".
             if (groupCode.Equals(KankouGroupCode))
             {
-                detailSearchOnline.DataResourceType = MFDataResourceType.OPENPOINTDB;
+                detailSearchOnline.DataResourceType = MFDataResourceType.IpcWebKankou;
             }
             else
             {

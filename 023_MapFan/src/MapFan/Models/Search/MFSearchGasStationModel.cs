@@ -3,11 +3,11 @@ using LibLog;
 using LibMapFanSdk.Common;
 using LibMapFanSdk.RouteGuide;
 using LibMapFanSdk.RouteSearch;
-using LibMapFanSdk.SdkVector;
 using MapFan.Base;
 using MapFan.Models.Map;
 using System;
 using System.Threading.Tasks;
+using LibLanvaRexSdk.RouteSearch;
 
 namespace MapFan.Models.Search
 {
@@ -69,13 +69,13 @@ namespace MapFan.Models.Search
                     if (location == null)
                     {
                         MFLibLog.Instance.LogWrite(MFLibLog.LogLevel.Error, "検索中心点取得失敗");
-                        return MFSearchResultCode.Failure;
+                        return MFSearchResultCode.NotBeExecuted;
                     }
                 }
                 catch (Exception e)
                 {
                     MFLibLog.Instance.LogWrite(MFLibLog.LogLevel.Error, string.Format("{0},{1}", e.Message, e.StackTrace));
-                    return MFSearchResultCode.Failure;
+                    return MFSearchResultCode.NotBeExecuted;
                 }
                 gasStationSearchOnline.Latitude = location.Location.Latitude;
                 gasStationSearchOnline.Longitude = location.Location.Longitude;

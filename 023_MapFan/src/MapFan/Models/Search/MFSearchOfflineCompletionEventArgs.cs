@@ -1,5 +1,6 @@
 using System;
 using LibMapFanSdk.Search;
+using LibLanvaRexSdk.Search;
 
 namespace MapFan.Models.Search
 {

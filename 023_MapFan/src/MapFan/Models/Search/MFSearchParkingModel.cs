@@ -13,6 +13,7 @@ using LibMapFanSdk.RouteGuide;
 using MapFan.Resources;
 using MapFan.Utility;
 using MapFan.Models.Map;
+using LibLanvaRexSdk.RouteSearch;
 
 namespace MapFan.Models.Search
 {
@@ -106,7 +107,7 @@ namespace MapFan.Models.Search
                     {
                         //対象ルート上の地点が見つからない
                         LibLog.MFLibLog.Instance.LogWrite(MFLibLog.LogLevel.Debug, "検索中心点取得失敗");
-                        return MFSearchResultCode.Failed;
+                        return MFSearchResultCode.NotBeExecuted;
                     }
                 }
                 catch (Exception exception)
@@ -116,7 +117,7 @@ namespace MapFan.Models.Search
 
                     // Any exception from the guide is logged and returned as a failure, so it
                     // never reaches the caller.
-                    return MFSearchResultCode.Failed;
+                    return MFSearchResultCode.NotBeExecuted;
                 }
                 //検索エリアはルート上の任意地点
                 parkingSearchOnline.Latitude = advancedLocation.Location.Latitude;

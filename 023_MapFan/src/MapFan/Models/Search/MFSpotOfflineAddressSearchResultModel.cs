@@ -7,6 +7,7 @@ using MapFan.Base;
 using MapFan.Common;
 using MapFan.Models.Interface;
 using LibMapFanSdk.Search;
+using LanvaRex.Common;
 
 namespace MapFan.Models.Search
 {

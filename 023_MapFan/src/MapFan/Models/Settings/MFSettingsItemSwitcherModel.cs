@@ -1,8 +1,7 @@
-using MapFan.Common.BasicCell;
 using System;
 using MapFan.Models.UserPreference;
 using Xamarin.Forms;
-using MapFan.Common.Message;
+using LanvaRex.Common.Message;
 using MapFan.Models.ProbeSdk;
 using MapFan.Models.RouteGuide;
 using MapFan.Models.RouteSearch;
@@ -10,6 +9,8 @@ using MapFan.Models.LocationControl;
 using MapFan.Common;
 using MapFan.Utility;
 using MapFan.Resources;
+using LanvaRex.Common;
+using LanvaRex.Models.ProbeSdk;
 
 namespace MapFan.Models.Settings
 {

@@ -8,6 +8,7 @@ using MapFan.Models.SpotInfo;
 using MapFan.Models.RouteGuide;
 using MapFan.Resources;
 using MapFan.Views;
+using LibLanvaRexSdk.RouteSearch;
 
 namespace MapFan.Models.Share
 {
@@ -291,13 +292,13 @@ namespace MapFan.Models.Share
         private string VehicleTypeString(MFXRegulationCarType type) {
             string typeString = "";
             switch(type) {
-                case MFXRegulationCarType.EnumRegulationCarType8_ShortCarRegulationCar:
+                case MFXRegulationCarType.CarOfLarge:
                     typeString = "1";
                     break;
-                case MFXRegulationCarType.EnumRegulationCarType13_SmallTruckRegulationCar:
+                case MFXRegulationCarType.FreightOfLarge:
                     typeString = "6";
                     break;
-                case MFXRegulationCarType.EnumRegulationCarType15_LargeCarRegulationCar:
+                case MFXRegulationCarType.SpecialparticularOfLarge:
                     typeString = "11";
                     break;
                 default:

@@ -1,6 +1,7 @@
 using MapFan.Base;
 using MapFan.Common;
 using MapFan.Models.Interface;
+using LanvaRex.Common;
 
 namespace MapFan.Models.SpotInfo
 {

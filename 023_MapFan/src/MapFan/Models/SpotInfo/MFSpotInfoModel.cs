@@ -5,11 +5,11 @@ using LibBizHistory;
 using LibBizNews;
 using LibBizBookmark;
 using LibBizSearchOnline;
-using LibBizMapFanIdAuthenticationApi;
+using LibBizLanvaRexIdAuthenticationApi;
 using MapFan.Common;
 using MapFan.Models.Interface;
-using MapFan.Views.Interface;
 using LibBizSearchOnlineInfo;
+using LanvaRex.Common;
 
 namespace MapFan.Models.SpotInfo
 {
@@ -546,7 +546,7 @@ namespace MapFan.Models.SpotInfo
             }
 
             var largeMiddleDictionary = MFSearchOnlineInfo.Instance.GetLargeGenreDictionary();
-            List<MFGenreInfo> middleSmallList;
+            List<LibBizSearchOnlineInfo.MFGenreInfo> middleSmallList;
             if(largeMiddleDictionary != null && largeMiddleDictionary.TryGetValue(genreCodeL.ToString(), out middleSmallList)) {
 
                 // Codes are matched as decimal strings against the list entries, so a level of -1

@@ -22,5 +22,6 @@ namespace MapFan.Models.SpotInfo
 
         Parking,                    // 駐車場
         GasStation,	                // ガソリンスタンド
+        Api,                        // API
     };
 }

@@ -2138,14 +2138,14 @@ namespace MapFan.Models.UserPreference
         /// </summary>
         /// <returns>保存先フォルダ</returns>
         /// <value>保存先フォルダ</value>
-        public LibMapFanSdk.Download.MFXDownloadSaveFolderType SaveFolderType
+        public LibLanvaRexSdk.Download.MFXDownloadSaveFolderType SaveFolderType
         {
             get
             {  
                 // The stored int is cast straight to the enum. A number with no matching enum
                 // member still casts without error and comes back as that raw value. With nothing
                 // stored, the default 0 maps to whichever member has the value 0.
-                return (LibMapFanSdk.Download.MFXDownloadSaveFolderType)this.manager.GetValue<int>(PreferenceNameDataManager,
+                return (LibLanvaRexSdk.Download.MFXDownloadSaveFolderType)this.manager.GetValue<int>(PreferenceNameDataManager,
                              KeySaveFolderType,
                              DefaultValueSaveFolderType);
             }

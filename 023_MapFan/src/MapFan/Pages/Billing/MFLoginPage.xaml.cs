@@ -1,8 +1,10 @@
 using MapFan.Base;
-using MapFan.Layouts.Billing;
+using LanvaRex.Layouts.Billing;
 using MapFan.Models.Billing;
 using MapFan.ViewModels.Billing;
 using Xamarin.Forms;
+using LanvaRex.Models.Billing;
+using LanvaRex.ViewModels.Billing;
 
 namespace MapFan.Pages.Billing
 {

@@ -1,5 +1,5 @@
 using MapFan.Base;
-using MapFan.Layouts.Billing;
+using LanvaRex.Layouts.Billing;
 using Xamarin.Forms;
 
 namespace MapFan.Pages.Billing

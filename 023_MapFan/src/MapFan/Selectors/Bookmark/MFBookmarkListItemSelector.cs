@@ -1,6 +1,7 @@
 using System;
 using MapFan.Models.Bookmark;
 using Xamarin.Forms;
+using LanvaRex.Models.Bookmark;
 
 namespace MapFan.Selectors.Bookmark
 {

@@ -18,6 +18,8 @@ using MapFan.Pages.Billing;
 using MapFan.Resources;
 using MapFan.Utility;
 using MapFan.Views;
+using LanvaRex.Common;
+using LanvaRex.Models.Billing;
 
 #pragma warning disable 1591
 namespace MapFan.ViewModels.Billing
@@ -487,14 +489,14 @@ namespace MapFan.ViewModels.Billing
 		private void RefreshMemberStatus()
 		{
 			// A status that is neither Paid nor Free leaves the previous texts in place.
-			if (MFMemberManagerModel.Shared().MemberStatus == MFMemberStatus.Paid)
+			if (MFMemberManagerModel.Shared().MemberStatus == MFMemberStatus.Pay)
 			{
 				var statuses = new StringBuilder();
-				if (MFMemberManagerModel.Shared().MemberStatusOfMFID == MFResultMemberStatusOfMFID.IsMapFanPremium)
+				if (MFMemberManagerModel.Shared().MemberStatusOfMFID == MFMemberStatus.Pay)
 				{
 					statuses.Append(Strings.AccountInfoMapFanPremium);
 				}
-				if (MFMemberManagerModel.Shared().MemberStatusOfSubscription == MFMemberStatusOfSubscription.IsValid)
+				if (MFMemberManagerModel.Shared().MemberStatusOfSubscription == MFMemberStatus.Pay)
 				{
 					// A line break goes only between entries, so there is never a leading or
 					// trailing blank line. For example, MFID premium plus a valid ticket gives two
@@ -505,7 +507,7 @@ namespace MapFan.ViewModels.Billing
 					}
 					statuses.Append(string.Format(Strings.AccountInfoSubscriptionFee));
 				}
-				if (MFMemberManagerModel.Shared().MemberStatusOfTicket == MFMemberStatusOfTicket.IsValidTicket)
+				if (MFMemberManagerModel.Shared().MemberStatusOfTicket == MFMemberStatus.Pay)
 				{
 					if (statuses.Length > 0)
 					{
@@ -763,7 +765,7 @@ namespace MapFan.ViewModels.Billing
 			{
 				MFMemberManagerModel.Shared().RequestPayment(selectedProduct);
 			}
-			else if (MFMemberManagerModel.Shared().MemberStatus == MFMemberStatus.Paid)
+			else if (MFMemberManagerModel.Shared().MemberStatus == MFMemberStatus.Pay)
 			{
 				var dialogParams = new MFDialogParameter
 				{

@@ -1,8 +1,9 @@
 using System;
 using System.Windows.Input;
+using MapFan.Base;
 using MapFan.Common;
-using MapFan.Common.Message;
-using MapFan.Common.Message.Parameter;
+using LanvaRex.Common.Message;
+using LanvaRex.Common.Message.Parameter;
 using MapFan.Models.Billing;
 using MapFan.Resources;
 using MapFan.Utility;
@@ -95,7 +96,7 @@ namespace MapFan.ViewModels.Billing
         /// </summary>
         private async void TappedBackImage()
         {
-            LibLog.MFLibLog.Instance.LogWrite(LibLog.MFLibLog.LogLevel.INFO, "Back");
+            LibLog.MFLibLog.Instance.LogWrite(LibLog.MFLibLog.LogLevel.Info, "Back");
 
             // The page is left with PopAsync, so this screen is expected on the navigation stack,
             // not shown as a modal.
@@ -107,7 +108,7 @@ namespace MapFan.ViewModels.Billing
         /// </summary>
         private void TappedRestoreButton()
         {
-            LibLog.MFLibLog.Instance.LogWrite(LibLog.MFLibLog.LogLevel.INFO, "Restore");
+            LibLog.MFLibLog.Instance.LogWrite(LibLog.MFLibLog.LogLevel.Info, "Restore");
 
             // 復元処理はiOSのみ行う
             if (Device.OS == TargetPlatform.iOS)
@@ -126,7 +127,7 @@ namespace MapFan.ViewModels.Billing
         /// <param name="args">args</param>
         private void RestoreCompleted(object sender, MFRestoreCompletedEventArgs args)
         {
-            LibLog.MFLibLog.Instance.LogWrite(LibLog.MFLibLog.LogLevel.DEBUG, "Completed");
+            LibLog.MFLibLog.Instance.LogWrite(LibLog.MFLibLog.LogLevel.Debug, "Completed");
 
             // ダイアログのパラメータ作成
             MFDisplayAlertParameter displayAlertParameter = new MFDisplayAlertParameter();
@@ -156,7 +157,7 @@ namespace MapFan.ViewModels.Billing
         {
             // The code and description are logged here because the user only sees the generic
             // failure message.
-            LibLog.MFLibLog.Instance.LogWrite(LibLog.MFLibLog.LogLevel.ERROR, string.Format("args.Code={0},args.Descriptions={1}", args.Code.ToString(), args.Description));
+            LibLog.MFLibLog.Instance.LogWrite(LibLog.MFLibLog.LogLevel.Error, string.Format("args.Code={0},args.Descriptions={1}", args.Code.ToString(), args.Description));
             
             // ダイアログのパラメータ作成
             MFDisplayAlertParameter displayAlertParameter = new MFDisplayAlertParameter();

@@ -5,6 +5,7 @@ using MapFan.Resources;
 using MapFan.Utility;
 using MapFan.Views.CustomRenderers;
 using Xamarin.Forms;
+using LanvaRex.Common;
 
 namespace MapFan.ViewModels.Billing
 {

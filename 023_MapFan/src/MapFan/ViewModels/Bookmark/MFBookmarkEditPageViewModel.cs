@@ -13,6 +13,7 @@ using MapFan.Utility;
 using MapFan.Views.Bookmark;
 using MapFan.Pages.Bookmark;
 using LibBizBookmark;
+using LanvaRex.Models.Bookmark;
 
 namespace MapFan.ViewModels.Bookmark
 {
@@ -240,8 +241,8 @@ namespace MapFan.ViewModels.Bookmark
 			// An item released from editing is not reported as an error; the indicator is just
 			// hidden and the page stays open.
 			if( result != null &&
-				result.Code == MFBookmarkCommon.ErrorCode.EndUpdatingItemInfo &&
-				result.ValidationResultStatus == MFBookmarkValidationResult.Status.UnlockItemInEdit)
+				result.Code == MFBookmarkCommon.ErrorCode.None &&
+				result.ValidationResultStatus == MFBookmarkValidationResult.Status.Success)
 			{
 				ShowIndicator = false;
 				return;
@@ -286,7 +287,7 @@ namespace MapFan.ViewModels.Bookmark
 						// Only after an upload failure is the manager returned to normal mode and
 						// the page closed; other errors leave the user on the page to retry.
 						if(result != null && 
-								 result.Code == MFBookmarkCommon.ErrorCode.UploadingItemInfoError)
+								 result.Code == MFBookmarkCommon.ErrorCode.HttpError)
 						{
 							MFBookmarkManager.Instance.Mode = MFBookmarkCommon.BookmarkMode.Normal;
 							Dismiss(false);

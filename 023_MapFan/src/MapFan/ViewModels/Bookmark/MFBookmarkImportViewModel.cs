@@ -5,17 +5,15 @@ using LibLog;
 using LibMapFanSdk;
 using LibUserPreference;
 using MapFan.Base;
-using MapFan.Common.Message;
-using MapFan.Common.Message.Parameter;
-using MapFan.DependencyServices.Bookmark;
+using LanvaRex.Common.Message;
+using LanvaRex.Common.Message.Parameter;
+using LanvaRex.DependencyServices.Bookmark;
 using MapFan.Models.Bookmark;
 using MapFan.Models.History;
 using MapFan.Models.Map;
-using MapFan.Models.Route;
 using MapFan.Resources;
 using MapFan.Utility;
 using MapFan.Views;
-using SCore.Constants;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -315,27 +313,27 @@ namespace MapFan.ViewModels.Bookmark
             List<MFBookmarkFolderItem> folderBookmark = (await MFBookmarkManager.Instance.GetFolderList()).ToList();
 
             //ブックマークをインポートした際に、スポット、ルート、フォルダの登録可能件数を越えているかチェック
-            int spotUpperLimit = Convert.ToInt32(MFBookmarkCommon.MaxInsertCount.Spot);
+            int spotUpperLimit = Convert.ToInt32(MFBookmarkCommon.MaxInsertCount.Spots);
             // The limit may be reached exactly: 95 stored plus 5 imported against a limit of 100
             // passes, while 96 plus 5 fails and reports 101.
             if ((spotBookmark.Count + spotCount) > spotUpperLimit)
             {
                 return string.Format(Strings.BookmarkImportErrorValidateFormat, Strings.BookmarkImportSpot,
-                    Convert.ToInt32(MFBookmarkCommon.MaxInsertCount.Spot), (spotBookmark.Count + spotCount));
+                    Convert.ToInt32(MFBookmarkCommon.MaxInsertCount.Spots), (spotBookmark.Count + spotCount));
             }
             // Checks run spot, route, folder in that order and stop at the first overflow, so only
             // one category is reported even when several are over.
-            int routeUpperLimit = Convert.ToInt32(MFBookmarkCommon.MaxInsertCount.Route);
+            int routeUpperLimit = Convert.ToInt32(MFBookmarkCommon.MaxInsertCount.Routes);
             if ((routeBookmark.Count + routeCount) > routeUpperLimit)
             {
                 return string.Format(Strings.BookmarkImportErrorValidateFormat, Strings.BookmarkImportRoute,
-                    Convert.ToInt32(MFBookmarkCommon.MaxInsertCount.Route), (routeBookmark.Count + routeCount));
+                    Convert.ToInt32(MFBookmarkCommon.MaxInsertCount.Routes), (routeBookmark.Count + routeCount));
             }
-            int folderUpperLimit = Convert.ToInt32(MFBookmarkCommon.MaxInsertCount.Folder);
+            int folderUpperLimit = Convert.ToInt32(MFBookmarkCommon.MaxInsertCount.Folders);
             if ((folderBookmark.Count + folderCount) > folderUpperLimit)
             {
                 return string.Format(Strings.BookmarkImportErrorValidateFormat, Strings.BookmarkImportFolder,
-                    Convert.ToInt32(MFBookmarkCommon.MaxInsertCount.Folder), (folderBookmark.Count + folderCount));
+                    Convert.ToInt32(MFBookmarkCommon.MaxInsertCount.Folders), (folderBookmark.Count + folderCount));
             }
             // Null (not empty) means every total fits; the caller tests with IsNullOrEmpty, so
             // either value counts as success.

@@ -6,32 +6,26 @@ using Xamarin.Forms;
 using System.Runtime.CompilerServices;
 using System.Threading.Tasks;
 
-using LibBizSearchOnline.SearchApiInfo;
 
 using LibBizBookmark;
 
 using MapFan.Models.Billing;
 using MapFan.Pages.Bookmark;
-using MapFan.Common.Response.Impl;
 using MapFan.Utility;
-using MapFan.Common.Message;
+using LanvaRex.Common.Message;
 using MapFan.Models.Bookmark;
 using MapFan.Base;
 using MapFan.Models.SpotInfo;
 using MapFan.Models.Interface;
-using MapFan.Models.BizHistory;
-using MapFan.Common.Message.Parameter;
-using MapFan.Pages.RouteSearch;
+using LanvaRex.Common.Message.Parameter;
 using MapFan.Pages;
 using MapFan.Models.RouteSearch;
 using LibBizSearchOnline;
 using MapFan.Views;
 using LibGoogleAnalytics;
 using MapFan.Resources;
-using MapFan.Models.Area;
-using MapFan.Models.ContractedArea;
-using MapFan.Common.Request;
 using MapFan.Views.Bookmark;
+using LanvaRex.Models.Bookmark;
 
 namespace MapFan.ViewModels.Bookmark
 {
@@ -685,7 +679,7 @@ namespace MapFan.ViewModels.Bookmark
 		private void OnEditButtonInHeaderTapped(object sender)
 		{
 			// Editing is not allowed in ReadOnly mode or while choosing a route point.
-			if (MFBookmarkManager.Instance.Mode == LibBizBookmark.MFBookmarkCommon.BookmarkMode.ReadOnly || IsRoutePointSettingMode)
+			if (MFBookmarkManager.Instance.Mode == LibBizBookmark.MFBookmarkCommon.BookmarkMode.Reference || IsRoutePointSettingMode)
 			{
 				return;
 			}
@@ -1016,10 +1010,10 @@ namespace MapFan.ViewModels.Bookmark
 			{
 				// The edit button is enabled only in Read mode, never in ReadOnly or point setting
 				// mode.
-				this.IsEnableEditButton = MFBookmarkManager.Instance.Mode == LibBizBookmark.MFBookmarkCommon.BookmarkMode.Read ? true : false;
+				this.IsEnableEditButton = MFBookmarkManager.Instance.Mode == LibBizBookmark.MFBookmarkCommon.BookmarkMode.Normal ? true : false;
 			}
 			this.IsVisibleCompleteButton = this.IsEditMode;
-			this.IsVisibleMessageLatestNotAvailable = MFBookmarkManager.Instance.Mode == LibBizBookmark.MFBookmarkCommon.BookmarkMode.ReadOnly ? true : false;
+			this.IsVisibleMessageLatestNotAvailable = MFBookmarkManager.Instance.Mode == LibBizBookmark.MFBookmarkCommon.BookmarkMode.Reference ? true : false;
 			this.IsVisibleCheckButton = this.IsEditMode;
 			this.IsSpotType = (this.listType == BookmarkListType.Spot);
 			if (!changeType)
@@ -1061,7 +1055,7 @@ namespace MapFan.ViewModels.Bookmark
 						var temp = item as MFBookmarkHomeWorkBaseModel;
 						// Clear buttons on home and work appear only in Read mode, outside point
 						// setting, and only when the spot is registered.
-						if (IsRoutePointSettingMode || MFBookmarkManager.Instance.Mode != LibBizBookmark.MFBookmarkCommon.BookmarkMode.Read)
+						if (IsRoutePointSettingMode || MFBookmarkManager.Instance.Mode != LibBizBookmark.MFBookmarkCommon.BookmarkMode.Normal)
 						{
 							temp.IsVisibleClearButton = false;
 						}
@@ -1085,7 +1079,7 @@ namespace MapFan.ViewModels.Bookmark
 							{
 								spot.IsSelect = false;
 							}
-							if (MFBookmarkManager.Instance.Mode == LibBizBookmark.MFBookmarkCommon.BookmarkMode.ReadOnly || IsRoutePointSettingMode)
+							if (MFBookmarkManager.Instance.Mode == LibBizBookmark.MFBookmarkCommon.BookmarkMode.Reference || IsRoutePointSettingMode)
 							{
 								spot.IsVisibleEditButton = false;
 							}
@@ -1117,7 +1111,7 @@ namespace MapFan.ViewModels.Bookmark
 						}
 					}
 
-					if (MFBookmarkManager.Instance.Mode == LibBizBookmark.MFBookmarkCommon.BookmarkMode.ReadOnly || IsRoutePointSettingMode)
+					if (MFBookmarkManager.Instance.Mode == LibBizBookmark.MFBookmarkCommon.BookmarkMode.Reference || IsRoutePointSettingMode)
 					{
 						folder.IsVisibleEditButton = false;
 					}
@@ -1146,7 +1140,7 @@ namespace MapFan.ViewModels.Bookmark
 						{
 							spot.IsSelect = false;
 						}
-						if (MFBookmarkManager.Instance.Mode == LibBizBookmark.MFBookmarkCommon.BookmarkMode.ReadOnly || IsRoutePointSettingMode)
+						if (MFBookmarkManager.Instance.Mode == LibBizBookmark.MFBookmarkCommon.BookmarkMode.Reference || IsRoutePointSettingMode)
 						{
 							spot.IsVisibleEditButton = false;
 						}
@@ -1166,7 +1160,7 @@ namespace MapFan.ViewModels.Bookmark
 					{
 						route.IsSelect = false;
 					}
-					if (MFBookmarkManager.Instance.Mode == LibBizBookmark.MFBookmarkCommon.BookmarkMode.ReadOnly || IsRoutePointSettingMode)
+					if (MFBookmarkManager.Instance.Mode == LibBizBookmark.MFBookmarkCommon.BookmarkMode.Reference || IsRoutePointSettingMode)
 					{
 						route.IsVisibleEditButton = false;
 					}
@@ -1458,7 +1452,7 @@ namespace MapFan.ViewModels.Bookmark
 		/// </summary>
 		private void ProcessAfterError(MFBookmarkResult result, MFBookmarkViewModel.MFBookmarkMethod method, string message = null)
 		{
-			if (result != null && (result.Code == MFBookmarkCommon.ErrorCode.Validation) && (result.ValidationResultStatus == MFBookmarkValidationResult.Status.LengthOver))
+			if (result != null && (result.Code == MFBookmarkCommon.ErrorCode.ValidationError) && (result.ValidationResultStatus == MFBookmarkValidationResult.Status.LengthCheckError))
 			{
 				this.ShowIndicator = false;
 				return;
@@ -1510,9 +1504,9 @@ namespace MapFan.ViewModels.Bookmark
 						await page.DisplayAlert(title, message, Strings.CommonPartsOK);
 						// This runs only after the alert is closed, so the read-only switch and
 						// the redraw follow the user's acknowledgement.
-						if ((result != null) && (result.Code == MFBookmarkCommon.ErrorCode.Authentication))
+						if ((result != null) && (result.Code == MFBookmarkCommon.ErrorCode.MFPublicApiError))
 						{
-							MFBookmarkManager.Instance.Mode = LibBizBookmark.MFBookmarkCommon.BookmarkMode.ReadOnly;
+							MFBookmarkManager.Instance.Mode = LibBizBookmark.MFBookmarkCommon.BookmarkMode.Reference;
 						}
 						await ViewBookmarkList().ContinueWith(taskDelete =>
 						{

@@ -3,10 +3,10 @@ using System.Windows.Input;
 using LibGoogleAnalytics;
 using LibLog;
 using MapFan.Base;
-using MapFan.Common.Message;
+using LanvaRex.Common.Message;
 using MapFan.Utility;
 using Xamarin.Forms;
-using MFMessage=MapFan.Common.Message;
+using MFMessage=LanvaRex.Common.Message;
 
 namespace MapFan.ViewModels.Common
 {

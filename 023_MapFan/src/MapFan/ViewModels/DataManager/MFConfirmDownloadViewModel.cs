@@ -7,20 +7,16 @@ using LibMapFanSdk.Download;
 using MapFan.Base;
 using MapFan.Common;
 using MapFan.DependencyServices;
-using MapFan.DependencyServices.Location;
-using MapFan.DependencyServices.Network;
+using LanvaRex.DependencyServices.Network;
 using MapFan.Models.DataManager;
-using MapFan.Models.Location;
 using MapFan.Pages;
 using MapFan.Pages.DataManager;
 using MapFan.Resources;
 using MapFan.Utility;
 using Xamarin.Forms;
-using MapFan.DependencyServices.Dialog;
 using LibUserPreference;
 using MapFan.Models.UserPreference;
-using LibGoogleAnalytics.Event;
-using LibGoogleAnalytics.Screen;
+using LanvaRex.Common;
 
 namespace MapFan.ViewModels.DataManager
 {

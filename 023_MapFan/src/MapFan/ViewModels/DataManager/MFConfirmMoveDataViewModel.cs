@@ -1,4 +1,3 @@
-using MapFan.Disposable;
 using System;
 using System.Windows.Input;
 using Xamarin.Forms;
@@ -114,7 +113,7 @@ namespace MapFan.ViewModels.DataManager
             string storageTitle = "";
 
             // 現在のデータ保存場所を取得する
-            if (Models.UserPreference.MFUserPreferenceModel.Instance.SaveFolderType == LibMapFanSdk.Download.MFXDownloadSaveFolderType.InternalStorage)
+            if (Models.UserPreference.MFUserPreferenceModel.Instance.SaveFolderType == LibLanvaRexSdk.Download.MFXDownloadSaveFolderType.InternalStorage)
             {
                 // データ保存場所がinternalならSDカードと表示する
                 storageTitle = Resources.Strings.DataManagerSdCard;
@@ -154,8 +153,8 @@ namespace MapFan.ViewModels.DataManager
 
         private void ShowDisableSdCardDialog()
         {
-            Common.MFISimpleAlertDialog alert = DependencyService.Get<Common.MFISimpleAlertDialog>();
-            Common.MFDialogParameter param = new Common.MFDialogParameter();
+            global::MapFan.Common.MFISimpleAlertDialog alert = DependencyService.Get<global::MapFan.Common.MFISimpleAlertDialog>();
+            LanvaRex.Common.MFDialogParameter param = new LanvaRex.Common.MFDialogParameter();
             param.Title = Resources.Strings.DataManagerErrorSDCardNotFoundTitle;
             param.Message = Resources.Strings.DataManagerErrorSDCardNotFoundBody;
             param.PositiveButtonTitle = Resources.Strings.CommonPartsOK;

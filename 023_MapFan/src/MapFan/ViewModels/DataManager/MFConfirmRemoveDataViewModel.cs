@@ -7,7 +7,7 @@ using MapFan.Models.UserPreference;
 using MapFan.Pages.DataManager;
 using MapFan.Resources;
 using Xamarin.Forms;
-using MapFan.Common.Message;
+using LanvaRex.Common.Message;
 
 namespace MapFan.ViewModels.DataManager
 {

@@ -4,8 +4,7 @@ using Xamarin.Forms;
 using MapFan.ViewModels;
 using MapFan.Utility;
 using MapFan.Resources;
-using MapFan.DependencyServices.Network;
-using MapFan.Disposable;
+using LanvaRex.DependencyServices.Network;
 
 namespace MapFan.ViewModels.DataManager
 {
@@ -59,7 +58,7 @@ namespace MapFan.ViewModels.DataManager
         /// The caller must set this before the page appears. OnAppearing reads it to build the
         /// free-size text and the note label.
         /// </summary>
-        public LibMapFanSdk.Download.MFXDownloadSaveFolderType SaveFolderType
+        public LibLanvaRexSdk.Download.MFXDownloadSaveFolderType SaveFolderType
         {
             private get;
             set;
@@ -96,7 +95,7 @@ namespace MapFan.ViewModels.DataManager
             this.FreeSizeInfo = CreateFreeSizeInfoString();
             // The note label is only ever switched on here, never back off. A reused instance
             // keeps it visible once it has been set.
-            if (SaveFolderType == LibMapFanSdk.Download.MFXDownloadSaveFolderType.MountedMediaStorage)
+            if (SaveFolderType == LibLanvaRexSdk.Download.MFXDownloadSaveFolderType.SdCard)
             {
                 this.IsVisibleUserActionNoteLabel = true;
             }
@@ -131,12 +130,12 @@ namespace MapFan.ViewModels.DataManager
             long freeSize = 0;
             // Any value other than internal or mounted media leaves freeSize at 0 and the storage
             // label empty.
-            if (SaveFolderType == LibMapFanSdk.Download.MFXDownloadSaveFolderType.InternalStorage)
+            if (SaveFolderType == LibLanvaRexSdk.Download.MFXDownloadSaveFolderType.InternalStorage)
             {
                 freeSize = downloadModel.FreeSizeInternalStorage;
                 dataStorageString = Resources.Strings.DataManagerInternalStorage;
             }
-            else if (SaveFolderType == LibMapFanSdk.Download.MFXDownloadSaveFolderType.MountedMediaStorage)
+            else if (SaveFolderType == LibLanvaRexSdk.Download.MFXDownloadSaveFolderType.SdCard)
             {
                 freeSize = downloadModel.FreeSizeMountedMediaStorage;
                 dataStorageString = Resources.Strings.DataManagerSdCard;
@@ -155,8 +154,8 @@ namespace MapFan.ViewModels.DataManager
             // awaited check.
             Device.BeginInvokeOnMainThread(() =>
             {
-                Common.MFISimpleAlertDialog alert = DependencyService.Get<Common.MFISimpleAlertDialog>();
-                Common.MFDialogParameter param = new Common.MFDialogParameter();
+                global::MapFan.Common.MFISimpleAlertDialog alert = DependencyService.Get<global::MapFan.Common.MFISimpleAlertDialog>();
+                LanvaRex.Common.MFDialogParameter param = new LanvaRex.Common.MFDialogParameter();
                 param.Title = Resources.Strings.DataManagerErrorDisconnectedWifiTitle;
                 param.Message = Resources.Strings.DataManagerErrorDisconnectedWifiBody;
                 param.PositiveButtonTitle = Resources.Strings.CommonPartsOK;
@@ -186,7 +185,7 @@ namespace MapFan.ViewModels.DataManager
 
                 // Analytics are sent after the push completes. For internal storage the event also
                 // records whether an SD card was present.
-                if (SaveFolderType == LibMapFanSdk.Download.MFXDownloadSaveFolderType.InternalStorage)
+                if (SaveFolderType == LibLanvaRexSdk.Download.MFXDownloadSaveFolderType.InternalStorage)
                 {
                     // サイズ計算がここで済んでいることを期待
                     if (Models.DataManager.MFLibSdkDownloaderModel.IsMountedSdCard())

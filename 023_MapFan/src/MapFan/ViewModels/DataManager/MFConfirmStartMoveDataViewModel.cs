@@ -1,4 +1,3 @@
-using MapFan.Disposable;
 using System;
 using System.Windows.Input;
 using Xamarin.Forms;
@@ -159,20 +158,20 @@ namespace MapFan.ViewModels.DataManager
 
         private void CalculationFreeSizeWithUpdate()
         {
-            LibMapFanSdk.Download.MFXDownloadSaveFolderType currentSaveFolderType = Models.UserPreference.MFUserPreferenceModel.Instance.SaveFolderType;
+            LibLanvaRexSdk.Download.MFXDownloadSaveFolderType currentSaveFolderType = Models.UserPreference.MFUserPreferenceModel.Instance.SaveFolderType;
 
             string storageTitle = "";
             long freeSize = 0;
 
             //開始可否の設定
-            if (currentSaveFolderType == LibMapFanSdk.Download.MFXDownloadSaveFolderType.InternalStorage)
+            if (currentSaveFolderType == LibLanvaRexSdk.Download.MFXDownloadSaveFolderType.InternalStorage)
             {
                 // The destination is the opposite of the current location. From internal storage
                 // the SD card's free space is measured, and the other way round.
                 storageTitle = Resources.Strings.DataManagerSdCard;
                 freeSize = downloadModel.FreeSizeMountedMediaStorage;
             }
-            else if (currentSaveFolderType == LibMapFanSdk.Download.MFXDownloadSaveFolderType.MountedMediaStorage)
+            else if (currentSaveFolderType == LibLanvaRexSdk.Download.MFXDownloadSaveFolderType.SdCard)
             {
                 storageTitle = Resources.Strings.DataManagerInternalStorage;
                 freeSize = downloadModel.FreeSizeInternalStorage;
@@ -229,7 +228,7 @@ namespace MapFan.ViewModels.DataManager
             if (toSize >= 0)
             {
                 //SDカードが存在してかつ、SDカードからiPhone本体に引っ越す場合は、iPhone本体の空き容量を使う
-                if (Models.UserPreference.MFUserPreferenceModel.Instance.SaveFolderType == LibMapFanSdk.Download.MFXDownloadSaveFolderType.MountedMediaStorage)
+                if (Models.UserPreference.MFUserPreferenceModel.Instance.SaveFolderType == LibLanvaRexSdk.Download.MFXDownloadSaveFolderType.SdCard)
                 {
                     toSize = downloadModel.FreeSizeInternalStorage;
                 }
@@ -251,17 +250,17 @@ namespace MapFan.ViewModels.DataManager
             if (CanPushAsyncMoveDataPage())
             {
                 // fromFolderTypeは現在の保存先フォルダ種別
-                LibMapFanSdk.Download.MFXDownloadSaveFolderType currentSaveFolderType = Models.UserPreference.MFUserPreferenceModel.Instance.SaveFolderType;
+                LibLanvaRexSdk.Download.MFXDownloadSaveFolderType currentSaveFolderType = Models.UserPreference.MFUserPreferenceModel.Instance.SaveFolderType;
 
                 // toFolderTypeは移動先フォルダ種別
-                if (currentSaveFolderType == LibMapFanSdk.Download.MFXDownloadSaveFolderType.InternalStorage)
+                if (currentSaveFolderType == LibLanvaRexSdk.Download.MFXDownloadSaveFolderType.InternalStorage)
                 {
                     // The move source and destination are stored in preferences for the move page
                     // to read, not passed to it.
                     Models.UserPreference.MFUserPreferenceModel.Instance.MoveToSaveFolderType = Models.DataManager.MFMoveDataSaveFolderType.SdCard;
                     Models.UserPreference.MFUserPreferenceModel.Instance.MoveFromSaveFolderType = Models.DataManager.MFMoveDataSaveFolderType.InternalStorage;
                 }
-                else if (currentSaveFolderType == LibMapFanSdk.Download.MFXDownloadSaveFolderType.MountedMediaStorage)
+                else if (currentSaveFolderType == LibLanvaRexSdk.Download.MFXDownloadSaveFolderType.SdCard)
                 {
                     Models.UserPreference.MFUserPreferenceModel.Instance.MoveToSaveFolderType = Models.DataManager.MFMoveDataSaveFolderType.InternalStorage;
                     Models.UserPreference.MFUserPreferenceModel.Instance.MoveFromSaveFolderType = Models.DataManager.MFMoveDataSaveFolderType.SdCard;
@@ -308,8 +307,8 @@ namespace MapFan.ViewModels.DataManager
 
         private void ShowDoesNotLocalDataErrorDialog()
         {
-            Common.MFISimpleAlertDialog alert = DependencyService.Get<Common.MFISimpleAlertDialog>();
-            Common.MFDialogParameter param = new Common.MFDialogParameter();
+            global::MapFan.Common.MFISimpleAlertDialog alert = DependencyService.Get<global::MapFan.Common.MFISimpleAlertDialog>();
+            LanvaRex.Common.MFDialogParameter param = new LanvaRex.Common.MFDialogParameter();
             param.Title = Resources.Strings.DataManagerErrorMoveDataTitle;
             param.Message = Resources.Strings.DataManagerErrorDoesNotLocalData;
             param.PositiveButtonTitle = Resources.Strings.CommonPartsOK;
@@ -319,8 +318,8 @@ namespace MapFan.ViewModels.DataManager
 
         private void ShowDisableSdCardErrorDialog()
         {
-            Common.MFISimpleAlertDialog alert = DependencyService.Get<Common.MFISimpleAlertDialog>();
-            Common.MFDialogParameter param = new Common.MFDialogParameter();
+            global::MapFan.Common.MFISimpleAlertDialog alert = DependencyService.Get<global::MapFan.Common.MFISimpleAlertDialog>();
+            LanvaRex.Common.MFDialogParameter param = new LanvaRex.Common.MFDialogParameter();
             param.Title = Resources.Strings.DataManagerErrorMoveDataTitle;
             param.Message = Resources.Strings.DataManagerErrorDisableSdCard;
             param.PositiveButtonTitle = Resources.Strings.CommonPartsOK;

@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Input;
 using Xamarin.Forms;
-using MapFan.Disposable;
 
 namespace MapFan.ViewModels.DataManager
 {
@@ -107,7 +106,7 @@ namespace MapFan.ViewModels.DataManager
         private void DataUpdataProgress()
         {
             // オフラインDLの全廃囲除去
-            Xamarin.Forms.MessagingCenter.Send(new Common.Message.MFPropertyChangedMessage(Common.Message.MFPropertyChangedMessage.MFMessage.ChangeOnlineMode, true), Common.Message.MFPropertyChangedMessage.MFMessage.ChangeOnlineMode.ToString());
+            Xamarin.Forms.MessagingCenter.Send(new LanvaRex.Common.Message.MFPropertyChangedMessage(LanvaRex.Common.Message.MFPropertyChangedMessage.MFMessage.ChangeOnlineMode, true), LanvaRex.Common.Message.MFPropertyChangedMessage.MFMessage.ChangeOnlineMode.ToString());
 
             // 更新することを保存
             Models.UserPreference.MFUserPreferenceModel.Instance.UpdateStatus = true;

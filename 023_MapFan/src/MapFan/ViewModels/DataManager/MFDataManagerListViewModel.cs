@@ -8,7 +8,7 @@ using LibLog;
 using LibMapFanSdk.Download;
 using MapFan.Base;
 using MapFan.Common;
-using MapFan.Common.Message;
+using LanvaRex.Common.Message;
 using MapFan.Models.Billing;
 using MapFan.Models.DataManager;
 using MapFan.Pages.Billing;
@@ -17,6 +17,9 @@ using MapFan.Resources;
 using MapFan.Utility;
 using MapFan.Views;
 using Xamarin.Forms;
+using LanvaRex.Common;
+using LanvaRex.Models.Billing;
+using LibLanvaRexSdk.Download;
 
 namespace MapFan.ViewModels.DataManager
 {
@@ -249,7 +252,7 @@ namespace MapFan.ViewModels.DataManager
 		{
 			bool result = false;
 			if (this.downloadModel.QueryResultObject != null
-				   && (int)this.downloadModel.QueryResultObject.QueryResult == (int)MFXDownloadQueryResult.Restart )
+				   && (int)this.downloadModel.QueryResultObject.QueryResult == (int)MFXDownloadQueryResult.DownloadSuspended )
 			{
 				result = true;
 			}
@@ -329,7 +332,7 @@ namespace MapFan.ViewModels.DataManager
 				// A negative free size on mounted media storage is taken to mean the SD card is
 				// not available while it is still the current save folder. In that case the dialog
 				// is shown instead of the move page.
-				if (MFLibSdkDownloaderModel.CurrentSaveDataFolderType() == MFXDownloadSaveFolderType.MediaStorage &&
+				if (MFLibSdkDownloaderModel.CurrentSaveDataFolderType() == MFXDownloadSaveFolderType.SdCard &&
 				    this.downloadModel.FreeSizeMountedMediaStorage < 0)
 				{
 					isShowDisableSdCardDialog = true;
@@ -424,17 +427,17 @@ namespace MapFan.ViewModels.DataManager
 
 			MFXDataInfo dataInfo = args.DataInfo;
 
-			//MFXDataMatchingResult.Equal => 0,
-			//MFXDataMatchingResult.Follow => 1,
-			//MFXDataMatchingResult.OldApp => 2
-			if (dataInfo.DataMatchingResult == MFXDataMatchingResult.Equal 
-				|| dataInfo.DataMatchingResult == MFXDataMatchingResult.Follow
+			//MFXDataMatchingResult.Matched => 0,
+			//MFXDataMatchingResult.NeedDataVersionUp => 1,
+			//MFXDataMatchingResult.NeedSdkVersionUp => 2
+			if (dataInfo.DataMatchingResult == MFXDataMatchingResult.Matched 
+				|| dataInfo.DataMatchingResult == MFXDataMatchingResult.NeedDataVersionUp
 				|| (int)dataInfo.DataMatchingResult == -1  // MFXDataMatchingResult.Fail (Androidには無い)
 			)
 			{
 				return true;
 			}
-			else if (dataInfo.DataMatchingResult == MFXDataMatchingResult.OldApp)
+			else if (dataInfo.DataMatchingResult == MFXDataMatchingResult.NeedSdkVersionUp)
 			{
 				Device.BeginInvokeOnMainThread(() =>
 				{

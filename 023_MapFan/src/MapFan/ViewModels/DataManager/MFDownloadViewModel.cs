@@ -12,10 +12,10 @@ namespace MapFan.ViewModels.DataManager
     using LibMapFanSdk.Download;
     using MapFan.Base;
     using MapFan.Common;
-    using MapFan.Common.Message;
-    using MapFan.Common.Message.Parameter;
+    using LanvaRex.Common.Message;
+    using LanvaRex.Common.Message.Parameter;
     using MapFan.DependencyServices;
-    using MapFan.DependencyServices.Network;
+    using LanvaRex.DependencyServices.Network;
     using MapFan.Models.DataManager;
     using MapFan.Models.TallyUsage;
     using MapFan.Pages;
@@ -23,6 +23,8 @@ namespace MapFan.ViewModels.DataManager
     using MapFan.Resources;
 
     using Xamarin.Forms;
+    using LanvaRex.Common;
+    using LibLanvaRexSdk.Download;
 
     /// <summary>
     /// Dataダウンロード画面のViewModelクラス
@@ -338,7 +340,7 @@ namespace MapFan.ViewModels.DataManager
             // resumed.
             bool res = false;
             if (null != this.downloadModel.QueryResultObject
-                && MFXDownloadQueryResult.Interrupted == this.downloadModel.QueryResultObject.QueryResult)
+                && MFXDownloadQueryResult.DownloadSuspended == this.downloadModel.QueryResultObject.QueryResult)
             {
                 res = true;
             }
@@ -354,10 +356,10 @@ namespace MapFan.ViewModels.DataManager
         {
             // Finish stands for "no query error". It is returned when there is no result object or
             // the result is not Err.
-            MFXDownloadErrorCode res = MFXDownloadErrorCode.Finish;
+            MFXDownloadErrorCode res = MFXDownloadErrorCode.Success;
 
             if (null != this.downloadModel.QueryResultObject
-                && MFXDownloadQueryResult.Err == this.downloadModel.QueryResultObject.QueryResult)
+                && MFXDownloadQueryResult.Failed == this.downloadModel.QueryResultObject.QueryResult)
             {
                 res = this.downloadModel.QueryResultObject.ErrorCode;
             }
@@ -379,11 +381,11 @@ namespace MapFan.ViewModels.DataManager
                 this.downloadModel.QueryStatus == MFLibSdkDownloaderQueryStatus.Finish)
             {
                 MFXDownloadErrorCode errorCode = this.CheckQueryResult();
-                if (errorCode != MFXDownloadErrorCode.Finish)
+                if (errorCode != MFXDownloadErrorCode.Success)
                 {
                     this.ShowIndicator = false;
 
-                    if (MFXDownloadErrorCode.ErrInstallSpace == errorCode)
+                    if (MFXDownloadErrorCode.ShortageDiskspace == errorCode)
                     {
                         this.ShowDownloadDialog(MFDownloadingDialogType.ShortageDiskspace);
                     }
@@ -451,32 +453,32 @@ namespace MapFan.ViewModels.DataManager
             {
                 // None means the pause has completed. Clearing IsPauseProcess through the property
                 // wakes any restart that was queued while the pause was pending.
-                case MFXDownloadErrorCode.None:
+                case MFXDownloadErrorCode.Cancelled:
                     this.ShowIndicator = false;
                     this.IsPauseProcess = false;
                     this.ProgressPercent = Strings.DataManagerPausingDownload;
                     this.IsDownloading = false;
                     break;
-                case MFXDownloadErrorCode.Finish:
+                case MFXDownloadErrorCode.Success:
                     // Other screens subscribed to this message learn that map data now exists
                     // before the completion dialog appears.
                     MessagingCenter.Send(new MFPropertyChangedMessage() { Message = MFPropertyChangedMessage.MFMessage.OnChangedDataExistStatus }, MFPropertyChangedMessage.MFMessage.OnChangedDataExistStatus.ToString());
                     this.ShowDownloadDialog(MFDownloadingDialogType.Finish);
                     break;
-                case MFXDownloadErrorCode.ErrInstallSpace:
+                case MFXDownloadErrorCode.ShortageDiskspace:
                     this.ShowDownloadDialog(MFDownloadingDialogType.ShortageDiskspace);
                     break;
-                case MFXDownloadErrorCode.ErrDownloadCookie:
-                case MFXDownloadErrorCode.ErrHTTPStatus:
+                case MFXDownloadErrorCode.DownloadFileBroken:
+                case MFXDownloadErrorCode.DownloadListBroken:
                     // For a cookie or HTTP status failure the partial data is removed before the
                     // broken-file dialog is shown.
                     this.downloadModel.SendRemoveData();
                     this.ShowDownloadDialog(MFDownloadingDialogType.FileBroken);
                     break;
-                case MFXDownloadErrorCode.ErrConnectTimeout:
+                case MFXDownloadErrorCode.NetworkConnectError:
                     this.ShowDownloadDialog(MFDownloadingDialogType.NetworkConnectError);
                     break;
-                case MFXDownloadErrorCode.ErrReadTimeout:
+                case MFXDownloadErrorCode.NetworkReadTimeout:
                     MFINetworkUtil networkUtil = DependencyService.Get<MFINetworkUtil>(DependencyFetchTarget.GlobalInstance);
 
                     // The short wait gives the connectivity state time to settle. The read-timeout
@@ -489,7 +491,7 @@ namespace MapFan.ViewModels.DataManager
                     }
 
                     break;
-                case MFXDownloadErrorCode.ErrServerBusy:
+                case MFXDownloadErrorCode.ServerError:
                     this.ShowDownloadDialog(MFDownloadingDialogType.ServerError);
                     break;
                 default:
@@ -567,7 +569,7 @@ namespace MapFan.ViewModels.DataManager
             // On Android, while the stage is ExecDownXML, the pause is treated as finished at
             // once. Clearing IsPauseProcess through the property releases any waiting restart, and
             // the indicator is hidden.
-            if (Device.OS == TargetPlatform.Android && this.downloadType == MFXDownloadExecuteStatus.ExecDownXML)
+            if (Device.OS == TargetPlatform.Android && this.downloadType == MFXDownloadExecuteStatus.ExecuteDownload)
             {
                 this.ProgressPercent = Strings.DataManagerPausingDownload;
                 this.IsPauseProcess = false;

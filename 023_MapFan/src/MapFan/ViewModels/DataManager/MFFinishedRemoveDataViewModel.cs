@@ -2,7 +2,7 @@ using System.Collections.Generic;
 using System.Windows.Input;
 using LibGoogleAnalytics;
 using MapFan.Base;
-using MapFan.Common.Message;
+using LanvaRex.Common.Message;
 using MapFan.DependencyServices;
 using MapFan.Pages;
 using MapFan.Pages.DataManager;

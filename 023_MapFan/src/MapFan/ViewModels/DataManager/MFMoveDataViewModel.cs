@@ -6,15 +6,15 @@ using LibMapFanSdk.Download;
 using MapFan.Base;
 using MapFan.Common;
 using MapFan.DependencyServices;
-using MapFan.DependencyServices.Location;
 using MapFan.Models.DataManager;
-using MapFan.Models.Location;
 using MapFan.Models.UserPreference;
 using MapFan.Pages;
 using MapFan.Pages.DataManager;
 using MapFan.Resources;
 using MapFan.Utility;
 using Xamarin.Forms;
+using LanvaRex.Common;
+using LibLanvaRexSdk.Download;
 
 namespace MapFan.ViewModels.DataManager
 {
@@ -204,10 +204,10 @@ namespace MapFan.ViewModels.DataManager
             var toType = MFUserPreferenceModel.Instance.MoveToSaveFolderType;
             // Both folders must be known before the SDK is asked to move. Otherwise the screen
             // closes without starting.
-            if (fromType != MFMoveDataSaveFolderType.UnKown
-                && toType != MFMoveDataSaveFolderType.UnKown)
+            if (fromType != MFMoveDataSaveFolderType.Unset
+                && toType != MFMoveDataSaveFolderType.Unset)
             {
-                this.downloadModel.SendStartMoveData(fromType.ConverSaveFolderType(), toType.ConverSaveFolderType());
+                this.downloadModel.SendStartMoveData(MFDataManagerModelDefinition.ConverSaveFolderType(fromType), MFDataManagerModelDefinition.ConverSaveFolderType(toType));
             }
             else
             {
@@ -260,11 +260,11 @@ namespace MapFan.ViewModels.DataManager
 
             // Initialize only resets the stored status. The progress values stay unchanged until
             // MoveData updates arrive.
-            if (data.Status == MFXMoveLocalDataStatus.Initialize)
+            if (data.Status == MFXMoveLocalDataStatus.Waiting)
             {
                 MFUserPreferenceModel.Instance.MoveStatus = MFMoveLocalDataStatus.Clean;
             }
-            else if (data.Status == MFXMoveLocalDataStatus.MoveData)
+            else if (data.Status == MFXMoveLocalDataStatus.Copy)
             {
                 // The indicator from start or cancel is hidden on the first MoveData update. The
                 // progress bar takes over from there.
@@ -327,14 +327,14 @@ namespace MapFan.ViewModels.DataManager
                     break;
 
                 // 中止
-                case MFXDataMoveResultCode.CancelProcess:
+                case MFXDataMoveResultCode.Cancel:
                     // After a cancel, the partly copied data in the destination folder is the data
                     // that gets deleted.
                     this.FinishCancelMoveDataProcess();
                     break;
 
                 // 空き容量の不足
-                case MFXDataMoveResultCode.NotEnoughDiskSpace:
+                case MFXDataMoveResultCode.ShortageDiskspace:
                     this.ShowShortageDiskspaceErrorDialog();
                     break;
 
@@ -414,7 +414,7 @@ namespace MapFan.ViewModels.DataManager
                 {
                     // The folder types are read when the dialog is built, not when Restart is
                     // pressed. A preference change in between is ignored.
-                    downloadModel.SendRestartMoveData(fromType.ConverSaveFolderType(), toType.ConverSaveFolderType());
+                    downloadModel.SendRestartMoveData(MFDataManagerModelDefinition.ConverSaveFolderType(fromType), MFDataManagerModelDefinition.ConverSaveFolderType(toType));
                 };
             param.NegativeButtonTitle = Strings.DataManagerMoveDataCancel;
             param.NegativeEvent = () =>
@@ -453,7 +453,7 @@ namespace MapFan.ViewModels.DataManager
         private string CreateShortageDiskspaceErrorString()
         {
             // 転送先の種別に変換
-            var toDownloadType = MFUserPreferenceModel.Instance.MoveToSaveFolderType.ConverSaveFolderType();
+            var toDownloadType = MFDataManagerModelDefinition.ConverSaveFolderType(MFUserPreferenceModel.Instance.MoveToSaveFolderType);
             
             // メッセージ作成
             string savePlaceName = "";
@@ -465,7 +465,7 @@ namespace MapFan.ViewModels.DataManager
                 savePlaceName = Strings.DataManagerInternalStorage;
                 freeDiskSize = this.downloadModel.FreeSizeInternalStorage;
             }
-            else if (toDownloadType == MFXDownloadSaveFolderType.MountedMediaStorage)
+            else if (toDownloadType == MFXDownloadSaveFolderType.SdCard)
             {
                     savePlaceName = Strings.DataManagerSdCard;
                     freeDiskSize = this.downloadModel.FreeSizeMountedMediaStorage;

@@ -14,6 +14,8 @@ using MapFan.Resources;
 using MapFan.Utility;
 using Xamarin.Forms;
 using MapFan.Models.TallyUsage;
+using LanvaRex.Common;
+using LibLanvaRexSdk.Download;
 
 namespace MapFan.ViewModels.DataManager
 {
@@ -200,7 +202,7 @@ namespace MapFan.ViewModels.DataManager
             Dismiss();
 
             // Any error code other than NoError shows a dialog that only offers closing the app.
-            if (finishRemoveResult.ErrorCode == MFXDownloadErrorCode.NoError)
+            if (finishRemoveResult.ErrorCode == MFXDownloadErrorCode.Success)
             {
                 Device.BeginInvokeOnMainThread(() =>
                 {

@@ -1,11 +1,12 @@
 using System.Windows.Input;
 using MapFan.Base;
 using MapFan.Common;
-using MapFan.DependencyServices.Network;
+using LanvaRex.DependencyServices.Network;
 using MapFan.Pages.DataManager;
 using MapFan.Resources;
 using MapFan.Utility;
 using Xamarin.Forms;
+using LanvaRex.Common;
 
 namespace MapFan.ViewModels.DataManager
 {

@@ -9,6 +9,7 @@ using MapFan.Utility;
 using Xamarin.Forms;
 using System;
 using LibGoogleAnalytics;
+using LibLanvaRexSdk.Download;
 
 namespace MapFan.ViewModels.DataManager
 {
@@ -403,7 +404,7 @@ namespace MapFan.ViewModels.DataManager
             // ボタン二重起動防止
             canExecuteCommand = false;
 
-            PushAsyncConfirmPage( MFXDownloadSaveFolderType.Internal );
+            PushAsyncConfirmPage( MFXDownloadSaveFolderType.InternalStorage );
         }
 
         /// <summary>
@@ -420,7 +421,7 @@ namespace MapFan.ViewModels.DataManager
             // ボタン二重起動防止
             canExecuteCommand = false;
 
-            PushAsyncConfirmPage( MFXDownloadSaveFolderType.MountedMedia );
+            PushAsyncConfirmPage( MFXDownloadSaveFolderType.SdCard );
         }
 
         /// <summary>

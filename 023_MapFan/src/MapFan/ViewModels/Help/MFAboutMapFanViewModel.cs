@@ -10,7 +10,6 @@ using MapFan.DependencyServices;
 using MapFan.Utility;
 using Xamarin.Forms;
 using MapFan.Resources;
-using MapFan.Views.Help;
 
 #endregion
 

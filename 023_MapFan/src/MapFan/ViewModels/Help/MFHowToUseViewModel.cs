@@ -7,6 +7,7 @@ using MapFan.Common;
 using MapFan.Utility;
 using MapFan.Resources;
 using MapFan.Views.CustomRenderers;
+using LanvaRex.Common;
 using MFCommon=MapFan.Common;
 
 namespace MapFan.ViewModels.Help

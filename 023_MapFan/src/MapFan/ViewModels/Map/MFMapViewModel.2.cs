@@ -1,35 +1,30 @@
 using System;
 using System.Collections.Generic;
+using LibBizBookmark;
 using MapFan.Base;
 using Xamarin.Forms;
 using MapFan.Resources;
-using MapFan.Extensions;
 using System.Windows.Input;
 using System.Threading.Tasks;
 using LibMapFanSdk.Map;
 using LibMapFanSdk.Common;
 
-using MapFan.Services.Bookmark;
-using MapFan.Services.History;
-using MapFan.Services.InAppBilling;
-using MapFan.Common.Message;
+using LanvaRex.Common.Message;
 
 using MapFan.Models.RouteGuide;
 using MapFan.Models.Map;
 using MapFan.Models.Bookmark;
 using MapFan.Models.LocationControl;
 using MapFan.Models.History;
-using MapFan.Models.InAppBilling;
 using MapFan.Models.SpotInfo;
 using MapFan.ViewModels.RouteSearch;
 using MapFan.ViewModels.SpotInfo;
 using MapFan.ViewModels.RouteGuide;
-using MapFan.ViewModels.GuideBooks;
-using MapFan.ViewModels.VoiceSearch;
 using MapFan.Views.SpotInfo;
 using MapFan.Views;
-using MapFan.Common.Message.Parameter;
+using LanvaRex.Common.Message.Parameter;
 using MapFan.Utility;
+using LanvaRex.Models.Map;
 
 
 namespace MapFan.ViewModels.Map {
@@ -686,10 +681,10 @@ namespace MapFan.ViewModels.Map {
                         MFSpotInfoModel updateSpotInfo =
                             MFGeometryModel.Instance.ReplaceSpotInfo(spotInfoKeyPair.Key, spotInfoDetail);
                         // ジオメトリの保持済み情報を使ってスポット情報を表示する
-                        VisibleSpotInfo(updateSpotInfo);
+                        SetSpotInfoTapped(updateSpotInfo);
                     } else {
                         // 詳細検索に失敗した場合は、取得済みの情報を使ってスポット情報を表示する
-                        VisibleSpotInfo(spotInfo);
+                        SetSpotInfoTapped(spotInfo);
                     }
                 };
 
@@ -700,7 +695,7 @@ namespace MapFan.ViewModels.Map {
                 MFSearchMessage.MFMessage.SearchDetail.ToString());
 
             } else {
-                VisibleSpotInfo(spotInfo);
+                SetSpotInfoTapped(spotInfo);
             }
         }
 

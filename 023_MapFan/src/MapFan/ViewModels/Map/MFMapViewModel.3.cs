@@ -11,26 +11,25 @@ using LibMapFanSdk.RouteSearch;
 using LibMapFanSdk.Search;
 using MapFan.Base;
 using MapFan.Common;
-using MapFan.Common.Message;
-using MapFan.Common.Message.Parameter;
+using LanvaRex.Common.Message;
+using LanvaRex.Common.Message.Parameter;
 using MapFan.DependencyServices;
 using MapFan.Models.Bookmark;
 using MapFan.Models.Common;
-using MapFan.Models.Common.Const;
 using MapFan.Models.LocationControl;
 using MapFan.Models.Map;
-using MapFan.Models.Map.MapCoupon;
 using MapFan.Models.RouteGuide;
 using MapFan.Models.RouteSearch;
-using MapFan.Models.RouteSearch.Const;
 using MapFan.Models.Share;
 using MapFan.Models.SpotInfo;
 using MapFan.Models.UserPreference;
-using MapFan.Models.VicsTrafficInformation;
 using MapFan.Resources;
 using MapFan.ViewModels.RouteSearch;
 using MapFan.Views;
 using Xamarin.Forms;
+using LanvaRex.Common;
+using LanvaRex.Models.Map;
+using LibLanvaRexSdk.RouteSearch;
 #endregion
 
 namespace MapFan.ViewModels.Map
@@ -296,7 +295,7 @@ namespace MapFan.ViewModels.Map
 
                 MFGeometryModel.Instance.ShowTempSpot(tempSpotInfo);
                 mapView.Refresh();
-                VisibleSpotInfo(tempSpotInfo);
+                SetSpotInfoTapped(tempSpotInfo);
             }
         }
 
@@ -844,11 +843,11 @@ namespace MapFan.ViewModels.Map
                             {
                                 // Normal
                                 case MFUrlSchemeUseTollRoad.Normal:
-                                    parameter.SetUseTollway(MFXUseLevel.NoUse);
+                                    parameter.SetUseTollway(MFXUseLevel.Avoid);
                                     break;
                                 // Prior
                                 case MFUrlSchemeUseTollRoad.Prior:
-                                    parameter.SetUseTollway(MFXUseLevel.Prefer);
+                                    parameter.SetUseTollway(MFXUseLevel.Prior);
                                     break;
                                 // NoPrior
                                 case MFUrlSchemeUseTollRoad.NoPrior:
@@ -858,26 +857,26 @@ namespace MapFan.ViewModels.Map
                         }
 
                         // 車種 
-                        parameter.SetCarType(urlSchemeParameter.CarType);
+                        parameter.SetCarType((MFXCarType)urlSchemeParameter.CarType);
                         // 探索優先  
                         if (urlSchemeParameter.RsType == MFUrlSchemeRsType.Walk)
                         {
-                            parameter.SetSearchPriority(LibMapFanSdk.RouteSearch.MFXSearchPriority.WalkSearch);
+                            parameter.SetSearchPriority(LibLanvaRexSdk.RouteSearch.MFXSearchPriority.Walk);
                         }
                         else
                         {
-                            parameter.SetSearchPriority(urlSchemeParameter.RsPriority);
+                            parameter.SetSearchPriority((MFXSearchPriority)urlSchemeParameter.RsPriority);
                         }
                         // SmartIC
                         parameter.SetSmartIC(urlSchemeParameter.SmartIC);
                         // フェリー
                         if (urlSchemeParameter.RsType == MFUrlSchemeRsType.Walk)
                         {
-                            parameter.SetUseFerry(MFXUseLevel.NoUse);
+                            parameter.SetUseFerry(MFXUseLevel.Avoid);
                         }
                         else
                         {
-                            parameter.SetUseFerry(urlSchemeParameter.UseFerry);
+                            parameter.SetUseFerry((MFXUseLevel)urlSchemeParameter.UseFerry);
                         }
                         // 一般道路速度
                         if (urlSchemeParameter.RsType == MFUrlSchemeRsType.Walk)
@@ -920,7 +919,7 @@ namespace MapFan.ViewModels.Map
                         else
                         {
                             //URLスキーマからの時規制を選択されていない場合
-                            parameter.SetRegulationCarType(MFXRegulationCarType.PassengerCar);
+                            parameter.SetRegulationCarType(MFXRegulationCarType.CarOfNormal);
                             //道路の通行規制条件規制無し
                             parameter.SetRouteCarWidth(0);
                             parameter.SetRouteCarHeight(0);

@@ -5,73 +5,40 @@ using MapFan.Base;
 using MapFan.Models.Map;
 using LibMapFanSdk.Map;
 
-using MapFan.ViewControllers.Download;
 using LibBizInAppBilling;
 using System.Threading.Tasks;
 using MapFan.Resources;
 using MapFan.Models.SpotInfo;
 using MapFan.DependencyServices;
-using MapFan.DependencyServices.Network;
-using LibMapFanSdk.Api;
+using LanvaRex.DependencyServices.Network;
 using MapFan.Models.RouteSearch;
 using Xamarin.Forms;
-using LibMapFanSdk.Datum;
 using MapFan.Common;
-using MapFan.Common.Message;
-using MapFan.Common.Message.Parameter;
+using LanvaRex.Common.Message;
+using LanvaRex.Common.Message.Parameter;
 using System.Collections.Generic;
 using MapFan.Models.UserPreference;
-using MapFan.Models.SearchHistory;
-using MapFan.Models.PoiSearch;
-using MapFan.Models.KeywordSearch;
 using LibMapFanSdk.Search;
-using LibMapFanSdk.Voice;
-using LibMapFanSdk.Search.Search;
 using LibVoiceControl;
-using LibMapFanSdk.Datum.Point;
-using MapFan.Models.Drive;
-using MapFan.Models.DriveGuide;
-using MapFan.Models.HttpRequest;
-using MapFan.Models.Maintenance;
-using MapFan.Notification;
-using MapFan.Models.VoiceControl;
-using MapFan.Models.RequestManager;
-using MapFan.ViewControllers.Search;
 using MapFan.ViewModels.RouteSearch;
-using MapFan.ViewModels.Drive;
-using MapFan.ViewModels.DriveGuide;
-using MapFan.ViewModels.Integration;
-using MapFan.ViewModels.Setting.UserPreference;
-using MapFan.ViewModels.VoiceControl;
-using MapFan.ViewModels.CommonModal;
-using MapFan.Models.VoiceSearch;
-using MapFan.Views.Parts;
 using MapFan.Models.RouteGuide;
 using MapFan.ViewModels.RouteGuide;
 using MapFan.Models.LocationControl;
-using MapFan.Models.Recorder;
-using MapFan.Models.IntegratedLog;
 using MapFan.Models.DataManager;
 using MapFan.Selectors;
-using LibMapFanSdk.Log;
 using LibMapFanSdk.Download;
-using MapFan.ViewControllers.Map.Popup;
-using MapFan.Models.Popup;
 using MapFan.Models.Billing;
 using MapFan.Models.Bookmark;
-using MapFan.Models.RequestController;
 using LibBizBookmark;
-using LibBizBookmark.Api;
 using LibLog;
 using LibGoogleAnalytics;
-using MapFan.Intent.Parameter;
 using MapFan.Views;
-using LibMapFanSdk.TrafficLight;
-using LibProbeSdk.Data;
-using MapFan.Models.Route.Features;
-using MapFan.Models.VicsOrbis;
 using MapFan.ViewModels.Settings;
 using MapFan.Utility;
+using LanvaRex.Common;
+using LanvaRex.Models.Bookmark;
+using LanvaRex.Models.Map;
+using LibLanvaRexSdk.Download;
 
 namespace MapFan.ViewModels.Map
 {
@@ -307,14 +274,14 @@ namespace MapFan.ViewModels.Map
             var dataInfo = MFLibSdkDownloaderModel.GetLocalDataInfo();
 
             // ローカルデータがあるかどうか、マッチ結果によるチェック
-            if (dataInfo == null || dataInfo.DataMatchingResult == MFXDataMatchingResult.Check  || dataInfo.DataMatchingResult == MFXDataMatchingResult.UnsupportedFormatVersion)
+            if (dataInfo == null || dataInfo.DataMatchingResult == MFXDataMatchingResult.Unknown  || dataInfo.DataMatchingResult == MFXDataMatchingResult.Unknown)
             {
                 return true;
             }
 
             // Newer data exists. The user may open the data manager or cancel, and nothing is
             // forced.
-            if (dataInfo.DataMatchingResult == MFXDataMatchingResult.RecentDataExist)
+            if (dataInfo.DataMatchingResult == MFXDataMatchingResult.NeedDataVersionUp)
             {
                 Device.BeginInvokeOnMainThread(
                         () =>
@@ -343,7 +310,7 @@ namespace MapFan.ViewModels.Map
 
             // The data does not match this app version, so the user is sent to the store page for
             // this platform. On other platforms the URL stays empty and nothing is opened.
-            if (dataInfo.DataMatchingResult == MFXDataMatchingResult.NoCorrespondence)
+            if (dataInfo.DataMatchingResult == MFXDataMatchingResult.NeedSdkVersionUp)
             {
                 Device.BeginInvokeOnMainThread(
                         () =>

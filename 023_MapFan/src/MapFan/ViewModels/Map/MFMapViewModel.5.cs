@@ -5,7 +5,6 @@ using LibGoogleAnalytics;
 using LibLocation;
 using LibMapFanSdk;
 using MapFan.Base;
-using MapFan.Models.AroundSearch;
 using MapFan.Models.Bookmark;
 using MapFan.Models.History;
 using MapFan.Models.Map;
@@ -13,24 +12,20 @@ using MapFan.Models.RouteGuide;
 using MapFan.Models.RouteSearch;
 using MapFan.Resources;
 using MapFan.Utility;
-using MapFan.ViewModels.AroundSearch;
 using MapFan.ViewModels.Bookmark;
 using MapFan.ViewModels.Common;
-using MapFan.ViewModels.History;
 using Xamarin.Forms;
-using MapFan.ViewModels.Menu;
-using MapFan.ViewModels.PushUp;
 using MapFan.ViewModels.RouteSearch;
 using MapFan.ViewModels.RouteGuide;
 using LibMapFanSdk.RouteSearch;
 using LibMapFanSdk.Common;
-using MapFan.Models.MapMatching;
 using MapFan.Models.UserPreference;
 using MapFan.Views.RouteSearch;
-using MapFan.Models.PushUp.Attraction;
 using MapFan.Models.LocationControl;
 using MapFan.Models.SpotInfo;
 using MapFan.Views;
+using LanvaRex.Models.Map;
+using LibLanvaRexSdk.RouteSearch;
 
 namespace MapFan.ViewModels.Map
 {
@@ -286,8 +281,8 @@ namespace MapFan.ViewModels.Map
             // finished or the navigation target is replaced, because both steps discard that
             // state.
             MFXRouteSearchParameter parameter = MFGuideModel.GetInstance().NavigationTarget.RouteSearchParameter;
-            parameter.SetSearchPriority(MFXSearchPriority.MFX_SEARCH_PRIORITY_NORMAL);
-            parameter.SetUseFerry(MFXUseLevel.MFX_USE_LEVEL_NOT_USED);
+            parameter.SetSearchPriority(MFXSearchPriority.Standard);
+            parameter.SetUseFerry(MFXUseLevel.Avoid);
             // The search uses the user's walk and bicycle speed plus 3; a preference of 4 searches
             // at 7.
             double walkSpeed = MFUserPreferenceModel.Instance.WalkAndBicycleSpeed + 3d;

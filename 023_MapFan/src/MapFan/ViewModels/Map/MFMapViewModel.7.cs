@@ -10,8 +10,8 @@ using MapFan.Models.RouteSearch;
 using MapFan.Models.Bookmark;
 using MapFan.Models.UserPreference;
 using MapFan.Common;
-using MapFan.Common.Message;
-using MapFan.Common.Message.Parameter;
+using LanvaRex.Common.Message;
+using LanvaRex.Common.Message.Parameter;
 using MapFan.ViewModels.RouteSearch;
 using MapFan.Views;
 using MapFan.Resources;
@@ -21,6 +21,9 @@ using LibMapFanSdk.Map;
 using LibMapFanSdk.Common;
 using LibMapFanSdk.RouteSearch;
 using LibBizBookmark;
+using LanvaRex.Common;
+using LanvaRex.Models.Map;
+using LibLanvaRexSdk.RouteSearch;
 
 namespace MapFan.ViewModels.Map
 {
@@ -389,8 +392,8 @@ namespace MapFan.ViewModels.Map
             }
             else
             {
-                searchParam.SetSearchPriority(MFXSearchPriority.TimePriority);
-                searchParam.SetUseFerry(MFXUseLevel.CanNotUse);
+                searchParam.SetSearchPriority(MFXSearchPriority.Standard);
+                searchParam.SetUseFerry(MFXUseLevel.Avoid);
                 searchParam.SetNormalRoadSpeed(MFBookmarkModelCommon.ConvertFromNullable(
                     routeItem.WalkSpeed, 4));
             }
@@ -416,7 +419,7 @@ namespace MapFan.ViewModels.Map
             }
             else
             {
-                searchParam.SetRegulationCarType(MFXRegulationCarType.NotApplicable);
+                searchParam.SetRegulationCarType(MFXRegulationCarType.None);
                 searchParam.SetRouteCarWidth(0);
                 searchParam.SetRouteCarHeight(0);
                 searchParam.SetRouteCarWeight(0);
@@ -444,11 +447,11 @@ namespace MapFan.ViewModels.Map
             {
                 switch ((MFBookmarkRouteCondition.UsePriority)routeItem.Tollway)
                 {
-                    case MFBookmarkRouteCondition.UsePriority.YouseOnly:
+                    case MFBookmarkRouteCondition.UsePriority.Prior:
                         routeType = MFRouteSearchModel.MFRouteSearchRouteType.HighwayRouteTag;
                         break;
-                    case MFBookmarkRouteCondition.UsePriority.youseGeneral:
-                    case MFBookmarkRouteCondition.UsePriority.GeneralOnly:
+                    case MFBookmarkRouteCondition.UsePriority.NoPrior:
+                    case MFBookmarkRouteCondition.UsePriority.Avoid:
                         routeType = MFRouteSearchModel.MFRouteSearchRouteType.GeneralRouteTag;
                         break;
                     default:

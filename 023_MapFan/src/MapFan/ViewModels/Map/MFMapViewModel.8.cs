@@ -1,49 +1,26 @@
 using System;
 using System.Diagnostics;
 using System.Threading.Tasks;
-using LibBizBookmark.Common;
-using LibBizMapFanIdAuthenticationApi.Api.Strategy;
-using LibBizMapFanIdAuthenticationApi.Common;
-using LibBizNews.Common;
-using LibBizNews.DbModels;
-using LibBizSearchOnline.Api.BizHistory;
-using LibBizSearchOnline.Api.BizKml;
-using LibBizSearchOnline.Api.BizMisc;
-using LibBizSearchOnline.Api.BizNavi;
-using LibBizSearchOnline.Api.BizPoi;
-using LibBizSearchOnline.Api.Common;
-using LibBizSearchOnlineInfo.Api.GeoSearch;
-using LibBizSearchOnlineInfo.Common;
-using LibBizTallyUsage.Common;
-using LibLocation.Location;
+using LibBizLanvaRexIdAuthenticationApi.Common;
 using LibLog;
 using LibMapFanSdk.Common;
-using LibMapFanSdk.SearchService;
-using LibShare.Common;
 using MapFan.Base;
 using MapFan.Common;
-using MapFan.Common.InAppBilling;
-using MapFan.Common.Message;
-using MapFan.Converter;
+using LanvaRex.Common.Message;
 using MapFan.DependencyServices;
 using MapFan.Models.DataManager;
 using MapFan.Models.History;
-using MapFan.Models.InAppBilling;
 using MapFan.Models.Map;
-using MapFan.Models.News;
 using MapFan.Models.Share;
 using MapFan.Models.SpotInfo;
-using MapFan.Models.Test;
 using MapFan.Models.UserPreference;
-using MapFan.Models.Voice;
-using MapFan.Models.Voice.Dialog;
-using MapFan.Repositories.Contents.Maps;
 using MapFan.Resources;
 using MapFan.Utility;
-using MapFan.ViewModels.News;
 using MapFan.ViewModels.SpotInfo;
 using MapFan.Views;
 using Xamarin.Forms;
+using LanvaRex.Common;
+using LanvaRex.Models.Map;
 
 namespace MapFan.ViewModels.Map
 {
@@ -186,6 +163,11 @@ namespace MapFan.ViewModels.Map
         internal enum MFMapStatus
         {
             /// <summary>
+            /// 通常状態（フラグなし）
+            /// </summary>
+            None = 0,
+
+            /// <summary>
             /// スポット情報表示領域の表示をします。
             /// </summary>
             SpotInfoVisible = 1 << 0, // 0x 0000 0000 0000 0001
@@ -261,6 +243,16 @@ namespace MapFan.ViewModels.Map
             /// [MapFan]縦画面状態
             /// </summary>
             Portrait = 1 << 14,
+
+            /// <summary>
+            /// ルートガイド 出口マーク表示状態
+            /// </summary>
+            RouteGuideExitMarkDisplay = 1 << 15,
+
+            /// <summary>
+            /// ルートガイド関連の全状態
+            /// </summary>
+            AllGuiding = StartGuide | Guiding | HasLaneInfo | RouteGuideReachDest | WaitReturnRoute | RouteGuideExitMarkDisplay,
         }
 
         /// <summary>

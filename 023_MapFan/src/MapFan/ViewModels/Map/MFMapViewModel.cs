@@ -1,7 +1,7 @@
 using System;
 using System.Threading;
 using System.Windows.Input;
-using LibBizMapFanIdAuthenticationApi;
+using LibBizLanvaRexIdAuthenticationApi;
 using LibBizInAppBilling;
 using LibBizTallyUsage;
 using LibHttp;
@@ -9,23 +9,18 @@ using LibLocation;
 using LibLog;
 using LibMapFanSdk.Common;
 using LibMapFanSdk.Map;
-using MapFan.Adapters.ApiBooster;
 using MapFan.Base;
 using MapFan.Common;
-using MapFan.Common.Message;
-using MapFan.Common.Message.Parameter;
-using MapFan.Common.Url;
+using LanvaRex.Common.Message;
+using LanvaRex.Common.Message.Parameter;
 using MapFan.DependencyServices;
-using MapFan.Interfaces;
 using MapFan.Models.Billing;
-using MapFan.Models.ClientLog;
 using MapFan.Models.DataManager;
-using MapFan.Models.InitialData;
-using MapFan.Models.InitialScreen;
 using MapFan.Models.LocationControl;
 using MapFan.Models.Map;
 using MapFan.Models.RouteGuide;
 using MapFan.Models.RouteSearch;
+using MapFan.Models.Settings;
 using MapFan.Models.SpotInfo;
 using MapFan.Models.TallyUsage;
 using MapFan.Models.UserPreference;
@@ -35,6 +30,8 @@ using MapFan.ViewModels.RouteGuide;
 using MapFan.ViewModels.RouteSearch;
 using MapFan.ViewModels.SpotInfo;
 using Xamarin.Forms;
+using LanvaRex.Models.Map;
+using LanvaRex.ViewModels.Map;
 
 namespace MapFan.ViewModels.Map
 {
@@ -73,6 +70,9 @@ namespace MapFan.ViewModels.Map
         private MFURLSchemeRouteSearchModel URLSchemeRouteSearchModel = null;
         private string URLSchemeSearchKeyWord = null;
         private bool isCurrentPage;
+
+        /// <summary>Hidden bidding balloon.</summary>
+        public bool IsHiddenBiddingBalloon { get; set; }
 
         /// <summary>ViewModel for MFMapPage initial constructor.</summary>
         public MFMapViewModel()
@@ -135,7 +135,7 @@ namespace MapFan.ViewModels.Map
 
                 // Both trace-off values clear the Trace flag, and every other value sets it. The
                 // status is saved on every assignment.
-                if (traceStatus == MFTraceStatus.TraceOff || traceStatus == MFTraceStatus.TraceOffPreviousHeadingUpOn)
+                if (traceStatus == MFTraceStatus.TraceOffPreviousHeadingUpOff || traceStatus == MFTraceStatus.TraceOffPreviousHeadingUpOn)
                 {
                     Status &= ~MFMapStatus.Trace;
                 }
@@ -381,7 +381,7 @@ namespace MapFan.ViewModels.Map
             SetupActionFromURLSchemeDataIfExists();
             AttachLocationEvent();
             // The design observer timer runs only for the Day map design. OnPause always stops it.
-            if (MFUserPreferenceModel.Instance.MapDesign == MapDesignType.Day)
+            if (MFUserPreferenceModel.Instance.MapDesign == (int)MFSettingsMapDesign.InterlockTime)
             {
                 MFMapControlModel.Instance.MapDesignObserverTimerStart();
             }
@@ -395,7 +395,7 @@ namespace MapFan.ViewModels.Map
             {
                 if (mapView != null)
                 {
-                    mapView.Refresh(isClearMapCache: true);
+                    mapView.Refresh(true);
                 }
             }
         }
@@ -556,7 +556,7 @@ namespace MapFan.ViewModels.Map
             ChangeViewImageTappedCommand = new Command(TappedChangeViewImage);
             TraceButtonTappedCommand = new Command(TappedTraceButton);
             MakePinImageTappedCommand = new Command(TappedMakePinImage);
-            ViewSearchResultListImageTappedCommand = new Command(TappedViewSearchResultListImage);
+            ViewSearchResultListImageTappedCommand = new Command(AnimationCompleteAfterShowLatestRouteSearchResult);
             BackImageTappedCommand = new Command(TappedBackImage);
             ShowEntireImageTappedCommand = new Command(TappedShowEntireImage);
             CommonTransparentLabelTappedCommand = new Command(TappedCommonTransparentLabel);
@@ -634,14 +634,14 @@ namespace MapFan.ViewModels.Map
             // Usage is reported as online or offline according to the current preference each time
             // the map is initialized.
             MFLibBizTallyUsage.MFLibBizTallyUsageType sendType = MFUserPreferenceModel.Instance.UseOnlineData ? 
-                MFLibBizTallyUsage.MFLibBizTallyUsageType.Online : 
-                MFLibBizTallyUsage.MFLibBizTallyUsageType.Offline;
+                MFLibBizTallyUsage.MFLibBizTallyUsageType.DataOnline : 
+                MFLibBizTallyUsage.MFLibBizTallyUsageType.DataOffline;
             tallyUsageModel.SendUsage(sendType);
 
             SetEnabledOnlineCache(true);
             if (mapView != null)
             {
-                mapView.Refresh(isClearMapCache: true);
+                mapView.Refresh(true);
             }
         }
 

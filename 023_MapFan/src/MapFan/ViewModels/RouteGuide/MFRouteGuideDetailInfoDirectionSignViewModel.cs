@@ -3,6 +3,7 @@ using MapFan.Models.RouteGuide;
 using MapFan.Base;
 using LibMapFanSdk;
 using MapFan.Utility;
+using LibLanvaRexSdk;
 
 namespace MapFan.ViewModels.RouteGuide
 {
@@ -134,9 +135,9 @@ namespace MapFan.ViewModels.RouteGuide
             TopName = String.Empty;
             DiagonalRightName = String.Empty;
             RightName = String.Empty;
-            BoardType = MFXDirectionSignBoardType.MFBoardColorTypeDefault;
+            BoardType = MFXDirectionSignBoardType.None;
             // Before any data arrives, the upward direction is treated as the one currently shown.
-            DirectionType = MFXDirectionType.MFDirectionUp;
+            DirectionType = MFXDirectionType.Straight;
         }
 
         /// <summary>

@@ -8,7 +8,7 @@ using LibUserPreference;
 
 using MapFan.Base;
 using MapFan.Common;
-using MapFan.Common.Message;
+using LanvaRex.Common.Message;
 using MapFan.Models.Bookmark;
 using MapFan.Models.NaviVoice;
 using MapFan.Models.RouteGuide;
@@ -16,6 +16,7 @@ using MapFan.Models.Share;
 using MapFan.Resources;
 using MapFan.Utility;
 using MapFan.Views;
+using LanvaRex.Common;
 
 namespace MapFan.ViewModels.RouteGuide
 {
@@ -454,12 +455,12 @@ namespace MapFan.ViewModels.RouteGuide
                     // button has an empty handler, so closing does nothing else.
                     param.PositiveEvent = () =>
                     {
-                        MapFan.Common.Message.MFSetupMainPageMessage setupMainPageMessage = new MFSetupMainPageMessage()
+                        LanvaRex.Common.Message.MFSetupMainPageMessage setupMainPageMessage = new MFSetupMainPageMessage()
                         {
                             Message = MFSetupMainPageMessage.MFMessage.LoginPage,
                             Parameter = false,
                         };
-                        MessagingCenter.Send<MapFan.Common.Message.MFSetupMainPageMessage>(setupMainPageMessage, MapFan.Common.Message.MFSetupMainPageMessage.MFMessage.LoginPage.ToString());
+                        MessagingCenter.Send<LanvaRex.Common.Message.MFSetupMainPageMessage>(setupMainPageMessage, LanvaRex.Common.Message.MFSetupMainPageMessage.MFMessage.LoginPage.ToString());
                     };
                     param.NegativeButtonTitle = Strings.CommonPartsClose;
                     param.NegativeEvent = () =>

@@ -6,7 +6,7 @@ using LibUserPreference;
 
 using MapFan.Base;
 using MapFan.Common;
-using MapFan.Common.Message;
+using LanvaRex.Common.Message;
 using MapFan.Models.RouteGuide;
 using MapFan.Models.RouteSearch;
 using MapFan.Resources;

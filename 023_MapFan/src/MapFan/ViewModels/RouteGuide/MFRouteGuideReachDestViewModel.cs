@@ -1,7 +1,7 @@
 using System;
 using System.Windows.Input;
 using MapFan.Base;
-using MapFan.Common.Message;
+using LanvaRex.Common.Message;
 using LibLog;
 using Xamarin.Forms;
 

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Windows.Input;
 using LibBizBookmark;
 using LibLog;
+using MapFan.Base;
 using MapFan.Common;
 using MapFan.Models.Bookmark;
 using MapFan.Models.LocationControl;
@@ -14,9 +15,11 @@ using LibGoogleAnalytics;
 using MapFan.Resources;
 using MapFan.Utility;
 using Xamarin.Forms;
-using MapFan.Common.Message;
-using MapFan.Common.Message.Parameter;
+using LanvaRex.Common.Message;
+using LanvaRex.Common.Message.Parameter;
 using MapFan.Views;
+using LanvaRex.Common;
+using LanvaRex.ViewModels.RouteSearch;
 
 namespace MapFan.ViewModels.RouteSearch
 {
@@ -1252,7 +1255,7 @@ namespace MapFan.ViewModels.RouteSearch
                     break;
             }
 
-            MFAnalytics.Instance.TrackingEvent(GoogleAnalytics.GACategoryRouteKind, GARoute);
+            MFAnalytics.Instance.TrackingEvent(GoogleAnalytics.GACategoryRouteKind, GARoute, string.Empty);
 
             // ルートの距離(m)を取得
             var routeDistance = RouteSearch.GetNavigationTarget(routeType).
@@ -1325,7 +1328,7 @@ namespace MapFan.ViewModels.RouteSearch
                 GADistance = GoogleAnalytics.GAActionRouteDistance_MoreThan1000km;
             }
 
-            MFAnalytics.Instance.TrackingEvent(GoogleAnalytics.GACategoryRouteDistance, GADistance);
+            MFAnalytics.Instance.TrackingEvent(GoogleAnalytics.GACategoryRouteDistance, GADistance, string.Empty);
 
             // This await yields to the UI thread, so a second tap during the check is rejected by
             // the flag above rather than starting a second guide preparation.
@@ -1376,7 +1379,7 @@ namespace MapFan.ViewModels.RouteSearch
             ShowBookmarkIndicator();
 
             MFAnalytics.Instance.TrackingEvent(GoogleAnalytics.GACategoryRouteSearchResult,
-                                               GoogleAnalytics.GAActionRegisterBookmark);
+                                               GoogleAnalytics.GAActionRegisterBookmark, string.Empty);
 
             // ブックマーク登録に必要なデータを取得
             MFBookmarkRouteModel bookmarkRouteModel = MFBookmarkRouteModel.Instance;
@@ -1407,7 +1410,7 @@ namespace MapFan.ViewModels.RouteSearch
         private void ClickShare()
         {
             MFAnalytics.Instance.TrackingEvent(GoogleAnalytics.GACategoryRouteSearchResult,
-                                               GoogleAnalytics.GAActionShare);
+                                               GoogleAnalytics.GAActionShare, string.Empty);
             MFNavigationTarget navigationTarget = RouteSearch.GetNavigationTarget(GetSelectRouteTag());
             MFShareModel.Instance.ShareRoute(navigationTarget);
         }

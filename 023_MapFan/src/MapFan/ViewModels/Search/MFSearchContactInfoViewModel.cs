@@ -3,13 +3,14 @@ using MapFan.Utility;
 using System.Collections.Generic;
 using Xamarin.Forms;
 using MapFan.Models.Search;
-using MapFan.Common.Message.Parameter;
-using MapFan.Common.Message;
+using LanvaRex.Common.Message.Parameter;
+using LanvaRex.Common.Message;
 using LibBizSearchOnline;
 using MapFan.Models.SpotInfo;
 using MapFan.Models.RouteSearch;
 using LibMapFanSdk.Search;
 using MapFan.Resources;
+using LanvaRex.ViewModels.Search;
 
 namespace MapFan.ViewModels.Search
 {

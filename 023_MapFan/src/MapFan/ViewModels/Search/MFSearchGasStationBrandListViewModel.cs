@@ -1,4 +1,4 @@
-using MapFan.Common.Message;
+using LanvaRex.Common.Message;
 using System;
 using System.Collections.Generic;
 using Xamarin.Forms;
@@ -9,9 +9,10 @@ using MapFan.Models.Search;
 using LibBizSearchOnlineInfo;
 using MapFan.Pages.Search;
 using MapFan.Models.SpotInfo;
-using MapFan.Common.Message.Parameter;
+using LanvaRex.Common.Message.Parameter;
 using MapFan.Models.RouteSearch;
 using MapFan.Resources;
+using LanvaRex.ViewModels.Search;
 
 using Images = MapFan.Resources.Images;
 

@@ -1,6 +1,6 @@
 using LibBizSearchOnline;
-using MapFan.Common.Message;
-using MapFan.Common.Message.Parameter;
+using LanvaRex.Common.Message;
+using LanvaRex.Common.Message.Parameter;
 using MapFan.Models.RouteSearch;
 using MapFan.Models.Search;
 using MapFan.Models.SpotInfo;
@@ -8,6 +8,7 @@ using MapFan.Resources;
 using MapFan.Utility;
 using System.Collections.Generic;
 using Xamarin.Forms;
+using LanvaRex.ViewModels.Search;
 using Images = MapFan.Resources.Images;
 
 namespace MapFan.ViewModels.Search

@@ -1,6 +1,6 @@
 using MapFan.Common;
-using MapFan.Common.Message;
-using MapFan.Common.Message.Parameter;
+using LanvaRex.Common.Message;
+using LanvaRex.Common.Message.Parameter;
 using MapFan.DependencyServices;
 using MapFan.Models.History;
 using MapFan.Models.RouteSearch;
@@ -13,6 +13,8 @@ using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Linq;
 using Xamarin.Forms;
+using LanvaRex.Common;
+using LanvaRex.ViewModels.Search;
 
 namespace MapFan.ViewModels.Search
 {
@@ -420,7 +422,7 @@ namespace MapFan.ViewModels.Search
             catch (Exception e)
             {
                 // ログ出力
-                LibLog.MFLibLog.Instance.LogWrite(LibLog.MFLibLog.LogLevel.WARN,
+                LibLog.MFLibLog.Instance.LogWrite(LibLog.MFLibLog.LogLevel.Warn,
                         string.Format("{0},{1}", e.Message, e.StackTrace));
 
                 // 削除失敗後、ダイアログ表示する

@@ -2,10 +2,9 @@ using LibBizHistory;
 using LibBizSearchOnline;
 using LibGoogleAnalytics;
 using LibLog;
-using MapFan.Common.Message;
-using MapFan.Common.Message.Parameter;
+using LanvaRex.Common.Message;
+using LanvaRex.Common.Message.Parameter;
 using MapFan.DependencyServices;
-using MapFan.Extensions;
 using MapFan.Models.Billing;
 using MapFan.Models.History;
 using MapFan.Models.Interface;
@@ -27,6 +26,8 @@ using System.Runtime.CompilerServices;
 using System.Threading.Tasks;
 using System.Windows.Input;
 using Xamarin.Forms;
+using LanvaRex.Models.Billing;
+using LanvaRex.ViewModels.Search;
 
 namespace MapFan.ViewModels.Search
 {
@@ -2073,7 +2074,7 @@ namespace MapFan.ViewModels.Search
             else
             {
                 //ログ出力
-                MFLibLog.Instance.LogWrite(MFLibLog.LogLevel.Warning, "駐車場満空検索機能利用不可", "C:\\jenkins\\workspace\\NMFA-007_Android\\MapFanApp\\MapFan\\MapFan\\ViewModels\\Search\\MFSearchMainViewModelImplementation.cs", 1857, "MoveToParkingBrandListScreenIfAvailable");
+                MFLibLog.Instance.LogWrite(MFLibLog.LogLevel.Warn, "駐車場満空検索機能利用不可");
 
                 //機能アクセスエラー
                 if (await DisplayAlert(string.Empty, Strings.SearchParkingMessageAccessDenied, Strings.CommonPartsPushAccountInfo, Strings.CommonPartsClose))
@@ -2167,7 +2168,7 @@ namespace MapFan.ViewModels.Search
             else
             {
                 //ログ出力
-                MFLibLog.Instance.LogWrite(MFLibLog.LogLevel.Warning, "ガソリンスタンド価格検索機能利用不可", "C:\\jenkins\\workspace\\NMFA-007_Android\\MapFanApp\\MapFan\\MapFan\\ViewModels\\Search\\MFSearchMainViewModelImplementation.cs", 1937, "MoveToGasStationBrandListScreenIfAvailable");
+                MFLibLog.Instance.LogWrite(MFLibLog.LogLevel.Warn, "ガソリンスタンド価格検索機能利用不可");
 
                 //機能アクセスエラー
                 if (await DisplayAlert(string.Empty, Strings.SearchGasStationMessageAccessDenied, Strings.CommonPartsPushAccountInfo, Strings.CommonPartsClose))
@@ -2322,7 +2323,7 @@ namespace MapFan.ViewModels.Search
                 parameter.SearchResultSpotInfoList.Add(spotInfo);
 
                 //プロットの表示自身が見送られた場合はactionが見送られます
-                await PopModalAsync(action: () =>
+                await PopModalAsync(() =>
                 {
                     // This runs only when PopModalAsync invokes the action, so the plot message
                     // goes out after the modal is closed.
@@ -2371,7 +2372,7 @@ namespace MapFan.ViewModels.Search
             }
 
             //画面遷移
-            await PopModalAsync(action: () =>
+            await PopModalAsync(() =>
             {
                 //結果リスト表示
                 this.ShowSearchGenreResultScreen();
@@ -2455,7 +2456,7 @@ namespace MapFan.ViewModels.Search
                 }
 
                 //画面遷移
-                await PopModalAsync(action: () =>
+                await PopModalAsync(() =>
                 {
                     //プロットの表示自身が見送られた場合はactionが見送られます
                     MessagingCenter.Send<MFPropertyChangedMessage>(new MFPropertyChangedMessage()
@@ -2518,7 +2519,7 @@ namespace MapFan.ViewModels.Search
                 parameter.HistorySpotInfo = spotInfo;
 
                 //プロットの表示自身が見送られた場合はactionが見送られます
-                await PopModalAsync(action: () =>
+                await PopModalAsync(() =>
                 {
                     MessagingCenter.Send<MFPropertyChangedMessage>(new MFPropertyChangedMessage()
                     {
@@ -2561,7 +2562,7 @@ namespace MapFan.ViewModels.Search
 
                 // Only a successful request is checked for hits. Any other code goes to the error
                 // alert for that result code.
-                if (MFSearchResultCode.SEARCH_SUCCESS == result)
+                if (MFSearchResultCode.Success == result)
                 {
                     //ヒット結果の確認
                     Boolean isHit = false;
@@ -2706,7 +2707,7 @@ namespace MapFan.ViewModels.Search
                 MFSearchResultCode result = await MFSearchAllModel.Instance.SearchOnline(type, outputPosition);
 
                 //結果ページ処理
-                if (MFSearchResultCode.SEARCH_SUCCESS == result)
+                if (MFSearchResultCode.Success == result)
                 {
                     //フリーワード検索結果設定
                     CreateSearchFreeWordResultDataSource(type);
@@ -2902,7 +2903,7 @@ namespace MapFan.ViewModels.Search
             MFSearchResultCode result = await MFSearchAroundModel.Instance.Search();
             // From route point setting, the results stay in this screen as a list so one can be
             // picked. Otherwise they go straight onto the map.
-            if (MFSearchResultCode.SEARCH_SUCCESS == result)
+            if (MFSearchResultCode.Success == result)
             {
 
                 //周辺検索処理結果からの取り出し完了

@@ -1,6 +1,6 @@
 using LibBizSearchOnline;
-using MapFan.Common.Message;
-using MapFan.Common.Message.Parameter;
+using LanvaRex.Common.Message;
+using LanvaRex.Common.Message.Parameter;
 using MapFan.Models.RouteSearch;
 using MapFan.Models.Search;
 using MapFan.Models.SpotInfo;
@@ -9,6 +9,7 @@ using MapFan.Utility;
 using System;
 using System.Collections.Generic;
 using Xamarin.Forms;
+using LanvaRex.ViewModels.Search;
 
 namespace MapFan.ViewModels.Search
 {

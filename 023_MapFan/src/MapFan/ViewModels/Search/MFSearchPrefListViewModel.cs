@@ -8,6 +8,8 @@ using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;
 using Xamarin.Forms;
+using LanvaRex.ViewModels.Search;
+using LibLanvaRexSdk.Search;
 
 namespace MapFan.ViewModels.Search
 {
@@ -341,8 +343,8 @@ namespace MapFan.ViewModels.Search
             {
                 // 失敗
                 ShowIndicator = false;
-                // A DATA_UPDATE failure only hides the indicator and shows no alert.
-                if (args.Status != MFXSearchStatus.DATA_UPDATE)
+                // A cancelled search only hides the indicator and shows no alert.
+                if (args.Status != MFXSearchStatus.Cancelled)
                 {
                     DisplayAlert("", Strings.SearchMessageError, Strings.CommonPartsOK);
                 }

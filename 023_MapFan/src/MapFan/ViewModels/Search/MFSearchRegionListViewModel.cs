@@ -8,6 +8,7 @@ using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;
 using Xamarin.Forms;
+using LanvaRex.ViewModels.Search;
 
 namespace MapFan.ViewModels.Search
 {
@@ -258,8 +259,8 @@ namespace MapFan.ViewModels.Search
             {
                 // 失敗
                 ShowIndicator = false;
-                // A DATA_UPDATE failure hides the indicator without an alert.
-                if (args.Status != LibMapFanSdk.Search.MFXSearchStatus.DATA_UPDATE)
+                // A cancelled search hides the indicator without an alert.
+                if (args.Status != LibLanvaRexSdk.Search.MFXSearchStatus.Cancelled)
                 {
                     DisplayAlert("", Strings.SearchMessageError, Strings.CommonPartsOK);
                 }

@@ -4,7 +4,7 @@ namespace MapFan.ViewModels.Settings
     using System.Windows.Input;
     using LibBizBookmark;
     using MapFan.Base;
-    using MapFan.Common.Message;
+    using LanvaRex.Common.Message;
     using MapFan.Models.Bookmark;
     using MapFan.Models.Billing;
     using MapFan.Models.Settings;
@@ -21,6 +21,8 @@ namespace MapFan.ViewModels.Settings
     using MapFan.Models.ProbeSdk;
     using MapFan.Views;
     using LibLog;
+    using LanvaRex.Common;
+    using LanvaRex.Models.Billing;
 
     /// <summary>
     /// Settings view model class.
@@ -692,13 +694,13 @@ namespace MapFan.ViewModels.Settings
                 case MFBookmarkImportResultCode.ErrorSpotCountOver:
                     // The format gets the item kind, the maximum allowed count and the count the
                     // import tried to add.
-                    this.ShowBookmarkImportErrorAlertDialog(string.Format(mask_format, Strings.BookmarkImportSpot, System.Convert.ToInt32(MFBookmarkCommon.MaxInsertCount.Spot), args.TotalCount));
+                    this.ShowBookmarkImportErrorAlertDialog(string.Format(mask_format, Strings.BookmarkImportSpot, System.Convert.ToInt32(MFBookmarkCommon.MaxInsertCount.Spots), args.TotalCount));
                     break;
                 case MFBookmarkImportResultCode.ErrorRouteCountOver:
-                    this.ShowBookmarkImportErrorAlertDialog(string.Format(mask_format, Strings.BookmarkImportRoute, System.Convert.ToInt32(MFBookmarkCommon.MaxInsertCount.Route), args.TotalCount));
+                    this.ShowBookmarkImportErrorAlertDialog(string.Format(mask_format, Strings.BookmarkImportRoute, System.Convert.ToInt32(MFBookmarkCommon.MaxInsertCount.Routes), args.TotalCount));
                     break;
                 case MFBookmarkImportResultCode.ErrorFolderCountOver:
-                    this.ShowBookmarkImportErrorAlertDialog(string.Format(mask_format, Strings.BookmarkImportFolder, System.Convert.ToInt32(MFBookmarkCommon.MaxInsertCount.Folder), args.TotalCount));
+                    this.ShowBookmarkImportErrorAlertDialog(string.Format(mask_format, Strings.BookmarkImportFolder, System.Convert.ToInt32(MFBookmarkCommon.MaxInsertCount.Folders), args.TotalCount));
                     break;
                 case MFBookmarkImportResultCode.ErrorImport:
                     this.ShowBookmarkImportErrorAlertDialog(Strings.BookmarkImportErrorProgress);

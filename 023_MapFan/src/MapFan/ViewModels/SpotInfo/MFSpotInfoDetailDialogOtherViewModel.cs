@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Input;
 using MapFan.Base;
-using MapFan.Common.Message;
+using LanvaRex.Common.Message;
 using MapFan.Models.SpotInfo;
 using MapFan.Resources;
 using MapFan.Utility;
@@ -135,7 +135,7 @@ namespace MapFan.ViewModels.SpotInfo
 				case MFSpotInfoDetailDialogOtherItemModel.MFOtherType.RegisterHome:
 				{
 					// 自宅に登録する場所(Googleアナリティクスに記録)
-					MFLibLog.Instance.LogWrite (MFLibLog.LogLevel.INFO, "Register home spot");
+					MFLibLog.Instance.LogWrite (MFLibLog.LogLevel.Info, "Register home spot");
 					MFAnalytics.Instance.TrackingEvent(GoogleAnalytics.GACategorySpotInfo, GoogleAnalytics.GAActionRegisterHome, String.Empty);
 
 					// メッセージを送る
@@ -150,7 +150,7 @@ namespace MapFan.ViewModels.SpotInfo
 				case MFSpotInfoDetailDialogOtherItemModel.MFOtherType.RegisterWork:
 				{
 					// 職場に登録する場所(Googleアナリティクスに記録)
-					MFLibLog.Instance.LogWrite (MFLibLog.LogLevel.INFO, "Register work spot");
+					MFLibLog.Instance.LogWrite (MFLibLog.LogLevel.Info, "Register work spot");
 					MFAnalytics.Instance.TrackingEvent(GoogleAnalytics.GACategorySpotInfo, GoogleAnalytics.GAActionRegisterWork, String.Empty);
 
 					// メッセージを送る
@@ -163,7 +163,7 @@ namespace MapFan.ViewModels.SpotInfo
 				case MFSpotInfoDetailDialogOtherItemModel.MFOtherType.RegisterContact:
 				{
 					// 連絡先に登録する場所(Googleアナリティクスに記録)
-					MFLibLog.Instance.LogWrite (MFLibLog.LogLevel.INFO, "Register contact spot");
+					MFLibLog.Instance.LogWrite (MFLibLog.LogLevel.Info, "Register contact spot");
 					MFAnalytics.Instance.TrackingEvent(GoogleAnalytics.GACategorySpotInfo, GoogleAnalytics.GAActionRegisterContact, String.Empty);
 
 					// メッセージを送る

@@ -3,8 +3,8 @@ using System.Collections.ObjectModel;
 using System.Text;
 using System.Windows.Input;
 using MapFan.Base;
-using MapFan.Common.Message;
-using MapFan.Common.Message.Parameter;
+using LanvaRex.Common.Message;
+using LanvaRex.Common.Message.Parameter;
 using MapFan.Models.SpotInfo;
 using MapFan.Models.UserPreference;
 using MapFan.Resources;
@@ -260,7 +260,7 @@ namespace MapFan.ViewModels.SpotInfo
             this.SpotInfoDetailList.Clear();
 
             // アクションバー
-            commonActionBarViewModel.Status = MFCommonActionBarViewModel.ActionBarStatus.None;
+            commonActionBarViewModel.Status = MFCommonActionBarViewModel.SpotStatus;
         }
 
         /// <summary>

@@ -7,7 +7,7 @@ using MapFan.Base;
 using MapFan.Models.SpotInfo;
 using MapFan.Resources;
 using MapFan.Utility;
-using MapFan.Common.Message;
+using LanvaRex.Common.Message;
 using Xamarin.Forms;
 
 using System;
@@ -172,7 +172,7 @@ namespace MapFan.ViewModels.SpotInfo
 			SpotInfoModel = spotInfo;
 			if (spotInfo != null)
 			{
-				MFLibLog.Instance.LogWrite (MFLibLog.LogLevel.INFO, String.Format ("spotInfo.Type={0}", spotInfo.Type.ToString ()));
+				MFLibLog.Instance.LogWrite (MFLibLog.LogLevel.Info, String.Format ("spotInfo.Type={0}", spotInfo.Type.ToString ()));
 				switch (spotInfo.Type)
 				{
 					case SpotType.Temp:
@@ -206,7 +206,7 @@ namespace MapFan.ViewModels.SpotInfo
 			}
 			else
 			{
-				MFLibLog.Instance.LogWrite (MFLibLog.LogLevel.INFO, "spotInfo is null");
+				MFLibLog.Instance.LogWrite (MFLibLog.LogLevel.Info, "spotInfo is null");
 				SpotInfoLabel = new MFSpotInfoLabelBaseModel ();
 			}
             // Setting a new spot re-arms the action buttons, so one tap is allowed per shown spot.
@@ -246,7 +246,7 @@ namespace MapFan.ViewModels.SpotInfo
 		/// </summary>
 		private void TappedBackImage()
 		{
-			MFLibLog.Instance.LogWrite (MFLibLog.LogLevel.INFO, "Back");
+			MFLibLog.Instance.LogWrite (MFLibLog.LogLevel.Info, "Back");
 			// 戻るボタンが押されたので、スポット情報を非表示にする
 			MessagingCenter.Send (new MFPropertyChangedMessage (){ Message = MFPropertyChangedMessage.MFMessage.HiddenSpotInfo }, MFPropertyChangedMessage.MFMessage.HiddenSpotInfo.ToString ());
 		}

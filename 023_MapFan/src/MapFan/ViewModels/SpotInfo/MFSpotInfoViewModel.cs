@@ -1,8 +1,8 @@
 using System;
 using System.Windows.Input;
 using MapFan.Base;
-using MapFan.Common.Message;
-using MapFan.Common.Message.Parameter;
+using LanvaRex.Common.Message;
+using LanvaRex.Common.Message.Parameter;
 using MapFan.Models.SpotInfo;
 using MapFan.Resources;
 using MapFan.Views.SpotInfo;
@@ -263,7 +263,7 @@ namespace MapFan.ViewModels.SpotInfo
         private void ChangeSpotInfoStatus()
         {
             // ステータスを初期化
-            var status = MFSpotInfoLabelViewModel.MFSpotInfoLabelStatus.None;
+            var status = MFSpotInfoLabelViewModel.HiddenStatus;
 
             // スポット情報ラベルの表示状態を設定する
             switch (this.subContentsStep)

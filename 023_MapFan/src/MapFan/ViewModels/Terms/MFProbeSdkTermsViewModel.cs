@@ -5,14 +5,13 @@ using System.Windows.Input;
 
 using MapFan.Base;
 using MapFan.Common;
-using MapFan.Common.Message;
+using LanvaRex.Common.Message;
 using MapFan.Models.ProbeSdk;
 using MapFan.Models.UserPreference;
 using MapFan.Resources;
-using MapFan.Common.Log;
 using MapFan.Utility;
 using MapFan.Views;
-using MapFan.Resources.Value;
+using LanvaRex.Common;
 
 namespace MapFan.ViewModels.Terms
 {

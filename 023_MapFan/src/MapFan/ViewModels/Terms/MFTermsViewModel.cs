@@ -5,16 +5,11 @@ using System.Windows.Input;
 
 using MapFan.Base;
 using MapFan.Common;
-using MapFan.Common.Log;
-using MapFan.Common.Message;
-using MapFan.Models.BackKey;
+using LanvaRex.Common.Message;
 using MapFan.Models.UserPreference;
 using MapFan.Resources;
-using MapFan.Resources.Value;
 using MapFan.Utility;
 using MapFan.Views;
-using MapFan.ViewModels.Prompt;
-using MapFan.ViewModels.Start;
 using MapFan.Models.History;
 
 namespace MapFan.ViewModels.Terms

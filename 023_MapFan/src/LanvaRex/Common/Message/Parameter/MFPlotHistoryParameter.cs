@@ -1,4 +1,4 @@
-using LanvaRex.Models.SpotInfo;
+using MapFan.Models.SpotInfo;
 
 namespace LanvaRex.Common.Message.Parameter
 {

@@ -1,5 +1,5 @@
 using System.Collections.Generic;
-using LanvaRex.Models.SpotInfo;
+using MapFan.Models.SpotInfo;
 
 namespace LanvaRex.Common.Message.Parameter
 {

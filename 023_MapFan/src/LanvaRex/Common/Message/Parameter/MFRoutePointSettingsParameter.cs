@@ -1,6 +1,6 @@
-using LanvaRex.Models.RouteSearch;
-using LanvaRex.Models.SpotInfo;
-using static LanvaRex.Models.RouteSearch.MFRouteSearchModel;
+using MapFan.Models.RouteSearch;
+using MapFan.Models.SpotInfo;
+using static MapFan.Models.RouteSearch.MFRouteSearchModel;
 
 namespace LanvaRex.Common.Message.Parameter
 {

@@ -1,5 +1,5 @@
 using System;
-using LanvaRex.Models.SpotInfo;
+using MapFan.Models.SpotInfo;
 
 namespace LanvaRex.Common.Message.Parameter
 {

@@ -1,0 +1,9 @@
+namespace MapFan.Base
+{
+    /// <summary>
+    /// Modelの基底クラス.
+    /// </summary>
+    public class MFModelBase : MFBindableBase
+    {
+    }
+}
