@@ -1,5 +1,7 @@
 // Stand-in for Android.Runtime.JNIEnv (Xamarin.Android): the JNI calls the bindings make. There is no Java VM here,
-// so every call answers with the default (IntPtr.Zero, 0, false, null) and nothing is created on the Java side.
+// so every call answers with the default (IntPtr.Zero, 0, false, null) and nothing is created on the Java side, but
+// for one thing: a static accessor that returns its own class (an SDK singleton's getInstance) hands out that class's
+// one object, an empty one whose calls answer the defaults in turn.
 using System;
 using System.Collections.Generic;
 
@@ -9,12 +11,75 @@ namespace Android.Runtime
 	{
 		public static IntPtr Handle { get { return IntPtr.Zero; } }
 
-		public static IntPtr FindClass(string classname) { return IntPtr.Zero; }
-		public static IntPtr FindClass(string className, ref IntPtr cachedJniClassHandle) { return cachedJniClassHandle; }
+		static readonly Dictionary<string, IntPtr> classHandles = new Dictionary<string, IntPtr>();
+		static readonly Dictionary<IntPtr, string> classNames = new Dictionary<IntPtr, string>();
+		static readonly Dictionary<IntPtr, string> staticMethodReturnTypes = new Dictionary<IntPtr, string>();
+		static readonly Dictionary<IntPtr, IntPtr> singletons = new Dictionary<IntPtr, IntPtr>();
+		static long lastHandle;
+
+		static IntPtr NewHandle()
+		{
+			return new IntPtr(System.Threading.Interlocked.Increment(ref lastHandle));
+		}
+
+		public static IntPtr FindClass(string classname)
+		{
+			lock (classHandles)
+			{
+				IntPtr handle;
+				if (!classHandles.TryGetValue(classname, out handle))
+				{
+					handle = NewHandle();
+					classHandles[classname] = handle;
+					classNames[handle] = classname;
+				}
+				return handle;
+			}
+		}
+
+		public static IntPtr FindClass(string className, ref IntPtr cachedJniClassHandle)
+		{
+			if (cachedJniClassHandle == IntPtr.Zero)
+			{
+				cachedJniClassHandle = FindClass(className);
+			}
+			return cachedJniClassHandle;
+		}
+
+		/// <summary>
+		/// The one object of a class whose static method returns that class itself, else IntPtr.Zero.
+		/// </summary>
+		static IntPtr SingletonOf(IntPtr jclass, IntPtr jmethod)
+		{
+			lock (classHandles)
+			{
+				string className, returnType;
+				if (!classNames.TryGetValue(jclass, out className) || !staticMethodReturnTypes.TryGetValue(jmethod, out returnType)
+					|| returnType != "L" + className + ";")
+				{
+					return IntPtr.Zero;
+				}
+				IntPtr instance;
+				if (!singletons.TryGetValue(jclass, out instance))
+				{
+					instance = NewHandle();
+					singletons[jclass] = instance;
+				}
+				return instance;
+			}
+		}
 		public static IntPtr FindClass(Type type) { return IntPtr.Zero; }
 
 		public static IntPtr GetMethodID(IntPtr kls, string name, string signature) { return IntPtr.Zero; }
-		public static IntPtr GetStaticMethodID(IntPtr kls, string name, string signature) { return IntPtr.Zero; }
+		public static IntPtr GetStaticMethodID(IntPtr kls, string name, string signature)
+		{
+			var id = NewHandle();
+			lock (classHandles)
+			{
+				staticMethodReturnTypes[id] = signature.Substring(signature.IndexOf(')') + 1);
+			}
+			return id;
+		}
 		public static IntPtr GetFieldID(IntPtr kls, string name, string signature) { return IntPtr.Zero; }
 		public static IntPtr GetStaticFieldID(IntPtr kls, string name, string signature) { return IntPtr.Zero; }
 
@@ -47,9 +112,9 @@ namespace Android.Runtime
 		public static IntPtr CallNonvirtualObjectMethod(IntPtr jobject, IntPtr jclass, IntPtr jmethod) { return IntPtr.Zero; }
 		public static unsafe IntPtr CallNonvirtualObjectMethod(IntPtr jobject, IntPtr jclass, IntPtr jmethod, JValue* parms) { return IntPtr.Zero; }
 		public static IntPtr CallNonvirtualObjectMethod(IntPtr jobject, IntPtr jclass, IntPtr jmethod, params JValue[] parms) { return IntPtr.Zero; }
-		public static IntPtr CallStaticObjectMethod(IntPtr jclass, IntPtr jmethod) { return IntPtr.Zero; }
-		public static unsafe IntPtr CallStaticObjectMethod(IntPtr jclass, IntPtr jmethod, JValue* parms) { return IntPtr.Zero; }
-		public static IntPtr CallStaticObjectMethod(IntPtr jclass, IntPtr jmethod, params JValue[] parms) { return IntPtr.Zero; }
+		public static IntPtr CallStaticObjectMethod(IntPtr jclass, IntPtr jmethod) { return SingletonOf(jclass, jmethod); }
+		public static unsafe IntPtr CallStaticObjectMethod(IntPtr jclass, IntPtr jmethod, JValue* parms) { return SingletonOf(jclass, jmethod); }
+		public static IntPtr CallStaticObjectMethod(IntPtr jclass, IntPtr jmethod, params JValue[] parms) { return SingletonOf(jclass, jmethod); }
 		public static bool CallBooleanMethod(IntPtr jobject, IntPtr jmethod) { return default; }
 		public static unsafe bool CallBooleanMethod(IntPtr jobject, IntPtr jmethod, JValue* parms) { return default; }
 		public static bool CallBooleanMethod(IntPtr jobject, IntPtr jmethod, params JValue[] parms) { return default; }

@@ -1,5 +1,7 @@
 // Stand-in for Java.Lang.Object (Xamarin.Android): the managed wrapper of a Java object. There is no Java VM here,
-// so a wrapper's Handle stays IntPtr.Zero and GetObject of a zero handle gives null, as on Android.
+// so a wrapper's Handle stays IntPtr.Zero and GetObject of a zero handle gives null, as on Android; a handle that
+// JNIEnv hands out (an SDK singleton) gets one managed wrapper, made through the type's (IntPtr, JniHandleOwnership)
+// constructor.
 using System;
 using Android.Runtime;
 
@@ -39,19 +41,35 @@ namespace Java.Lang
 			JniHandleOwnership = transfer;
 		}
 
+		static readonly System.Collections.Generic.Dictionary<IntPtr, object> peers = new System.Collections.Generic.Dictionary<IntPtr, object>();
+
 		public static T GetObject<T>(IntPtr handle, JniHandleOwnership transfer) where T : class, IJavaObject
 		{
-			return null;
+			return GetObject(handle, transfer, typeof(T)) as T;
 		}
 
 		public static T GetObject<T>(IntPtr jnienv, IntPtr handle, JniHandleOwnership transfer) where T : class, IJavaObject
 		{
-			return null;
+			return GetObject(handle, transfer, typeof(T)) as T;
 		}
 
 		public static object GetObject(IntPtr handle, JniHandleOwnership transfer, Type type)
 		{
-			return null;
+			if (handle == IntPtr.Zero || type == null || type.IsAbstract)
+			{
+				return null;
+			}
+			lock (peers)
+			{
+				object peer;
+				if (!peers.TryGetValue(handle, out peer))
+				{
+					peer = Activator.CreateInstance(type, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic,
+						null, new object[] { handle, transfer }, null);
+					peers[handle] = peer;
+				}
+				return peer;
+			}
 		}
 
 		public Java.Lang.Class Class {
