@@ -16,7 +16,15 @@ namespace Tests
 	/// </summary>
 	public class BillingApp
 	{
-		public MFInAppBillingManager Manager { get; } = new MFInAppBillingManager("test-public-key");
+		public MFInAppBillingManager Manager { get; }
+
+		public BillingApp()
+		{
+			// The store connects once per process, through the activity that Forms was started with:
+			// every test that starts the app shares this collection, so this manager comes first.
+			Xamarin.Forms.Forms.Init(new Android.App.Activity(), null);
+			Manager = new MFInAppBillingManager("test-public-key");
+		}
 	}
 
 	[CollectionDefinition("Billing")]

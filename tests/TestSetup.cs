@@ -2,6 +2,10 @@ using System;
 using System.IO;
 using System.Runtime.CompilerServices;
 
+// The app's singletons (bookmark manager, news database, preferences, the current Forms app)
+// are shared by the tests of several parts, so the tests run one at a time.
+[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
+
 namespace Tests
 {
 	/// <summary>

@@ -28,7 +28,7 @@ namespace MapFan.Resources {
         internal static global::System.Resources.ResourceManager ResourceManager {
             get {
                 if (object.ReferenceEquals(resourceMan, null)) {
-                    global::System.Resources.ResourceManager temp = new global::System.Resources.ResourceManager("MapFan.Resources.Colors", typeof(Colors).GetTypeInfo().Assembly);
+                    global::System.Resources.ResourceManager temp = new global::System.Resources.ResourceManager("LanvaRex.Resources.Colors", typeof(Colors).GetTypeInfo().Assembly);
                     resourceMan = temp;
                 }
                 return resourceMan;

@@ -28,7 +28,7 @@ namespace MapFan.Resources {
         internal static global::System.Resources.ResourceManager ResourceManager {
             get {
                 if ((resourceMan == null)) {
-                    global::System.Resources.ResourceManager temp = new global::System.Resources.ResourceManager("MapFan.Resources.Images", typeof(Images).GetTypeInfo().Assembly);
+                    global::System.Resources.ResourceManager temp = new global::System.Resources.ResourceManager("LanvaRex.Resources.Images", typeof(Images).GetTypeInfo().Assembly);
                     resourceMan = temp;
                 }
                 return resourceMan;

@@ -29,7 +29,7 @@ namespace MapFan.Resources {
         internal static global::System.Resources.ResourceManager ResourceManager {
             get {
                 if (object.ReferenceEquals(resourceMan, null)) {
-                    global::System.Resources.ResourceManager temp = new global::System.Resources.ResourceManager("MapFan.Resources.PhraseNumbers", typeof(PhraseNumbers).GetTypeInfo().Assembly);
+                    global::System.Resources.ResourceManager temp = new global::System.Resources.ResourceManager("LanvaRex.Resources.PhraseNumbers", typeof(PhraseNumbers).GetTypeInfo().Assembly);
                     resourceMan = temp;
                 }
                 return resourceMan;

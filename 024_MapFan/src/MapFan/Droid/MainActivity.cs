@@ -13,20 +13,21 @@ using Xamarin.Forms.Platform.Android;
 using Xamarin.Forms;
 
 using MapFan.DependencyServices;
-using MapFan.DependencyServices.Network;
+using LanvaRex.DependencyServices.Network;
 using MapFan.Models.Common;
 using MapFan.Models.SpotInfo;
 using MapFan.Models.UserPreference;
 using MapFan.Droid.DependencyServices;
 using MapFan.Droid.DependencyServices.Network;
 using MapFan.Common;
-using MapFan.Common.Message;
+using LanvaRex.Common;
+using LanvaRex.Common.Message;
 using LibInAppBilling;
 using LibLog;
 using LibJson;
 using System.Globalization;
 using System.Threading;
-using MapFan.Models.ProbeSdk;
+using LanvaRex.Models.ProbeSdk;
 using MapFan;
 
 namespace MapFan.Droid
@@ -90,7 +91,7 @@ namespace MapFan.Droid
             WriteContacts = 3,
         }
 
-        protected override void OnApplyThemeResource(Resources.Theme theme, int resid, bool first)
+        protected override void OnApplyThemeResource(Android.Content.Res.Resources.Theme theme, int resid, bool first)
         {
             // The resid argument is ignored and the main theme is always applied, which replaces
             // the splash theme declared on the activity.
@@ -174,7 +175,7 @@ namespace MapFan.Droid
             MFShowCommonViewMessage resumeMfShowCommonViewMessage =
                 new MFShowCommonViewMessage()
                 {
-                    Message = MFShowCommonViewMessage.MFMessage.AppActivate
+                    Message = MFShowCommonViewMessage.MFMessage.OnActiveResume
                 };
 
             MessagingCenter.Send(resumeMfShowCommonViewMessage, resumeMfShowCommonViewMessage.Message.ToString());
@@ -194,7 +195,7 @@ namespace MapFan.Droid
             MFShowCommonViewMessage pauseMfShowCommonViewMessage =
                 new MFShowCommonViewMessage()
                 {
-                    Message = MFShowCommonViewMessage.MFMessage.AppDeactivate
+                    Message = MFShowCommonViewMessage.MFMessage.OnPause
                 };
 
             MessagingCenter.Send(pauseMfShowCommonViewMessage, pauseMfShowCommonViewMessage.Message.ToString());
@@ -281,20 +282,20 @@ namespace MapFan.Droid
                     {
                         // 再度許諾を求める場合：拒否・２回目のアクセス
                         MFToast_Droid toast = new MFToast_Droid();
-                        toast.Show(this.GetString(Resource.String.search_contact_approval_ng_first_graphic), (int)MFToast.eMFToastTime.MFToastLengthShort);
+                        toast.Show(this.GetString(Resource.String.search_contact_approval_ng_first_graphic), (int)MFToast_Droid.LengthType.LENGTH_SHORT);
                     }
                     else
                     {
                         // 再度許諾を求めない場合：拒否・2回目以降のアクセス
                         MFToast_Droid toast = new MFToast_Droid();
-                        toast.Show(this.GetString(Resource.String.search_contact_approval_ng_after_the_2nd_time), (int)MFToast.eMFToastTime.MFToastLengthShort);
+                        toast.Show(this.GetString(Resource.String.search_contact_approval_ng_after_the_2nd_time), (int)MFToast_Droid.LengthType.LENGTH_SHORT);
                     }
 
                     if ((int)(requestCode) == (int)(PermissionRequestCode.ReadContacts))
                     {
                         // 拒否された場合は、文脈ビューを起動しないようにするため、Refresh
-                        MessagingCenter.Send(new MFSearchMessage { Message = MFSearchMessage.MFMessage.Refresh },
-                            MFSearchMessage.MFMessage.Refresh.ToString());
+                        MessagingCenter.Send(new MFSearchMessage { Message = MFSearchMessage.MFMessage.DeniedReadContacts },
+                            MFSearchMessage.MFMessage.DeniedReadContacts.ToString());
                     }
                 }
             }
@@ -309,13 +310,13 @@ namespace MapFan.Droid
                         MFUserPreferenceModel.Instance.StoragePermissionGrantedStatus = true;
 
                         // The main page is set up only once both storage and location are granted.
-                        // If location is still pending, its own result sends Setup.
+                        // If location is still pending, its own result sends MasterDetailPage.
                         if (DependencyService.Get<MFILocationPermissionControl>().CheckPermissionGranted() ==
                             CheckLocationPermissionResult.Granted)
                         {
                             //すべてのPermission許諾が下りている場合
-                            MessagingCenter.Send(new MFSetupMainPageMessage { Message = MFSetupMainPageMessage.MFMessage.Setup },
-                                MFSetupMainPageMessage.MFMessage.Setup.ToString());
+                            MessagingCenter.Send(new MFSetupMainPageMessage { Message = MFSetupMainPageMessage.MFMessage.MasterDetailPage },
+                                MFSetupMainPageMessage.MFMessage.MasterDetailPage.ToString());
                         }
                     }
                     else if ((int)(Android.Content.PM.Permission.Denied) == (int)grantResults[0])
@@ -334,8 +335,8 @@ namespace MapFan.Droid
                     {// PermissionオプションがGranted（許可された）場合
                         MFUserPreferenceModel.Instance.LocationPermissionGrantedStatus = true;
                         MessagingCenter.Send(
-                            new MFSetupMainPageMessage { Message = MFSetupMainPageMessage.MFMessage.Setup },
-                                MFSetupMainPageMessage.MFMessage.Setup.ToString());
+                            new MFSetupMainPageMessage { Message = MFSetupMainPageMessage.MFMessage.MasterDetailPage },
+                                MFSetupMainPageMessage.MFMessage.MasterDetailPage.ToString());
                     }
                     else if ((int)(Android.Content.PM.Permission.Denied) == (int)grantResults[0])
                     {// PermissionオプションがDenied（拒否された）場合

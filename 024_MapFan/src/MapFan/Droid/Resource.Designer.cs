@@ -1,5 +1,7 @@
 #pragma warning disable 1591
 
+[assembly: global::Android.Runtime.ResourceDesignerAttribute("MapFan.Droid.Resource", IsApplication=true)]
+
 namespace MapFan.Droid {
 	public partial class Resource {
 		public class Drawable {
@@ -1584,11 +1586,77 @@ namespace MapFan.Droid {
 			// aapt resource value: 0x7f02020e
 			public const int notification_template_icon_bg = 2130838030;
 			
+			// aapt resource value: 0x7f02020f
+			public const int selector_list_cell = 2130838031;
+			
 			static Drawable() {
 				global::Android.Runtime.ResourceIdManager.UpdateIdValues();
 			}
 			
 			private Drawable() {
+			}
+		}
+		
+		public class String {
+			// aapt resource value: 0x7f050000
+			public const int addContactFailed = 2131034112;
+			
+			// aapt resource value: 0x7f050001
+			public const int addContactSucceeded = 2131034113;
+			
+			// aapt resource value: 0x7f050002
+			public const int app_finish_insted = 2131034114;
+			
+			// aapt resource value: 0x7f050003
+			public const int app_name = 2131034115;
+			
+			// aapt resource value: 0x7f050004
+			public const int base_url = 2131034116;
+			
+			// aapt resource value: 0x7f050005
+			public const int cancel = 2131034117;
+			
+			// aapt resource value: 0x7f050006
+			public const int fg_service_content = 2131034118;
+			
+			// aapt resource value: 0x7f050007
+			public const int fg_service_title = 2131034119;
+			
+			// aapt resource value: 0x7f050008
+			public const int location_is_not_set = 2131034120;
+			
+			// aapt resource value: 0x7f050009
+			public const int ok = 2131034121;
+			
+			// aapt resource value: 0x7f05000a
+			public const int search_contact_approval_ng_after_the_2nd_time = 2131034122;
+			
+			// aapt resource value: 0x7f05000b
+			public const int search_contact_approval_ng_first_graphic = 2131034123;
+			
+			// aapt resource value: 0x7f05000c
+			public const int search_contact_title = 2131034124;
+			
+			static String() {
+				global::Android.Runtime.ResourceIdManager.UpdateIdValues();
+			}
+			
+			private String() {
+			}
+		}
+		
+		public class Style {
+			// aapt resource value: 0x7f060000
+			public const int MF_Theme_Base_Main = 2131099648;
+			
+			// aapt resource value: 0x7f060001
+			public const int Theme_Splash = 2131099649;
+			
+			static Style() {
+				global::Android.Runtime.ResourceIdManager.UpdateIdValues();
+			}
+			
+			private Style() {
 			}
 		}
 	}

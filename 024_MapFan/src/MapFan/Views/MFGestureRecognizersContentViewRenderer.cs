@@ -66,24 +66,24 @@ namespace MapFan.Views
 
             // Vertical movement is tested first, so a diagonal fling that passes the threshold on
             // both axes is reported as vertical. Example: start (100,400), end (180,300) gives
-            // x=80, y=100, reported as BottomToTop.
+            // x=80, y=100, reported as FlingDirectionTypeUp.
             if ((e1.RawY - e2.RawY) > 0 && y > SwipeMinDinstance)
             {//下から上にフリックした
                 // Unlike the long-press and tap handlers, this path does not check GRContentView
                 // for null before calling it.
-                GRContentView.OnFling(FlingDirectionType.BottumToTop);
+                GRContentView.OnFling(FlingDirectionType.FlingDirectionTypeUp);
             }
             else if ((e1.RawY - e2.RawY) < 0 && y > SwipeMinDinstance)
             {//上から下にフリックした
-                GRContentView.OnFling(FlingDirectionType.TopToBottom);
+                GRContentView.OnFling(FlingDirectionType.FlingDirectionTypeDown);
             }
             else if ((e1.RawX - e2.RawX) > 0 && x > SwipeMinDinstance)
             {//右から左にフリックした
-                GRContentView.OnFling(FlingDirectionType.RightToLeft);
+                GRContentView.OnFling(FlingDirectionType.FlingDirectionTypeLeft);
             }
             else if ((e1.RawX - e2.RawX) < 0 && x > SwipeMinDinstance)
             {//左から右にフリックした
-                GRContentView.OnFling(FlingDirectionType.LeftToRight);
+                GRContentView.OnFling(FlingDirectionType.FlingDirectionTypeRight);
             }
             else
             {

@@ -354,7 +354,7 @@ namespace LanvaRex.ViewModels.Billing
 					switch (this.DisplayType) {
 					case MFLoginDisplayType.Start:
 						// Google Analytics 解析情報送信
-						MFAnalytics.Instance.TrackingEvent (GoogleAnalytics.GACategoryMfid, string.Format (GoogleAnalytics.GAActionLogin, GoogleAnalytics.GAActionStart));
+						MFAnalytics.Instance.TrackingEvent (GoogleAnalytics.GACategoryMfid, string.Format (GoogleAnalytics.GAActionLogin, GoogleAnalytics.GAActionStart), string.Empty);
 						// In setup, Android goes to the terms page first while other platforms go
 						// straight to the main page; the skip buttons below follow the same rule.
 						if (Device.OS == TargetPlatform.Android) {
@@ -367,7 +367,7 @@ namespace LanvaRex.ViewModels.Billing
 					default:
 						// Google Analytics 解析情報送信
 						MFAnalytics.Instance.TrackingView (GoogleAnalytics.GAScreenLoginSucceed);
-						MFAnalytics.Instance.TrackingEvent (GoogleAnalytics.GACategoryMfid, string.Format (GoogleAnalytics.GAActionLogin, GoogleAnalytics.GAActionSettings));
+						MFAnalytics.Instance.TrackingEvent (GoogleAnalytics.GACategoryMfid, string.Format (GoogleAnalytics.GAActionLogin, GoogleAnalytics.GAActionSettings), string.Empty);
                 		// Bookmarks are reloaded for the newly signed-in account before returning
                 		// to settings.
                 		MessagingCenter.Send(new MFPropertyChangedMessage() { Message = MFPropertyChangedMessage.MFMessage.InitBookmark, Parameter = null }, MFPropertyChangedMessage.MFMessage.InitBookmark.ToString());
@@ -402,9 +402,9 @@ namespace LanvaRex.ViewModels.Billing
 			MFLibLog.Instance.LogWrite (MFLibLog.LogLevel.Debug, "Forget LanvaRexId");
 			// Google Analytics 解析情報送信
 			if (this.DisplayType == MFLoginDisplayType.Start) {
-				MFAnalytics.Instance.TrackingEvent (GoogleAnalytics.GACategoryMfid, string.Format (GoogleAnalytics.GAActionForgetLanvaRexId, GoogleAnalytics.GAActionStart));
+				MFAnalytics.Instance.TrackingEvent (GoogleAnalytics.GACategoryMfid, string.Format (GoogleAnalytics.GAActionForgetLanvaRexId, GoogleAnalytics.GAActionStart), string.Empty);
 			} else {
-				MFAnalytics.Instance.TrackingEvent (GoogleAnalytics.GACategoryMfid, string.Format (GoogleAnalytics.GAActionForgetLanvaRexId, GoogleAnalytics.GAActionSettings));
+				MFAnalytics.Instance.TrackingEvent (GoogleAnalytics.GACategoryMfid, string.Format (GoogleAnalytics.GAActionForgetLanvaRexId, GoogleAnalytics.GAActionSettings), string.Empty);
 			}
 			// Webページを開く
 			Device.OpenUri (new Uri (MapFan.Resources.Strings.UrlLanvaRexWebForgetLanvaRexId));
@@ -415,9 +415,9 @@ namespace LanvaRex.ViewModels.Billing
 			MFLibLog.Instance.LogWrite (MFLibLog.LogLevel.Debug, "Forget password");
 			// Google Analytics 解析情報送信
 			if (this.DisplayType == MFLoginDisplayType.Start) {
-				MFAnalytics.Instance.TrackingEvent (GoogleAnalytics.GACategoryMfid, string.Format (GoogleAnalytics.GAActionForgetPassword, GoogleAnalytics.GAActionStart));
+				MFAnalytics.Instance.TrackingEvent (GoogleAnalytics.GACategoryMfid, string.Format (GoogleAnalytics.GAActionForgetPassword, GoogleAnalytics.GAActionStart), string.Empty);
 			} else {
-				MFAnalytics.Instance.TrackingEvent (GoogleAnalytics.GACategoryMfid, string.Format (GoogleAnalytics.GAActionForgetPassword, GoogleAnalytics.GAActionSettings));
+				MFAnalytics.Instance.TrackingEvent (GoogleAnalytics.GACategoryMfid, string.Format (GoogleAnalytics.GAActionForgetPassword, GoogleAnalytics.GAActionSettings), string.Empty);
 			}
 			// Webページを開く
 			Device.OpenUri (new Uri (MapFan.Resources.Strings.UrlLanvaRexWebForgetPassword));
@@ -433,9 +433,9 @@ namespace LanvaRex.ViewModels.Billing
 
 			// Google Analytics 解析情報送信
 			if (this.DisplayType == MFLoginDisplayType.Start) {
-				MFAnalytics.Instance.TrackingEvent (GoogleAnalytics.GACategoryMfid, string.Format (GoogleAnalytics.GAActionRegisterNewLanvaRexId, GoogleAnalytics.GAActionStart));
+				MFAnalytics.Instance.TrackingEvent (GoogleAnalytics.GACategoryMfid, string.Format (GoogleAnalytics.GAActionRegisterNewLanvaRexId, GoogleAnalytics.GAActionStart), string.Empty);
 			} else {
-				MFAnalytics.Instance.TrackingEvent (GoogleAnalytics.GACategoryMfid, string.Format (GoogleAnalytics.GAActionRegisterNewLanvaRexId, GoogleAnalytics.GAActionSettings));
+				MFAnalytics.Instance.TrackingEvent (GoogleAnalytics.GACategoryMfid, string.Format (GoogleAnalytics.GAActionRegisterNewLanvaRexId, GoogleAnalytics.GAActionSettings), string.Empty);
 			}
 
             if (Device.OS == TargetPlatform.iOS) {
@@ -462,9 +462,9 @@ namespace LanvaRex.ViewModels.Billing
 			MFLibLog.Instance.LogWrite (MFLibLog.LogLevel.Debug, "Not display again");
 			// Google Analytics 解析情報送信
 			if (this.DisplayType == MFLoginDisplayType.Start) {
-				MFAnalytics.Instance.TrackingEvent (GoogleAnalytics.GACategoryMfid, string.Format (GoogleAnalytics.GAActionNotDisplayAgain, GoogleAnalytics.GAActionStart));
+				MFAnalytics.Instance.TrackingEvent (GoogleAnalytics.GACategoryMfid, string.Format (GoogleAnalytics.GAActionNotDisplayAgain, GoogleAnalytics.GAActionStart), string.Empty);
 			} else {
-				MFAnalytics.Instance.TrackingEvent (GoogleAnalytics.GACategoryMfid, string.Format (GoogleAnalytics.GAActionNotDisplayAgain, GoogleAnalytics.GAActionSettings));
+				MFAnalytics.Instance.TrackingEvent (GoogleAnalytics.GACategoryMfid, string.Format (GoogleAnalytics.GAActionNotDisplayAgain, GoogleAnalytics.GAActionSettings), string.Empty);
 			}
 			// ログインお知らせゼロ円プラン広告表示を非表示に設定
 			MFUserPreferenceModel.Instance.LoginNotDisplayAgainStatus = true;
@@ -489,9 +489,9 @@ namespace LanvaRex.ViewModels.Billing
 			MFLibLog.Instance.LogWrite (MFLibLog.LogLevel.Debug, "Use without login");
 			// Google Analytics 解析情報送信
 			if (this.DisplayType == MFLoginDisplayType.Start) {
-				MFAnalytics.Instance.TrackingEvent (GoogleAnalytics.GACategoryMfid, string.Format (GoogleAnalytics.GAActionUseWithoutLogin, GoogleAnalytics.GAActionStart));
+				MFAnalytics.Instance.TrackingEvent (GoogleAnalytics.GACategoryMfid, string.Format (GoogleAnalytics.GAActionUseWithoutLogin, GoogleAnalytics.GAActionStart), string.Empty);
 			} else {
-				MFAnalytics.Instance.TrackingEvent (GoogleAnalytics.GACategoryMfid, string.Format (GoogleAnalytics.GAActionUseWithoutLogin, GoogleAnalytics.GAActionSettings));
+				MFAnalytics.Instance.TrackingEvent (GoogleAnalytics.GACategoryMfid, string.Format (GoogleAnalytics.GAActionUseWithoutLogin, GoogleAnalytics.GAActionSettings), string.Empty);
 			}
             if (Device.OS == TargetPlatform.Android) {
                 // 利用規約画面へ遷移

@@ -2,6 +2,7 @@ using Android.Graphics;
 using Android.Views;
 using Xamarin.Forms;
 using View = Android.Views.View;
+using Point = Android.Graphics.Point;
 
 namespace LanvaRex.Droid.CustomRenderers
 {

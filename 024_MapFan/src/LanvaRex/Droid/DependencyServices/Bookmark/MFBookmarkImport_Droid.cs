@@ -7,10 +7,11 @@ using System.Threading.Tasks;
 using System.Collections.Generic;
 using LibBizBookmark;
 using LibLog;
-using LanvaRex.Models.Settings;
-using LanvaRex.Models.RouteSearch;
-using LanvaRex.Models.Billing;
+using MapFan.Models.Settings;
+using MapFan.Models.RouteSearch;
+using MapFan.Models.Billing;
 using Uri = Android.Net.Uri;
+[assembly: Xamarin.Forms.Dependency(typeof(LanvaRex.Droid.DependencyServices.Bookmark.MFBookmarkImport_Droid))]
 namespace LanvaRex.Droid.DependencyServices.Bookmark
 {
     /// <summary>
@@ -355,7 +356,7 @@ namespace LanvaRex.Droid.DependencyServices.Bookmark
                         // 名称は必須
                         addData.Name = cursor.GetString (BookmarkFolderTitle);
                         // 自分のフォルダとして保存
-                        addData.Type = ( ( int ) MFBookmarkCommon.FolderType.Mine ).ToString();
+                        addData.Type = ( ( int ) MFBookmarkCommon.FolderType.Spot ).ToString();
 
                         // 論理DBにブックマーク追加
                         var result = await MFBookmarkManager.Instance.InsertFolder (MFMemberManagerModel.Shared (). AccessToken, addData);

@@ -10,6 +10,7 @@ using MapFan.Models.SpotInfo;
 using Xamarin.Forms;
 using LibLog;
 
+[assembly: Dependency (typeof (MapFan.Droid.DependencyServices.Contacts.MFAddContact_Droid))]
 namespace MapFan.Droid.DependencyServices.Contacts
 {
 	/// <summary>
@@ -32,7 +33,7 @@ namespace MapFan.Droid.DependencyServices.Contacts
 					string[] permissionStrings = { Android.Manifest.Permission.WriteContacts };
 					// The spot is kept on MainActivity so the permission result for AddContacts
 					// can resume the save; nothing is written now.
-					ActivityCompat.RequestPermissions ((Android.App.Activity)Forms.Context as MainActivity, permissionStrings, (int)RequestPermission.AddContacts);
+					ActivityCompat.RequestPermissions ((Android.App.Activity)Forms.Context as MainActivity, permissionStrings, (int)MainActivity.PermissionRequestCode.WriteContacts);
 
 					// アドレス帳追加情報を保持しておく
 					((MainActivity)Forms.Context as MainActivity).SetAddContentInfo (spotInfo);

@@ -8,6 +8,7 @@ using Xamarin.Forms;
 using Android.Gms.Location;
 using LibLocation;
 
+[assembly: Dependency (typeof (MapFan.Droid.DependencyServices.LocationControl.MFLocationSettingControl_Droid))]
 namespace MapFan.Droid.DependencyServices.LocationControl
 {
 	/// <summary>

@@ -2,11 +2,12 @@ using System;
 using Android.App;
 using Android.Content;
 using Android.Net;
-using MapFan.Common.Message.Parameter;
+using LanvaRex.Common.Message.Parameter;
 using MapFan.DependencyServices;
-using MapFan.DependencyServices.Network;
+using LanvaRex.DependencyServices.Network;
 using Xamarin.Forms;
 
+[assembly: Dependency (typeof (MapFan.Droid.DependencyServices.Network.MFNetworkUtil_Droid))]
 namespace MapFan.Droid.DependencyServices.Network
 {
 	/// <summary>
@@ -45,9 +46,9 @@ namespace MapFan.Droid.DependencyServices.Network
 					return ConvertConnectivityTypeFromNative (activeNetworkInfo.Type);
 				}
 
-				// No active network reports UNKNOWN, the same value used for unmapped network
+				// No active network reports Other, the same value used for unmapped network
 				// types.
-				return MFConnectivityType.UNKNOWN;
+				return MFConnectivityType.Other;
 			}
 		}
 
@@ -69,7 +70,7 @@ namespace MapFan.Droid.DependencyServices.Network
 			} else {
 				// 未接続の場合
 				changedNetworkParameter.IsConnected = false;
-				changedNetworkParameter.Type = MFConnectivityType.UNKNOWN;
+				changedNetworkParameter.Type = MFConnectivityType.Other;
 			}
 
 			// Android can send several broadcasts for one change, so an unchanged connected flag
@@ -97,15 +98,15 @@ namespace MapFan.Droid.DependencyServices.Network
 			switch (type) {
 			case ConnectivityType.Wifi:
 				// 無線LAN
-				return MFConnectivityType.WIFI;
+				return MFConnectivityType.Wifi;
 				
 			case ConnectivityType.Mobile:
 				// モバイル通信系
-				return MFConnectivityType.MOBILE;
+				return MFConnectivityType.Mobile;
 				
-			// Any other network type, such as ethernet or bluetooth, is reported as UNKNOWN.
+			// Any other network type, such as ethernet or bluetooth, is reported as Other.
 			default:
-				return MFConnectivityType.UNKNOWN;
+				return MFConnectivityType.Other;
 			}
 		}
 	}

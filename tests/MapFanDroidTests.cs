@@ -1,0 +1,262 @@
+using System;
+using System.Collections;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using Android.App;
+using Android.Content;
+using LanvaRex.Common;
+using LanvaRex.Common.Message.Parameter;
+using MapFan.Common;
+using MapFan.DependencyServices;
+using MapFan.Droid;
+using MapFan.Droid.DependencyServices.Network;
+using MapFan.Models.Common;
+using MapFan.Models.SpotInfo;
+using MapFan.Models.UserPreference;
+using MapFan.Pages;
+using Xamarin.Forms;
+using Application = Xamarin.Forms.Application;
+using Xunit;
+
+namespace Tests
+{
+	/// <summary>
+	/// The Android head (024): the program started as the host starts it (stubs/AndroidHost) and the
+	/// Android side of the DependencyService interfaces the app calls.
+	/// </summary>
+	[Collection("Billing")]
+	public class MapFanDroidTests
+	{
+		const string RouteSearchLink = "mapfannavi://navi.mapfan.example/?mode=routesearch&start=35.6,139.7&goal=35.681,139.767";
+
+		/// <summary>
+		/// What a first run (tutorial, login, probe terms, map resource) left in the preferences.
+		/// </summary>
+		static void AsAfterFirstRun()
+		{
+			var preference = MFUserPreferenceModel.Instance;
+			preference.FirstStart = false;
+			preference.LoginNotDisplayAgainStatus = true;
+			preference.ProbeServiceTermsAgreeStatus = true;
+			preference.ProbeServiceTermsVersion = "1.1.1";
+			preference.IsDownloadedMapResource = true;
+			preference.URLSchemeData = "";
+		}
+
+		/// <summary>
+		/// What the host does: the activity gets its launch intent and runs OnCreate, OnStart, OnResume.
+		/// </summary>
+		static MainActivity Start(Intent intent)
+		{
+			var activity = new MainActivity();
+			activity.Intent = intent;
+			activity.PerformCreate(null);
+			activity.PerformStart();
+			activity.PerformResume();
+			return activity;
+		}
+
+		static Intent LauncherIntent()
+		{
+			var intent = new Intent(Intent.ActionMain);
+			intent.AddCategory(Intent.CategoryLauncher);
+			return intent;
+		}
+
+		static Intent LinkIntent(string url)
+		{
+			return new Intent(Intent.ActionView, Android.Net.Uri.Parse(url));
+		}
+
+		static bool WaitUntil(Func<bool> condition)
+		{
+			for (int i = 0; i < 200 && !condition(); i++)
+				Thread.Sleep(50);
+			return condition();
+		}
+
+		static MFMasterDetailPage WaitForMap()
+		{
+			WaitUntil(() => Application.Current.MainPage is MFMasterDetailPage);
+			var page = Assert.IsType<MFMasterDetailPage>(Application.Current.MainPage);
+			Assert.NotNull(page.FindByName<MFDetailPage>("pageDetail").MapLayout);
+			return page;
+		}
+
+		[Fact]
+		public void LauncherStartReachesTheMasterDetailPageWithTheMap()
+		{
+			AsAfterFirstRun();
+
+			MainActivity activity = Start(LauncherIntent());
+
+			WaitForMap();
+			Assert.False(activity.IsFinishing);
+			activity.PerformPause();
+		}
+
+		/// <summary>
+		/// The route search's point settings (internal to the app): its goal point's spot, once shown.
+		/// </summary>
+		static object RouteSearchGoal()
+		{
+			Type type = typeof(MFUrlSchemeParameterModel).Assembly.GetType("MapFan.ViewModels.RouteSearch.MFRouteSearchPointSettingsViewModel");
+			object viewModel = type.GetProperty("Instance", BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic).GetValue(null);
+			if (!(bool)type.GetProperty("IsRoutePointSettingsVisible").GetValue(viewModel))
+				return null;
+			foreach (object cell in (IEnumerable)type.GetProperty("RouteSearchPointList").GetValue(viewModel)) {
+				Type cellType = cell.GetType();
+				if (cellType.GetProperty("PointType").GetValue(cell).ToString() == "GoalPoint")
+					return cellType.GetProperty("SpotInfo", BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).GetValue(cell);
+			}
+			return null;
+		}
+
+		// The route search runs once the map view reports it is ready (the SDK's OnActivateView); the SmartDK
+		// stand-in's MapFragment does not report it yet.
+		[Fact(Skip = "needs the SmartDK stand-in's MapFragment to call its map listener's OnActivateView")]
+		public void UrlSchemeStartWithADestinationReachesTheRouteSearchForIt()
+		{
+			AsAfterFirstRun();
+
+			MainActivity activity = Start(LinkIntent(RouteSearchLink));
+
+			WaitForMap();
+			Assert.True(WaitUntil(() => RouteSearchGoal() != null));
+			var goal = (MFSpotInfoModel)RouteSearchGoal();
+			Assert.Equal(35.681, goal.Latitude, 6);
+			Assert.Equal(139.767, goal.Longitude, 6);
+			// The link is acted on once.
+			Assert.Equal("", MFUserPreferenceModel.Instance.URLSchemeData);
+			activity.PerformPause();
+		}
+
+		[Fact]
+		public void LinkArrivingWhileRunningIsKeptAndAViewWithoutDataKeepsIt()
+		{
+			var activity = new MainActivity();
+
+			// The activity is single-task: a later link comes as a new intent, not a new activity.
+			activity.PerformNewIntent(LinkIntent("mapfannavi://navi.mapfan.example/?mode=view&center=35.6,139.7&appid=example.caller&appname=Caller"));
+			var stored = (MFUrlSchemeParameterModel)LibJson.MFJsonManager.ConvertJsonToObject<MFUrlSchemeParameterModel>(MFUserPreferenceModel.Instance.URLSchemeData);
+			Assert.Equal(MFUrlSchemeLaunchMode.View, stored.LaunchMode);
+			Assert.Equal("35.6,139.7", stored.Center);
+			Assert.Equal("example.caller", MFUrlSchemePublisherInfoModel.Instance.PackageName);
+			Assert.Equal("Caller", MFUrlSchemePublisherInfoModel.Instance.ApplicationName);
+
+			// A browser may send VIEW with no data: what is stored stays.
+			string before = MFUserPreferenceModel.Instance.URLSchemeData;
+			activity.PerformNewIntent(new Intent(Intent.ActionView));
+			Assert.Equal(before, MFUserPreferenceModel.Instance.URLSchemeData);
+
+			// A link without a query clears it.
+			activity.PerformNewIntent(LinkIntent("mapfannavi://navi.mapfan.example/"));
+			Assert.Equal("", MFUserPreferenceModel.Instance.URLSchemeData);
+		}
+
+		/// <summary>
+		/// The alert dialog on this machine's screen that the test looks for.
+		/// </summary>
+		static AlertDialog Shown(Func<AlertDialog, bool> which)
+		{
+			return HostScreen.Dialogs.OfType<AlertDialog>().Last(which);
+		}
+
+		[Fact]
+		public void AlertDialogChoiceReachesTheCallbackOfThatButton()
+		{
+			Xamarin.Forms.Forms.Init(new MainActivity(), null);
+			bool positive = false, negative = false, extra = false;
+			var parameter = new MFDialogParameter {
+				Title = "title",
+				Message = "message",
+				PositiveButtonTitle = "yes",
+				PositiveEvent = () => positive = true,
+				NegativeButtonTitle = "no",
+				NegativeEvent = () => negative = true,
+				ExtraButtonTitle = "later",
+				ExtraEvent = () => extra = true,
+			};
+
+			DependencyService.Get<MFISimpleAlertDialog>().Show(parameter);
+
+			var dialog = Shown(d => d.Message == "message");
+			dialog.GetButton((int)DialogButtonType.Neutral).PerformClick();
+			Assert.True(extra);
+			Assert.False(positive || negative);
+			Assert.DoesNotContain(dialog, HostScreen.Dialogs);
+		}
+
+		[Fact]
+		public void AlertDialogShowsOnlyTheButtonsGivenATitle()
+		{
+			Xamarin.Forms.Forms.Init(new MainActivity(), null);
+			var alert = DependencyService.Get<MFISimpleAlertDialog>();
+
+			alert.Show(new MFDialogParameter { Message = "only ok", PositiveButtonTitle = "OK" });
+
+			var dialog = Shown(d => d.Message == "only ok");
+			Assert.NotNull(dialog.GetButton((int)DialogButtonType.Positive));
+			Assert.Null(dialog.GetButton((int)DialogButtonType.Negative));
+			Assert.Null(dialog.GetButton((int)DialogButtonType.Neutral));
+			// The button works with no callback given, and Dismiss closes what is shown.
+			alert.Show(new MFDialogParameter { Message = "second", PositiveButtonTitle = "OK" });
+			dialog.GetButton((int)DialogButtonType.Positive).PerformClick();
+			alert.Dismiss();
+			Assert.DoesNotContain(HostScreen.Dialogs, d => d is AlertDialog a && (a.Message == "only ok" || a.Message == "second"));
+		}
+
+		[Fact]
+		public void ContactSearchCancelledReportsNoSelection()
+		{
+			Xamarin.Forms.Forms.Init(new MainActivity(), null);
+			var search = DependencyService.Get<MFISearchContact>();
+			MFSearchContactSelectionClosingEventArgs closed = null;
+			ContactSelectionClosingEventHandler handler = (sender, args) => closed = args;
+			search.ClosingContactSelection += handler;
+
+			search.ShowContact();
+
+			// The address book here has no contacts: the list is empty and the user can only cancel.
+			var dialog = Shown(d => d.Title == Xamarin.Forms.Forms.Context.GetString(Resource.String.search_contact_title));
+			Assert.Empty(dialog.Items);
+			dialog.GetButton((int)DialogButtonType.Negative).PerformClick();
+			search.ClosingContactSelection -= handler;
+			Assert.NotNull(closed);
+			Assert.False(closed.IsSelected);
+		}
+
+		[Fact]
+		public void NetworkChangeIsAnnouncedOncePerState()
+		{
+			Xamarin.Forms.Forms.Init(new MainActivity(), null);
+			var networkUtil = new MFNetworkUtil_Droid();
+			int count = 0;
+			MFChangedNetworkParameter last = null;
+			networkUtil.OnChangedNetwork += (sender, args) => { count++; last = args; };
+
+			// Android may broadcast one change several times; the first is always announced.
+			networkUtil.OnReceive(Xamarin.Forms.Forms.Context, new Intent(Android.Net.ConnectivityManager.ConnectivityAction));
+			networkUtil.OnReceive(Xamarin.Forms.Forms.Context, new Intent(Android.Net.ConnectivityManager.ConnectivityAction));
+
+			Assert.Equal(1, count);
+			// This machine's device reports no network.
+			Assert.False(last.IsConnected);
+			Assert.Equal(LanvaRex.DependencyServices.Network.MFConnectivityType.Other, last.Type);
+			Assert.False(networkUtil.IsConnected);
+		}
+
+		[Fact]
+		public void AppNameAndVersionComeFromTheAppsResourcesAndManifest()
+		{
+			Xamarin.Forms.Forms.Init(new MainActivity(), null);
+			var methods = DependencyService.Get<MFIMethods>();
+
+			Assert.Equal("MapFan", methods.ApplicationName());
+			Assert.Equal("1.0.0", methods.VersionName());
+			// No other app is installed here.
+			Assert.False(methods.LaunchApplication("example.other"));
+		}
+	}
+}

@@ -1,0 +1,379 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Threading.Tasks;
+using LanvaRex.Common;
+using LanvaRex.Common.Message;
+using LanvaRex.Layouts.Billing;
+using LanvaRex.Models.Billing;
+using LanvaRex.Models.Bookmark;
+using LanvaRex.ViewModels.Billing;
+using LibBizBookmark;
+using LibBizNews;
+using LibGoogleAnalytics;
+using LibUserPreference;
+using MapFan.Base;
+using MapFan.Models.Billing;
+using MapFan.Models.Bookmark;
+using MapFan.Models.DataManager;
+using MapFan.Models.Settings;
+using MapFan.Models.SpotInfo;
+using MapFan.Models.UserPreference;
+using MapFan.Pages.Billing;
+using MapFan.Pages.Bookmark;
+using MapFan.Pages.DataManager;
+using MapFan.Pages.News;
+using MapFan.Pages.Settings;
+using MapFan.ViewModels.Bookmark;
+using MapFan.ViewModels.DataManager;
+using MapFan.ViewModels.News;
+using MapFan.ViewModels.Settings;
+using Newtonsoft.Json.Linq;
+using Xamarin.Forms;
+using Xamarin.Forms.Internals;
+using Xunit;
+
+namespace Tests
+{
+	/// <summary>
+	/// The bookmark, settings, news, account and data manager screens as the menu opens them: each
+	/// page stands on a navigation page and is driven through its view model. They share the
+	/// member manager (and with it the store manager) with the billing tests.
+	/// </summary>
+	[Collection("Billing")]
+	public class MapFanRestTests
+	{
+		/// <summary>
+		/// The page as the app pushes it, shown: Forms is up, the page stands on a navigation
+		/// page, the platform has taken it (so its alerts go out) and it has appeared.
+		/// </summary>
+		static T Show<T>(Func<T> create) where T : Page
+		{
+			Forms.Init(new Android.App.Activity(), null);
+			// The app's start makes the analytics the screens report to.
+			if (MFAnalytics.Instance == null)
+			{
+				new MFAnalytics(MapFan.Resources.Strings.GoogleAnalyticsTrackingId);
+			}
+			var page = create();
+			new NavigationPage(page);
+			Appear(page);
+			return page;
+		}
+
+		/// <summary>
+		/// What the platform does when a page comes to the top: the one it covers disappears.
+		/// </summary>
+		static void Appear(Page page, Page covered = null)
+		{
+			covered?.SendDisappearing();
+			page.IsPlatformEnabled = true;
+			page.SendAppearing();
+		}
+
+		static object ViewModelOf(Page page)
+		{
+			return page.FindByName<MFLayoutBase>("layout").BindingContext;
+		}
+
+		static void WaitFor(Func<bool> condition)
+		{
+			for (int i = 0; i < 100 && !condition(); i++)
+				Thread.Sleep(50);
+			Assert.True(condition());
+		}
+
+		/// <summary>
+		/// The bookmark API as the server keeps it: it holds the spots it was given and answers the
+		/// summary and lists from them.
+		/// </summary>
+		sealed class BookmarkServer
+		{
+			readonly Dictionary<string, JObject> spots = new Dictionary<string, JObject>();
+			int lastId;
+			int lastMinute;
+
+			string Stamp()
+			{
+				return new DateTime(2024, 5, 1, 10, 0, 0).AddMinutes(++lastMinute).ToString("yyyy-MM-ddTHH:mm:ss.000+00:00");
+			}
+
+			public (int, string, byte[]) Answer(TestServer.Received r)
+			{
+				lock (spots)
+				{
+					var last = r.PathAndQuery.Split('?')[0].Trim('/').Split('/').Last();
+					switch (r.Method)
+					{
+						case "GET":
+							if (last == "summary")
+							{
+								var updated = spots.Values.Select(s => (string)s["updatedAt"]).OrderBy(s => s).LastOrDefault();
+								return TestServer.Text(200, "application/json", "{\"spot\":{\"count\":" + spots.Count + (updated != null ? ",\"updatedAt\":\"" + updated + "\"" : "")
+									+ "},\"folder\":{\"count\":0},\"route\":{\"count\":0},\"home\":{\"count\":0},\"work\":{\"count\":0}}");
+							}
+							return TestServer.Text(200, "application/json", last == "spots" ? new JArray(spots.Values).ToString() : "[]");
+						case "POST":
+						{
+							var item = JObject.Parse(r.Body);
+							item["id"] = "s" + (++lastId);
+							item["createdAt"] = item["updatedAt"] = Stamp();
+							spots[(string)item["id"]] = item;
+							return TestServer.Text(201, "application/json", item.ToString());
+						}
+						case "PATCH":
+						{
+							var item = JObject.Parse(r.Body);
+							item["id"] = last;
+							item["createdAt"] = spots[last]["createdAt"];
+							item["updatedAt"] = Stamp();
+							spots[last] = item;
+							return TestServer.Text(200, "application/json", item.ToString());
+						}
+						case "DELETE":
+							spots.Remove(last);
+							return (204, null, new byte[0]);
+					}
+					return TestServer.Text(405, "text/plain", "");
+				}
+			}
+		}
+
+		/// <summary>
+		/// The member manager reads the sign-in a former run stored, as it does when the app starts.
+		/// </summary>
+		static void SignedIn(string accessToken)
+		{
+			MFUserPreferenceModel.Instance.MfidAccessToken = accessToken;
+			typeof(MFMemberManagerModel).GetMethod("LoadPreference", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(MFMemberManagerModel.Shared(), null);
+		}
+
+		/// <summary>
+		/// Answers the page's next alert as the user would.
+		/// </summary>
+		static List<string> AnswerAlerts(object subscriber, bool accept)
+		{
+			var messages = new List<string>();
+			MessagingCenter.Subscribe<Page, AlertArguments>(subscriber, Page.AlertSignalName, (sender, alert) =>
+			{
+				lock (messages)
+				{
+					messages.Add(alert.Message);
+				}
+				alert.SetResult(accept);
+			});
+			return messages;
+		}
+
+		static MFBookmarkFolderCellModel Uncategorized(MFBookmarkViewModel viewModel)
+		{
+			return viewModel.SpotList.Single(folder => folder.FolderType == MFBookmarkFolderType.Uncategorized);
+		}
+
+		/// <summary>
+		/// The spots of the uncategorized folder, which is opened as the user taps it.
+		/// </summary>
+		static List<MFBookmarkSpotCellModel> OpenedSpots(MFBookmarkViewModel viewModel)
+		{
+			var folder = Uncategorized(viewModel);
+			if (!folder.IsOpenFolder)
+			{
+				folder.CellTappedCommand.Execute(null);
+			}
+			return folder.OfType<MFBookmarkSpotCellModel>().Where(spot => !spot.IsDummy).ToList();
+		}
+
+		static MFBookmarkEditCellModel EditCell(MFBookmarkEditPageViewModel viewModel, MFBookmarkEditCellModel.MFBookmarkEditContentType type)
+		{
+			return viewModel.EditList.Single(cell => cell.ContentType == type);
+		}
+
+		[Fact]
+		public async Task ABookmarkAddedFromASpotIsListedRenamedAndDeleted()
+		{
+			var api = new BookmarkServer();
+			using (var server = new TestServer(api.Answer))
+			{
+				var manager = MFBookmarkManager.Instance;
+				Assert.True(await manager.Init(server.Url + "bookmark"));
+				manager.Url = server.Url + "bookmark";
+				manager.Mode = MFBookmarkCommon.BookmarkMode.Normal;
+				Assert.True(await manager.EraseAllDbData());
+				Forms.Init(new Android.App.Activity(), null);
+				SignedIn("token-1");
+				var alerts = AnswerAlerts(this, true);
+				try
+				{
+					// A point tapped on the map is kept as a bookmark.
+					var spot = new MFSpotInfoModel(new MFLocation(139.767125, 35.681236), "東京都千代田区丸の内1丁目");
+					var spotModel = MFBookmarkSpotModel.Instance;
+					Assert.True(await spotModel.InsertSpot(spotModel.ConvertSpotInfoToBookmarkSpotItem(spot), false), spotModel.BookmarkResultErrorMessage);
+
+					var page = Show(() => new MFBookmarkPage());
+					var viewModel = (MFBookmarkViewModel)page.ViewModel;
+					WaitFor(() => !viewModel.ShowIndicator && viewModel.SpotList.Count > 1);
+					Assert.Equal(1, Uncategorized(viewModel).Count);
+					var shown = Assert.Single(OpenedSpots(viewModel));
+					Assert.Equal("東京都千代田区丸の内1丁目", shown.Title);
+
+					// Renaming: the edit page keeps the new name while the validation refuses a zip
+					// code that is not one, and saves it once the zip code is mended.
+					shown.EditButtonTappedCommand.Execute(null);
+					var editPage = Assert.IsType<MFBookmarkEditPage>(page.Navigation.NavigationStack.Last());
+					Appear(editPage, page);
+					var editViewModel = (MFBookmarkEditPageViewModel)editPage.FindByName<MapFan.Layouts.Bookmark.MFBookmarkEditLayout>("BookmarkEditLayout").BindingContext;
+					EditCell(editViewModel, MFBookmarkEditCellModel.MFBookmarkEditContentType.SpotName).ItemContent = "東京駅";
+					var zipCode = EditCell(editViewModel, MFBookmarkEditCellModel.MFBookmarkEditContentType.SpotZipCode);
+					zipCode.ItemContent = "100-ABCD";
+					editViewModel.OKButtonTappedCommand.Execute(null);
+					WaitFor(() => alerts.Count == 1);
+					Assert.Same(editPage, page.Navigation.NavigationStack.Last());
+					Assert.Equal("東京都千代田区丸の内1丁目", (await manager.GetSpotList()).Single().Name);
+
+					zipCode.ItemContent = "100-0005";
+					editViewModel.OKButtonTappedCommand.Execute(null);
+					WaitFor(() => page.Navigation.NavigationStack.Last() == page);
+					Appear(page, editPage);
+					WaitFor(() => !viewModel.ShowIndicator);
+					Assert.Equal("東京駅", Assert.Single(OpenedSpots(viewModel)).Title);
+					var saved = (await manager.GetSpotList()).Single();
+					Assert.Equal("東京駅", saved.Name);
+					Assert.Equal("100-0005", saved.ZipCode);
+
+					// Deleting: in edit mode the spot is checked and deleted after the confirmation.
+					viewModel.EditButtonInHeaderTappedCommnad.Execute(null);
+					Assert.True(viewModel.IsEditMode);
+					OpenedSpots(viewModel).Single().CheckButtonTappedCommand.Execute(null);
+					viewModel.DeleteButtonTappedCommand.Execute(null);
+					WaitFor(() => alerts.Count == 2 && !viewModel.ShowIndicator && Uncategorized(viewModel).Count == 0);
+					Assert.Empty(await manager.GetSpotList());
+					Assert.Empty(OpenedSpots(viewModel));
+				}
+				finally
+				{
+					MessagingCenter.Unsubscribe<Page, AlertArguments>(this, Page.AlertSignalName);
+					SignedIn(string.Empty);
+				}
+			}
+		}
+
+		[Fact]
+		public void ASwitchTurnedOnTheSettingsPageIsStoredInThePreferences()
+		{
+			var preference = MFUserPreferenceModel.Instance;
+			preference.VICSFineLine = false;
+			var page = Show(() => new MFSettingsPage { DisplayType = MFSettingsDisplayType.VICS });
+			var viewModel = (MFSettingsViewModel)ViewModelOf(page);
+			var row = viewModel.SettingsItemList.SelectMany(group => group).OfType<MFSettingsItemSwitcherModel>()
+				.Single(item => item.DisplayItemType == typeof(MFSettingsVICSFineLine));
+			Assert.False(row.IsToggled);
+
+			// The row as the list shows it: its switch is bound to the row.
+			var cell = (ViewCell)new MapFan.Selectors.Settings.MFSettingsListItemSelector().SelectTemplate(row, null).CreateContent();
+			cell.BindingContext = row;
+			((StackLayout)cell.View).Children.OfType<Switch>().Single().IsToggled = true;
+
+			Assert.True(preference.VICSFineLine);
+			// The page built again reads the stored value.
+			var again = (MFSettingsViewModel)ViewModelOf(Show(() => new MFSettingsPage { DisplayType = MFSettingsDisplayType.VICS }));
+			Assert.True(again.SettingsItemList.SelectMany(group => group).OfType<MFSettingsItemSwitcherModel>()
+				.Single(item => item.DisplayItemType == typeof(MFSettingsVICSFineLine)).IsToggled);
+		}
+
+		[Fact]
+		public void WithoutLocalMapDataTheDataManagerOffersTheDownloadAndNoRemoval()
+		{
+			// The map SDK stand-in reports no local data.
+			var page = Show(() => new MFDataManagerListPage());
+			var viewModel = (MFDataManagerListViewModel)ViewModelOf(page);
+
+			var section = Assert.Single(viewModel.ItemList);
+			Assert.Equal(new[] { MFDataManagerItemType.Download, MFDataManagerItemType.ClearOnlineCache }, section.Select(item => item.ItemType));
+			// Until the server has told what it holds, the download stays disabled.
+			Assert.True(section.First().Disabled);
+		}
+
+		/// <summary>
+		/// Stores the given news as 011 does when it downloads a newer list.
+		/// </summary>
+		static async Task StoreNews(params (int id, string title)[] news)
+		{
+			var version = int.Parse(MFUserPreferenceManager.Preference.GetValue("Setting", "NewsListVersion", "0000000000")) + 1;
+			var html = "<html><body><div id=\"mapfannews\">\n<span id=\"list_version\">" + version + "</span>\n";
+			foreach (var n in news)
+			{
+				html += "<div title=\"news\"><span title=\"news_id\">" + n.id + "</span><span title=\"delivery_date\">20240401</span>"
+					+ "<span title=\"title\">" + n.title + "</span><span title=\"level\">1</span>"
+					+ "<span title=\"url\">http://127.0.0.1/news/" + n.id + "</span></div>\n";
+			}
+			html += "</div></body></html>";
+			Assert.True(await MFNewsManager.Instance.Init());
+			using (var server = new TestServer(r => TestServer.Text(200, "text/html", html)))
+			{
+				await MFNewsManager.Instance.CheckUpdate(server.Url + "news/list.html");
+			}
+		}
+
+		[Fact]
+		public async Task TheNewsPageListsTheStoredNewsAndOpeningOneMarksItRead()
+		{
+			await StoreNews((701, "Map update"), (702, "Maintenance"));
+			var page = Show(() => new MFNewsPage());
+			var viewModel = (MFNewsViewModel)ViewModelOf(page);
+			WaitFor(() => viewModel.NewsList != null);
+			Assert.Equal(new[] { 701, 702 }, viewModel.NewsList.Select(n => n.NewsId).OrderBy(id => id));
+			var badges = new List<int>();
+			MessagingCenter.Subscribe<MFPropertyChangedMessage>(this, MFPropertyChangedMessage.MFMessage.UpdateNewsBadge.ToString(),
+				sender => badges.Add((int)sender.Parameter));
+			try
+			{
+				var news = viewModel.NewsList.Single(n => n.NewsId == 702);
+				Assert.Equal((int)NewsStatus.Unread, news.Status);
+				viewModel.ItemTappedCommand.Execute(news);
+
+				var detail = Assert.IsType<MFNewsDetailPage>(page.Navigation.NavigationStack.Last());
+				Appear(detail, page);
+				WaitFor(() => badges.Contains(702));
+				Assert.Equal((int)NewsStatus.Read, (await MFNewsManager.Instance.GetNewsWithId(702)).Status);
+				Assert.Equal((int)NewsStatus.Unread, (await MFNewsManager.Instance.GetNewsWithId(701)).Status);
+
+				// The app then updates the badge on the list page.
+				await page.UpdateNewsPageBadge(702);
+				Assert.Equal((int)NewsStatus.Read, viewModel.NewsList.Single(n => n.NewsId == 702).Status);
+			}
+			finally
+			{
+				MessagingCenter.Unsubscribe<MFPropertyChangedMessage>(this, MFPropertyChangedMessage.MFMessage.UpdateNewsBadge.ToString());
+			}
+		}
+
+		[Fact]
+		public void SignInIsRefusedAndTheMemberStaysUnpaid()
+		{
+			var page = Show(() => new MFLoginPage());
+			page.DisplayType = MFLoginDisplayType.AccountInfo;
+			var viewModel = (MFLoginViewModel)page.FindByName<MFLoginLayout>("loginLayout").BindingContext;
+			var alerts = new List<MFDisplayAlertParameter>();
+			MessagingCenter.Subscribe<MFShowCommonViewMessage>(this, MFShowCommonViewMessage.MFMessage.DisplayAlert.ToString(),
+				sender => alerts.Add((MFDisplayAlertParameter)sender.Parameter));
+			try
+			{
+				viewModel.LanvaRexId = "user@example.com";
+				viewModel.Password = "secret";
+				viewModel.LoginButtonTappedCommand.Execute(null);
+
+				WaitFor(() => alerts.Count > 0);
+				var member = MFMemberManagerModel.Shared();
+				Assert.False(member.IsLogin);
+				Assert.Equal(MFMemberStatus.Free, member.MemberStatus);
+				Assert.Equal(MFMemberStatus.Free, member.MemberStatusOfMFID);
+			}
+			finally
+			{
+				MessagingCenter.Unsubscribe<MFShowCommonViewMessage>(this, MFShowCommonViewMessage.MFMessage.DisplayAlert.ToString());
+			}
+		}
+	}
+}
