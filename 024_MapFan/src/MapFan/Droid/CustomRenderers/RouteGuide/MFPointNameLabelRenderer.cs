@@ -5,6 +5,8 @@ using Android.Views;
 using Xamarin.Forms.Platform.Android;
 using ElementChangedEventArgs = Xamarin.Forms.Platform.Android.ElementChangedEventArgs<Xamarin.Forms.Label>;
 
+[assembly: Xamarin.Forms.ExportRenderer(typeof(MapFan.Views.CustomRenderers.RouteGuide.MFPointNameLabel), typeof(MapFan.Droid.CustomRenderers.RouteGuide.MFPointNameLabelRenderer))]
+
 namespace MapFan.Droid.CustomRenderers.RouteGuide
 {
     /// <summary>
