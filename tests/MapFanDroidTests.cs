@@ -113,9 +113,8 @@ namespace Tests
 			return null;
 		}
 
-		// The route search runs once the map view reports it is ready (the SDK's OnActivateView); the SmartDK
-		// stand-in's MapFragment does not report it yet.
-		[Fact(Skip = "needs the SmartDK stand-in's MapFragment to call its map listener's OnActivateView")]
+		// The route search runs once the map view reports it is ready (the SDK's OnActivateView).
+		[Fact]
 		public void UrlSchemeStartWithADestinationReachesTheRouteSearchForIt()
 		{
 			AsAfterFirstRun();

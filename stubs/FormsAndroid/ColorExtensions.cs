@@ -1,4 +1,4 @@
-// Stand-in for Xamarin.Forms.Platform.Android.ColorExtensions: converts between Xamarin.Forms and Android colors.
+// Stand-in for Xamarin.Forms.Platform.Android.ColorExtensions: converts Xamarin.Forms colors to Android ones.
 using System;
 using AColor = Android.Graphics.Color;
 
@@ -14,11 +14,6 @@ namespace Xamarin.Forms.Platform.Android
 		public static AColor ToAndroid(this Color self, Color defaultColor)
 		{
 			return self.IsDefault ? defaultColor.ToAndroid() : self.ToAndroid();
-		}
-
-		public static Color ToColor(this AColor color)
-		{
-			return Color.FromUint((uint)color.ToArgb());
 		}
 	}
 }

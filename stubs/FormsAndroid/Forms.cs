@@ -15,19 +15,12 @@ namespace Xamarin.Forms
 {
 	public static class Forms
 	{
-		static AndroidTitleBarVisibility titleBarVisibility;
-
 		public static Context Context { get; private set; }
 
 		public static bool IsInitialized { get; private set; }
 
-		internal static AndroidTitleBarVisibility TitleBarVisibility {
-			get { return titleBarVisibility; }
-		}
-
 		public static void SetTitleBarVisibility(AndroidTitleBarVisibility visibility)
 		{
-			titleBarVisibility = visibility;
 		}
 
 		public static void Init(Context activity, Bundle bundle)

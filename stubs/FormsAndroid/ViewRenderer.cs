@@ -20,11 +20,6 @@ namespace Xamarin.Forms.Platform.Android
 
 		public TNativeView Control { get; private set; }
 
-		protected virtual TNativeView CreateNativeControl()
-		{
-			return default(TNativeView);
-		}
-
 		protected void SetNativeControl(TNativeView control)
 		{
 			Control = control;

@@ -21,15 +21,9 @@ namespace Android.App
 
 		public virtual Intent Intent { get; set; }
 
-		public Application Application {
-			get { return (Application)Android.App.Application.Context; }
-		}
-
 		public virtual bool IsFinishing { get; private set; }
 
 		public virtual FragmentManager FragmentManager { get; } = new FragmentManager();
-
-		public virtual bool IsDestroyed { get; private set; }
 
 		public virtual Android.Media.Stream VolumeControlStream { get; set; }
 
@@ -57,24 +51,9 @@ namespace Android.App
 			OnPause();
 		}
 
-		public void PerformStop()
-		{
-			OnStop();
-		}
-
-		public void PerformDestroy()
-		{
-			OnDestroy();
-		}
-
 		public void PerformNewIntent(Intent intent)
 		{
 			OnNewIntent(intent);
-		}
-
-		public void PerformActivityResult(int requestCode, Result resultCode, Intent data)
-		{
-			OnActivityResult(requestCode, resultCode, data);
 		}
 
 		protected virtual void OnApplyThemeResource(Android.Content.Res.Resources.Theme theme, int resid, bool first)
@@ -89,10 +68,6 @@ namespace Android.App
 		{
 		}
 
-		protected virtual void OnRestart()
-		{
-		}
-
 		protected virtual void OnResume()
 		{
 		}
@@ -101,13 +76,8 @@ namespace Android.App
 		{
 		}
 
-		protected virtual void OnStop()
-		{
-		}
-
 		protected virtual void OnDestroy()
 		{
-			IsDestroyed = true;
 		}
 
 		protected virtual void OnNewIntent(Intent intent)
@@ -118,30 +88,9 @@ namespace Android.App
 		{
 		}
 
-		protected virtual void OnSaveInstanceState(Bundle outState)
-		{
-		}
-
-		public virtual void OnBackPressed()
-		{
-			Finish();
-		}
-
 		public virtual void Finish()
 		{
 			IsFinishing = true;
-		}
-
-		public virtual void SetResult([GeneratedEnum] Result resultCode)
-		{
-		}
-
-		public virtual void SetResult([GeneratedEnum] Result resultCode, Intent data)
-		{
-		}
-
-		public virtual void StartActivityForResult(Intent intent, int requestCode)
-		{
 		}
 
 		public void RunOnUiThread(Action action)

@@ -32,9 +32,5 @@ namespace Android.App
 		{
 			current = this;
 		}
-
-		public virtual void OnTerminate()
-		{
-		}
 	}
 }

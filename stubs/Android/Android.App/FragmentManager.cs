@@ -1,6 +1,6 @@
 // Stand-in for Android.App.FragmentManager (Xamarin.Android): finds an activity's fragments. It holds the fragments
 // that inflated layouts add (stubs' LayoutInflater, for <fragment> elements) by their id; a fragment inflated again
-// under the same id takes the old one's place. Nothing is looked up by tag (null).
+// under the same id takes the old one's place.
 using System;
 using System.Collections.Generic;
 using Android.Runtime;
@@ -22,11 +22,6 @@ namespace Android.App
 		{
 			Fragment fragment;
 			return fragments.TryGetValue(id, out fragment) ? fragment : null;
-		}
-
-		public virtual Fragment FindFragmentByTag(string tag)
-		{
-			return null;
 		}
 	}
 }

@@ -1,5 +1,5 @@
 // Stand-in for Android.App.Notification (Xamarin.Android): a notification of the status bar. There is no status bar
-// here; the notification keeps what it was built with.
+// here; the notification is built, shown nowhere and keeps nothing.
 using System;
 using Android.Content;
 using Android.Runtime;
@@ -13,9 +13,6 @@ namespace Android.App
 		{
 		}
 
-		public string ContentTitle { get; private set; }
-		public string ContentText { get; private set; }
-
 		[Register("android/app/Notification$Builder", DoNotGenerateAcw = true)]
 		public class Builder : Java.Lang.Object
 		{
@@ -27,13 +24,11 @@ namespace Android.App
 
 			public Builder SetContentText(string text)
 			{
-				notification.ContentText = text;
 				return this;
 			}
 
 			public Builder SetContentTitle(string title)
 			{
-				notification.ContentTitle = title;
 				return this;
 			}
 

@@ -38,9 +38,5 @@ namespace Android.App
 		public void StartForeground(int id, Notification notification)
 		{
 		}
-
-		public void StopSelf()
-		{
-		}
 	}
 }

@@ -3,9 +3,6 @@ namespace Android.App
 {
 	public enum StartCommandResult
 	{
-		StickyCompatibility = 0,
 		Sticky = 1,
-		NotSticky = 2,
-		RedeliverIntent = 3,
 	}
 }

@@ -12,7 +12,6 @@ namespace Android.Content.PM
 		{
 		}
 
-		public string PackageName { get; set; }
 		public string VersionName { get; set; }
 	}
 }

@@ -22,7 +22,7 @@ namespace Android.Content.PM
 		{
 			if (packageName != Android.App.Application.Context.PackageName)
 				throw new NameNotFoundException(packageName);
-			return new PackageInfo { PackageName = packageName, VersionName = Android.Content.Res.AppResources.VersionName };
+			return new PackageInfo { VersionName = Android.Content.Res.AppResources.VersionName };
 		}
 
 		// No other app is installed here, so none can be launched.

@@ -1,4 +1,5 @@
-// Stand-in for Android.Content.Res.ColorStateList (Xamarin.Android): colours by view state.
+// Stand-in for Android.Content.Res.ColorStateList (Xamarin.Android): colours by view state. Nothing is drawn, so the
+// colour is not kept.
 using System;
 using Android.Graphics;
 using Android.Runtime;
@@ -8,16 +9,13 @@ namespace Android.Content.Res
 	[Register("android/content/res/ColorStateList", DoNotGenerateAcw = true)]
 	public class ColorStateList : Java.Lang.Object
 	{
-		ColorStateList(int defaultColor)
+		ColorStateList()
 		{
-			DefaultColor = defaultColor;
 		}
-
-		public int DefaultColor { get; private set; }
 
 		public static ColorStateList ValueOf(Color color)
 		{
-			return new ColorStateList(color.ToArgb());
+			return new ColorStateList();
 		}
 	}
 }

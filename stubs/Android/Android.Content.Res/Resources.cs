@@ -10,14 +10,9 @@ namespace Android.Content.Res
 	public class Resources : Java.Lang.Object
 	{
 		readonly DisplayMetrics displayMetrics = new DisplayMetrics();
-		readonly Configuration configuration = new Configuration();
 
 		public virtual DisplayMetrics DisplayMetrics {
 			get { return displayMetrics; }
-		}
-
-		public virtual Configuration Configuration {
-			get { return configuration; }
 		}
 
 		public virtual int GetIdentifier(string name, string defType, string defPackage)

@@ -7,18 +7,13 @@ namespace Android.Content
 	[Register("android/content/ClipData", DoNotGenerateAcw = true)]
 	public class ClipData : Java.Lang.Object
 	{
-		ClipData(string label, string text)
+		ClipData()
 		{
-			Label = label;
-			Text = text;
 		}
-
-		public string Label { get; private set; }
-		public string Text { get; private set; }
 
 		public static ClipData NewPlainText(string label, string text)
 		{
-			return new ClipData(label, text);
+			return new ClipData();
 		}
 	}
 }

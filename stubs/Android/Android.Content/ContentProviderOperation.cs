@@ -1,5 +1,5 @@
 // Stand-in for Android.Content.ContentProviderOperation (Xamarin.Android): one insert of a batch sent to a content
-// provider; it keeps its uri and values.
+// provider; it keeps its values.
 using System;
 using System.Collections.Generic;
 using Android.Runtime;
@@ -11,12 +11,10 @@ namespace Android.Content
 	{
 		ContentProviderOperation(Builder builder)
 		{
-			Uri = builder.uri;
 			Values = new Dictionary<string, Java.Lang.Object>(builder.values);
 			BackReferences = new Dictionary<string, int>(builder.backReferences);
 		}
 
-		public Android.Net.Uri Uri { get; private set; }
 		internal IDictionary<string, Java.Lang.Object> Values { get; private set; }
 		internal IDictionary<string, int> BackReferences { get; private set; }
 
@@ -28,13 +26,11 @@ namespace Android.Content
 		[Register("android/content/ContentProviderOperation$Builder", DoNotGenerateAcw = true)]
 		public class Builder : Java.Lang.Object
 		{
-			internal readonly Android.Net.Uri uri;
 			internal readonly Dictionary<string, Java.Lang.Object> values = new Dictionary<string, Java.Lang.Object>();
 			internal readonly Dictionary<string, int> backReferences = new Dictionary<string, int>();
 
 			internal Builder(Android.Net.Uri uri)
 			{
-				this.uri = uri;
 			}
 
 			public Builder WithValue(string key, Java.Lang.Object value)

@@ -9,9 +9,6 @@ namespace Android.Content
 	{
 		public ContentProviderResult(Android.Net.Uri uri)
 		{
-			Uri = uri;
 		}
-
-		public Android.Net.Uri Uri { get; private set; }
 	}
 }

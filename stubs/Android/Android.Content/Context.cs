@@ -1,5 +1,6 @@
 // Stand-in for Android.Content.Context (Xamarin.Android): the app's context. Its folders are real folders under the
-// program's data folder; system services report nothing (null), but for the window service, whose display reports nothing.
+// program's data folder; system services are null, but for the window, audio, sensor, connectivity, notification and
+// layout inflater services, which are there and report nothing.
 using System;
 using System.IO;
 using Android.OS;
@@ -11,19 +12,13 @@ namespace Android.Content
 	public abstract class Context : Java.Lang.Object
 	{
 		public const string ActivityService = "activity";
-		public const string AlarmService = "alarm";
 		public const string AudioService = "audio";
-		public const string ClipboardService = "clipboard";
 		public const string ConnectivityService = "connectivity";
-		public const string InputMethodService = "input_method";
 		public const string LayoutInflaterService = "layout_inflater";
-		public const string LocationService = "location";
 		public const string NotificationService = "notification";
-		public const string PowerService = "power";
 		public const string SensorService = "sensor";
 		public const string TelephonyService = "phone";
 		public const string VibratorService = "vibrator";
-		public const string WifiService = "wifi";
 		public const string WindowService = "window";
 
 		protected Context()
@@ -35,24 +30,8 @@ namespace Android.Content
 		{
 		}
 
-		public virtual Context ApplicationContext {
-			get { return Android.App.Application.Context; }
-		}
-
 		public virtual string PackageName {
 			get { return "app"; }
-		}
-
-		public virtual Java.IO.File FilesDir {
-			get { return new Java.IO.File(DataFolders.Files); }
-		}
-
-		public virtual Java.IO.File CacheDir {
-			get { return new Java.IO.File(DataFolders.Cache); }
-		}
-
-		public virtual Java.IO.File ExternalCacheDir {
-			get { return new Java.IO.File(DataFolders.Ensure(Path.Combine(DataFolders.ExternalApp, "cache"))); }
 		}
 
 		public virtual Java.IO.File GetExternalFilesDir(string type)
@@ -71,16 +50,6 @@ namespace Android.Content
 			if (type != null)
 				card = Path.Combine(card, type);
 			return new Java.IO.File[] { GetExternalFilesDir(type), new Java.IO.File(DataFolders.Ensure(card)) };
-		}
-
-		public virtual Java.IO.File GetDir(string name, FileCreationMode mode)
-		{
-			return new Java.IO.File(DataFolders.Ensure(Path.Combine(DataFolders.Personal, "app_" + name)));
-		}
-
-		public virtual Java.IO.File GetDatabasePath(string name)
-		{
-			return new Java.IO.File(Path.Combine(DataFolders.Ensure(Path.Combine(DataFolders.Personal, ".databases")), name));
 		}
 
 		readonly Android.Content.Res.Resources resources = new Android.Content.Res.Resources();
@@ -127,10 +96,6 @@ namespace Android.Content
 		public virtual bool StopService(Intent service)
 		{
 			return false;
-		}
-
-		public virtual void SendBroadcast(Intent intent)
-		{
 		}
 
 		public virtual Android.Content.PM.PackageManager PackageManager {

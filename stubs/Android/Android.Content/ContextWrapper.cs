@@ -1,4 +1,5 @@
-// Stand-in for Android.Content.ContextWrapper (Xamarin.Android): a Context that hands its calls on to a base one.
+// Stand-in for Android.Content.ContextWrapper (Xamarin.Android): a Context around a base one. Nothing asks for the
+// base, so it is not kept.
 using System;
 using Android.Runtime;
 
@@ -13,19 +14,11 @@ namespace Android.Content
 
 		public ContextWrapper(Context @base)
 		{
-			BaseContext = @base;
 		}
 
 		protected ContextWrapper(IntPtr javaReference, JniHandleOwnership transfer)
 			: base(javaReference, transfer)
 		{
-		}
-
-		public virtual Context BaseContext { get; private set; }
-
-		protected virtual void AttachBaseContext(Context @base)
-		{
-			BaseContext = @base;
 		}
 	}
 }

@@ -18,10 +18,6 @@ namespace Android.Gms.Common.Apis
 			get { return false; }
 		}
 
-		public virtual bool IsConnecting {
-			get { return false; }
-		}
-
 		public virtual void Connect()
 		{
 		}
@@ -50,21 +46,7 @@ namespace Android.Gms.Common.Apis
 			{
 			}
 
-			public Builder(Context context)
-			{
-			}
-
 			public Builder AddApi(Api api)
-			{
-				return this;
-			}
-
-			public Builder AddConnectionCallbacks(IConnectionCallbacks listener)
-			{
-				return this;
-			}
-
-			public Builder AddOnConnectionFailedListener(IOnConnectionFailedListener listener)
 			{
 				return this;
 			}

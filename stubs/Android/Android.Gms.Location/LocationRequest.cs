@@ -1,5 +1,5 @@
-// Stand-in for Android.Gms.Location.LocationRequest (Google Play services Location): the priority and interval of
-// location updates.
+// Stand-in for Android.Gms.Location.LocationRequest (Google Play services Location): how location updates are asked
+// for. Nothing reads the priority or interval here, so they are not kept.
 using System;
 using Android.Runtime;
 
@@ -12,18 +12,13 @@ namespace Android.Gms.Location
 		public const int PriorityBalancedPowerAccuracy = 102;
 		public const int PriorityLowPower = 104;
 
-		public int Priority { get; private set; }
-		public long Interval { get; private set; }
-
 		public LocationRequest SetPriority(int priority)
 		{
-			Priority = priority;
 			return this;
 		}
 
 		public LocationRequest SetInterval(long millis)
 		{
-			Interval = millis;
 			return this;
 		}
 	}

@@ -10,7 +10,6 @@ namespace Android.Gms.Location
 	{
 		public const int Success = 0;
 		public const int ResolutionRequired = 6;
-		public const int SettingsChangeUnavailable = 8502;
 
 		LocationSettingsStatusCodes()
 		{

@@ -27,33 +27,9 @@ namespace Android.Graphics
 		{
 		}
 
-		public byte A { get { return (byte)((argb >> 24) & 0xff); } }
-		public byte R { get { return (byte)((argb >> 16) & 0xff); } }
-		public byte G { get { return (byte)((argb >> 8) & 0xff); } }
-		public byte B { get { return (byte)(argb & 0xff); } }
-
 		public int ToArgb()
 		{
 			return argb;
-		}
-
-		public static Color Transparent { get { return new Color(0); } }
-		public static Color Black { get { return new Color(unchecked((int)0xff000000)); } }
-		public static Color White { get { return new Color(unchecked((int)0xffffffff)); } }
-
-		public static Color Argb(int alpha, int red, int green, int blue)
-		{
-			return new Color(red, green, blue, alpha);
-		}
-
-		public static Color Rgb(int red, int green, int blue)
-		{
-			return new Color(red, green, blue, 255);
-		}
-
-		public static implicit operator int(Color color)
-		{
-			return color.argb;
 		}
 	}
 }

@@ -10,6 +10,5 @@ namespace Android.Hardware
 		Z = 3,
 		MinusX = 129,
 		MinusY = 130,
-		MinusZ = 131,
 	}
 }

@@ -12,14 +12,10 @@ namespace Android.Hardware
 		public SensorEvent(Sensor sensor, int accuracy, long timestamp, float[] values)
 		{
 			Sensor = sensor;
-			Accuracy = (SensorStatus)accuracy;
-			Timestamp = timestamp;
 			Values = values;
 		}
 
 		public Sensor Sensor { get; private set; }
-		public SensorStatus Accuracy { get; private set; }
-		public long Timestamp { get; private set; }
 		public IList<float> Values { get; private set; }
 	}
 }

@@ -5,10 +5,6 @@ namespace Android.Hardware
 {
 	public enum SensorStatus
 	{
-		NoContact = -1,
-		Unreliable = 0,
-		AccuracyLow = 1,
-		AccuracyMedium = 2,
 		AccuracyHigh = 3,
 	}
 }

@@ -1,4 +1,5 @@
-// Stand-in for Android.Locations.Location (Xamarin.Android): a position fix with its provider, latitude and longitude.
+// Stand-in for Android.Locations.Location (Xamarin.Android): a position fix: latitude, longitude, accuracy,
+// bearing and speed.
 using System;
 using Android.Runtime;
 
@@ -9,7 +10,6 @@ namespace Android.Locations
 	{
 		public Location(string provider)
 		{
-			Provider = provider;
 		}
 
 		protected Location(IntPtr javaReference, JniHandleOwnership transfer)
@@ -17,7 +17,6 @@ namespace Android.Locations
 		{
 		}
 
-		public virtual string Provider { get; set; }
 		public virtual double Latitude { get; set; }
 		public virtual double Longitude { get; set; }
 		public virtual float Accuracy { get; set; }

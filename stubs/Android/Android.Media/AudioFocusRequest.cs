@@ -7,6 +7,5 @@ namespace Android.Media
 	{
 		Failed = 0,
 		Granted = 1,
-		Delayed = 2,
 	}
 }

@@ -7,7 +7,5 @@ namespace Android.Net
 	{
 		Mobile = 0,
 		Wifi = 1,
-		Bluetooth = 7,
-		Ethernet = 9
 	}
 }

@@ -12,17 +12,7 @@ namespace Android.OS
 			get { return System.Environment.GetFolderPath(System.Environment.SpecialFolder.Personal, System.Environment.SpecialFolderOption.Create); }
 		}
 
-		// The app's internal files folder (Context.FilesDir).
-		public static string Files {
-			get { return Ensure(Personal); }
-		}
-
-		// The app's internal cache folder (Context.CacheDir).
-		public static string Cache {
-			get { return Ensure(Path.Combine(Personal, ".cache")); }
-		}
-
-		// The root of the shared (external) storage (Environment.ExternalStorageDirectory).
+		// The root of the shared (external) storage (Environment.GetStorageState).
 		public static string ExternalRoot {
 			get { return Ensure(Path.Combine(Personal, ".external")); }
 		}

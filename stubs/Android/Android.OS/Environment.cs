@@ -10,33 +10,6 @@ namespace Android.OS
 	{
 		public const string MediaMounted = "mounted";
 		public const string MediaUnknown = "unknown";
-		public const string MediaRemoved = "removed";
-
-		public static string DirectoryDownloads = "Download";
-		public static string DirectoryDocuments = "Documents";
-		public static string DirectoryPictures = "Pictures";
-		public static string DirectoryMusic = "Music";
-
-		public static Java.IO.File ExternalStorageDirectory {
-			get { return new Java.IO.File(DataFolders.ExternalRoot); }
-		}
-
-		public static Java.IO.File DataDirectory {
-			get { return new Java.IO.File(DataFolders.Personal); }
-		}
-
-		public static string ExternalStorageState {
-			get { return MediaMounted; }
-		}
-
-		public static bool IsExternalStorageRemovable {
-			get { return false; }
-		}
-
-		public static Java.IO.File GetExternalStoragePublicDirectory(string type)
-		{
-			return new Java.IO.File(Path.Combine(DataFolders.ExternalRoot, type ?? string.Empty));
-		}
 
 		// The shared storage is mounted; a path that lies on no storage of this app gives "unknown", as on Android.
 		public static string GetExternalStorageState(Java.IO.File path)

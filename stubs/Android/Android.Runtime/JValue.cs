@@ -17,8 +17,6 @@ namespace Android.Runtime
 		[FieldOffset(0)] double d;
 		[FieldOffset(0)] IntPtr l;
 
-		public static JValue Zero = new JValue(IntPtr.Zero);
-
 		public JValue(bool value) { this = new JValue(); z = value; }
 		public JValue(sbyte value) { this = new JValue(); b = value; }
 		public JValue(char value) { this = new JValue(); c = value; }

@@ -7,6 +7,5 @@ namespace Android.Speech.Tts
 	{
 		Success = 0,
 		Error = -1,
-		Stopped = -2,
 	}
 }

@@ -10,7 +10,6 @@ namespace Android.Support.V4.Content
 	public sealed class PermissionChecker : Java.Lang.Object
 	{
 		public const int PermissionGranted = 0;
-		public const int PermissionDenied = -1;
 
 		PermissionChecker()
 		{

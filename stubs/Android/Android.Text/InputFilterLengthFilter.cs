@@ -1,4 +1,5 @@
 // Stand-in for Android.Text.InputFilterLengthFilter (Xamarin.Android): limits the length of the text typed.
+// Nothing is typed here, so the limit is not kept.
 using System;
 using Android.Runtime;
 
@@ -9,9 +10,6 @@ namespace Android.Text
 	{
 		public InputFilterLengthFilter(int max)
 		{
-			Max = max;
 		}
-
-		public int Max { get; private set; }
 	}
 }

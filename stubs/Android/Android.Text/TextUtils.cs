@@ -14,8 +14,6 @@ namespace Android.Text
 			{
 			}
 
-			public static TruncateAt Start { get; } = new TruncateAt();
-			public static TruncateAt Middle { get; } = new TruncateAt();
 			public static TruncateAt End { get; } = new TruncateAt();
 		}
 	}

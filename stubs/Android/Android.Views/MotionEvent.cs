@@ -28,10 +28,5 @@ namespace Android.Views
 		{
 			return 0f;
 		}
-
-		public float GetY()
-		{
-			return 0f;
-		}
 	}
 }

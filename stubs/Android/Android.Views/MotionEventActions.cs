@@ -8,8 +8,5 @@ namespace Android.Views
 		Move = 2,
 		Cancel = 3,
 		Outside = 4,
-		PointerDown = 5,
-		PointerUp = 6,
-		Mask = 255,
 	}
 }

@@ -8,18 +8,13 @@ namespace Android.Widget
 	[Register("android/widget/Toast", DoNotGenerateAcw = true)]
 	public class Toast : Java.Lang.Object
 	{
-		Toast(string text, ToastLength duration)
+		Toast()
 		{
-			Text = text;
-			Duration = duration;
 		}
-
-		public string Text { get; private set; }
-		public ToastLength Duration { get; private set; }
 
 		public static Toast MakeText(Context context, string text, ToastLength duration)
 		{
-			return new Toast(text, duration);
+			return new Toast();
 		}
 
 		public virtual void Show()

@@ -11,20 +11,5 @@ namespace Java.Lang
 			: base(javaReference, transfer)
 		{
 		}
-
-		public string Name()
-		{
-			return null;
-		}
-
-		public int Ordinal()
-		{
-			return 0;
-		}
-
-		public int CompareTo(Java.Lang.Object o)
-		{
-			return 0;
-		}
 	}
 }

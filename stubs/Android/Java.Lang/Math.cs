@@ -9,10 +9,5 @@ namespace Java.Lang
 		{
 			return angrad * 180.0 / System.Math.PI;
 		}
-
-		public static double ToRadians(double angdeg)
-		{
-			return angdeg * System.Math.PI / 180.0;
-		}
 	}
 }

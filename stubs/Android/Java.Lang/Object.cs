@@ -25,8 +25,6 @@ namespace Java.Lang
 			get { return handle; }
 		}
 
-		public JniHandleOwnership JniHandleOwnership { get; private set; }
-
 		protected virtual IntPtr ThresholdClass {
 			get { return IntPtr.Zero; }
 		}
@@ -38,7 +36,6 @@ namespace Java.Lang
 		protected void SetHandle(IntPtr value, JniHandleOwnership transfer)
 		{
 			handle = value;
-			JniHandleOwnership = transfer;
 		}
 
 		static readonly System.Collections.Generic.Dictionary<IntPtr, object> peers = new System.Collections.Generic.Dictionary<IntPtr, object>();
@@ -70,10 +67,6 @@ namespace Java.Lang
 				}
 				return peer;
 			}
-		}
-
-		public Java.Lang.Class Class {
-			get { return new Java.Lang.Class(GetType()); }
 		}
 
 		public virtual bool Equals(Java.Lang.Object obj)

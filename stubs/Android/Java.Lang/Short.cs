@@ -19,11 +19,6 @@ namespace Java.Lang
 		{
 		}
 
-		public short ShortValue()
-		{
-			return value;
-		}
-
 		public static Short ValueOf(short value)
 		{
 			return new Short(value);

@@ -19,11 +19,6 @@ namespace Java.Lang
 		{
 		}
 
-		public int Length()
-		{
-			return value == null ? 0 : value.Length;
-		}
-
 		public override bool Equals(object obj)
 		{
 			return obj is String other && string.Equals(value, other.value);

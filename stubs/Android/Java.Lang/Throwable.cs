@@ -29,19 +29,6 @@ namespace Java.Lang
 			get { return IntPtr.Zero; }
 		}
 
-		public Throwable Cause {
-			get { return InnerException as Throwable; }
-		}
-
-		public string LocalizedMessage {
-			get { return Message; }
-		}
-
-		public void PrintStackTrace()
-		{
-			Console.Error.WriteLine(ToString());
-		}
-
 		public void Dispose()
 		{
 		}

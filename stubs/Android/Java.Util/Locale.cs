@@ -1,4 +1,5 @@
-// Stand-in for Java.Util.Locale (Xamarin.Android): java.util.Locale, a language, country and variant.
+// Stand-in for Java.Util.Locale (Xamarin.Android): java.util.Locale. Nothing reads its language,
+// country or variant, so they are not kept.
 using System;
 using Android.Runtime;
 
@@ -19,13 +20,6 @@ namespace Java.Util
 
 		public Locale(string language, string country, string variant)
 		{
-			Language = language;
-			Country = country;
-			Variant = variant;
 		}
-
-		public string Language { get; private set; }
-		public string Country { get; private set; }
-		public string Variant { get; private set; }
 	}
 }

@@ -17,10 +17,5 @@ namespace Java.Util
 		}
 
 		public abstract void Run();
-
-		public virtual bool Cancel()
-		{
-			return false;
-		}
 	}
 }

@@ -1,7 +1,7 @@
 // Stand-in for JP.Garbevia.Mapfan.Smartdk.Android.Map.MapFragment (the map SDK's Java fragment, not bound by 001): the
 // map view of the SDK with its layers and settings. The map engine and its data aren't here: nothing is drawn, no
-// listener is called, lookups in the map data find nothing, and screen and map coordinates don't convert (null).
-// The fragment keeps the view settings it is given.
+// listener is called but the map listener's OnActivateView (the view is up), lookups in the map data find nothing,
+// and screen and map coordinates don't convert (null). The fragment keeps the view settings it is given.
 using System;
 using System.Collections.Generic;
 using Android.Runtime;
@@ -130,8 +130,17 @@ namespace JP.Garbevia.Mapfan.Smartdk.Android.Map
 		{
 		}
 
+		bool activated;
+
+		// On a device the engine reports its view up once, a while after the fragment's view is created, never within
+		// the call that sets the listener (its caller goes on to subscribe to what the listener forwards). Here it is
+		// reported once, half a second after the first listener is set, off the caller's thread.
 		public virtual void SetMapListener(IOnMapListener listener)
 		{
+			if (listener == null || activated)
+				return;
+			activated = true;
+			System.Threading.Tasks.Task.Delay(500).ContinueWith(t => listener.OnActivateView());
 		}
 
 		public virtual void SetGestureListener(IOnGestureListener listener)
