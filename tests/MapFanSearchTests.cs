@@ -1,0 +1,374 @@
+using System;
+using System.Collections;
+using System.Collections.Concurrent;
+using System.Collections.Generic;
+using System.Globalization;
+using System.IO;
+using System.IO.Compression;
+using LibBizSearchOnlineInfo;
+using System.Linq;
+using System.Reflection;
+using System.Resources;
+using System.Threading;
+using LanvaRex.Common.Message;
+using LibGoogleAnalytics;
+using MapFan;
+using MapFan.Droid;
+using MapFan.Models.History;
+using MapFan.Models.Search;
+using MapFan.Models.SpotInfo;
+using LanvaRex.Common.Message.Parameter;
+using MapFan.Models.UserPreference;
+using MapFan.Pages;
+using MapFan.Pages.Search;
+using MapFan.ViewModels.Search;
+using MapFan.Views.CustomRenderers;
+using Xamarin.Forms;
+using Xunit;
+
+namespace Tests
+{
+	/// <summary>
+	/// The search screens as the app joins them: the app is started as the Android head starts it,
+	/// the map's search bar opens the search page, and the online search goes to a server on
+	/// 127.0.0.1 that the test starts.
+	/// </summary>
+	[Collection("Billing")]
+	public class MapFanSearchTests
+	{
+		/// <summary>
+		/// What the search server answers; each test sets its own.
+		/// </summary>
+		static Func<TestServer.Received, (int, string, byte[])> answer = r => TestServer.Text(404, "text/plain", "");
+
+		static readonly TestServer Server = new TestServer(r => answer(r));
+
+		static MapFanSearchTests()
+		{
+			PointSearchServerAt(Server.Url);
+		}
+
+		/// <summary>
+		/// The search server's URLs are the app's Strings resources; they are pointed at the test
+		/// server before the search models read them.
+		/// </summary>
+		static void PointSearchServerAt(string url)
+		{
+			var strings = typeof(App).Assembly.GetType("MapFan.Resources.Strings");
+			var field = strings.GetField("resourceMan", BindingFlags.Static | BindingFlags.NonPublic);
+			var original = (ResourceManager)strings.GetProperty("ResourceManager", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null);
+			field.SetValue(null, new UrlResources(original, new Dictionary<string, string>
+			{
+				{ "UrlSearchFrw", url + "frw/?" },
+				{ "UrlSearchLst", url + "lst/?" },
+				{ "UrlSearchDtl", url + "dtl/?" },
+			}));
+		}
+
+		sealed class UrlResources : ResourceManager
+		{
+			readonly ResourceManager original;
+			readonly Dictionary<string, string> urls;
+
+			public UrlResources(ResourceManager original, Dictionary<string, string> urls)
+			{
+				this.original = original;
+				this.urls = urls;
+			}
+
+			public override string GetString(string name, CultureInfo culture)
+			{
+				return urls.TryGetValue(name, out var url) ? url : original.GetString(name, culture);
+			}
+
+			public override string GetString(string name)
+			{
+				return GetString(name, null);
+			}
+		}
+
+		static string Kml(string body)
+		{
+			return "<?xml version=\"1.0\" encoding=\"UTF-8\"?>\n"
+				+ "<kml xmlns=\"http://www.opengis.net/kml/2.2\" xmlns:sl=\"http://test.invalid/sl\"><Document>" + body + "</Document></kml>";
+		}
+
+		/// <summary>
+		/// The free-word server: several resources ask for hit counts, one resource for its spots.
+		/// </summary>
+		static (int, string, byte[]) FreeWordServer(TestServer.Received r, params string[] spots)
+		{
+			if (r.PathAndQuery.Contains("rsc=IpcWebSpotAll&"))
+			{
+				var placemarks = string.Concat(spots.Select((name, i) =>
+					"<Placemark><name>" + name + "</name><Point><coordinates>139.70" + i + ",35.68" + i + ",0</coordinates></Point>"
+					+ "<ExtendedData><sl:yomi>ヨミ" + i + "</sl:yomi><sl:address>東京都" + i + "</sl:address></ExtendedData></Placemark>"));
+				return TestServer.Text(200, "text/xml", Kml("<ExtendedData><sl:hit>" + spots.Length + "</sl:hit></ExtendedData>" + placemarks));
+			}
+			if (r.PathAndQuery.Contains("rsc=IpcWebSpotAll%20"))
+			{
+				return TestServer.Text(200, "text/xml", Kml("<ExtendedData><sl:hit>" + spots.Length + "</sl:hit></ExtendedData>"
+					+ "<Folder><name>IpcWebSpotAll</name><ExtendedData><sl:hit>" + spots.Length + "</sl:hit></ExtendedData></Folder>"
+					+ "<Folder><name>IpcWebAddr</name><ExtendedData><sl:hit>0</sl:hit></ExtendedData></Folder>"
+					+ "<Folder><name>IpcWebStation</name><ExtendedData><sl:hit>0</sl:hit></ExtendedData></Folder>"
+					+ "<Folder><name>IpcWebTel</name><ExtendedData><sl:hit>0</sl:hit></ExtendedData></Folder>"
+					+ "<Folder><name>IpcWebZipcode</name><ExtendedData><sl:hit>0</sl:hit></ExtendedData></Folder>"));
+			}
+			return TestServer.Text(404, "text/plain", "");
+		}
+
+		/// <summary>
+		/// The app's main thread: work the app posts back to it (the continuations of its
+		/// searches) runs here, on the test's thread, while the test waits.
+		/// </summary>
+		sealed class MainThread : SynchronizationContext
+		{
+			readonly BlockingCollection<(SendOrPostCallback callback, object state)> posted = new BlockingCollection<(SendOrPostCallback, object)>();
+
+			public override void Post(SendOrPostCallback callback, object state)
+			{
+				posted.Add((callback, state));
+			}
+
+			public void RunPosted(int milliseconds)
+			{
+				if (posted.TryTake(out var work, milliseconds))
+				{
+					work.callback(work.state);
+				}
+			}
+		}
+
+		static readonly MainThread Main = new MainThread();
+
+		static void WaitFor(Func<bool> condition, string what)
+		{
+			var end = DateTime.UtcNow.AddSeconds(10);
+			while (!condition() && DateTime.UtcNow < end)
+				Main.RunPosted(50);
+			Assert.True(condition(), what);
+		}
+
+		/// <summary>
+		/// The search screen as the app opens it over the map: a navigation page with the search
+		/// page at its root, pushed as a modal screen.
+		/// </summary>
+		static NavigationPage OpenSearch()
+		{
+			SynchronizationContext.SetSynchronizationContext(Main);
+			MFUserPreferenceModel.Instance.UseOnlineData = true;
+			// The Android head's DependencyService implementations come with its activity.
+			Forms.Init(new MainActivity(), null);
+			// What the app's start sets up for the search screens: analytics and the history.
+			new MFAnalytics("test");
+			MFHistoryModel.Instance.Init();
+			WaitFor(() => MFHistoryModel.Instance.IsInitCompleted, "the history is ready");
+			var map = new ContentPage();
+			Application.Current = new Application() { MainPage = map };
+			var search = new NavigationPage(new MFSearchMainPage());
+			((MFSearchMainPage)search.RootPage).ChangeTopScreen(MFSearchMainScreenType.AllTop);
+			map.Navigation.PushModalAsync(search, false).Wait();
+			// The screen comes up: the platform's part, which the pages' view models wait for.
+			search.SendAppearing();
+			return search;
+		}
+
+		/// <summary>
+		/// The page's list of that name, or its only list.
+		/// </summary>
+		static ListView ListOf(Page page, string listName)
+		{
+			return listName != null ? page.FindByName<ListView>(listName) : Descendants(page).OfType<ListView>().Single();
+		}
+
+		/// <summary>
+		/// The rows a list shows, the rows of its groups when it is grouped.
+		/// </summary>
+		static List<object> Rows(Page page, string listName)
+		{
+			var list = ListOf(page, listName);
+			var source = (IEnumerable)list.ItemsSource ?? new object[0];
+			return list.IsGroupingEnabled ? source.Cast<IEnumerable>().SelectMany(group => group.Cast<object>()).ToList() : source.Cast<object>().ToList();
+		}
+
+		/// <summary>
+		/// Taps a row as the list's renderer reports it.
+		/// </summary>
+		static void Tap(Page page, string listName, object row)
+		{
+			var list = ListOf(page, listName);
+			if (list.IsGroupingEnabled)
+			{
+				int groupIndex = 0;
+				foreach (IList group in (IEnumerable)list.ItemsSource)
+				{
+					if (group.Contains(row))
+					{
+						list.NotifyRowTapped(groupIndex, group.IndexOf(row), null);
+						return;
+					}
+					groupIndex++;
+				}
+				Assert.Fail("the row is not listed");
+			}
+			list.NotifyRowTapped(((IList)list.ItemsSource).IndexOf(row), null);
+		}
+
+		static void SearchWord(Page page, string keyword)
+		{
+			var entry = page.FindByName<MFSearchEntry>("searchEntry");
+			entry.Text = keyword;
+			((IEntryController)entry).SendCompleted();
+		}
+
+		[Fact]
+		public void FreeWordSearchListsTheServersSpotsAndAResultGoesToTheMap()
+		{
+			answer = r => FreeWordServer(r, "東京タワー", "東京駅");
+			var search = OpenSearch();
+			MFPlotSearchResultParameter plotted = null;
+			MessagingCenter.Subscribe<MFPropertyChangedMessage>(this, MFPropertyChangedMessage.MFMessage.PlotSearchResult.ToString(),
+				message => plotted = (MFPlotSearchResultParameter)message.Parameter);
+
+			SearchWord(search.RootPage, "東京");
+
+			WaitFor(() => Rows(search.RootPage, "searchListView").OfType<MFSearchResultListItemFreewordModel>().Count() == 2, "the spots are listed");
+			var spots = Rows(search.RootPage, "searchListView").OfType<MFSearchResultListItemFreewordModel>().ToList();
+			Assert.Equal(new[] { "東京タワー", "東京駅" }, spots.Select(row => row.Title));
+			Assert.Contains(Server.Requests, r => r.PathAndQuery.Contains("w=" + Uri.EscapeDataString("東京")));
+
+			// A result closes the search screen and is shown on the map.
+			Tap(search.RootPage, "searchListView", spots[1]);
+			WaitFor(() => plotted != null, "the spot goes to the map");
+			MessagingCenter.Unsubscribe<MFPropertyChangedMessage>(this, MFPropertyChangedMessage.MFMessage.PlotSearchResult.ToString());
+			var spot = Assert.Single(plotted.SearchResultSpotInfoList);
+			Assert.Equal("東京駅", spot.Title);
+			Assert.Equal(35.681, spot.Latitude, 6);
+			Assert.Equal(139.701, spot.Longitude, 6);
+			Assert.Empty(Application.Current.MainPage.Navigation.ModalStack);
+		}
+
+		static string Hierarchy(params (string name, string yomi, string pref, string city)[] items)
+		{
+			return "{\"status\":200,\"hit\":" + items.Length + ",\"results\":["
+				+ string.Join(",", items.Select(i => "{\"level\":1,\"name\":\"" + i.name + "\",\"yomi\":\"" + i.yomi + "\",\"prefcd\":\"" + i.pref + "\",\"citycd\":\"" + i.city + "\",\"lon\":139.7,\"lat\":35.6}"))
+				+ "]}";
+		}
+
+		[Fact]
+		public void AddressHierarchySearchesTheRegionsPrefectures()
+		{
+			answer = r =>
+			{
+				if (r.PathAndQuery.StartsWith("/lst/") && r.PathAndQuery.Contains("sno=0&"))
+					return TestServer.Text(200, "application/json", Hierarchy(("茨城県", "イバラキケン", "08", ""), ("栃木県", "トチギケン", "09", ""), ("群馬県", "グンマケン", "10", ""),
+						("埼玉県", "サイタマケン", "11", ""), ("千葉県", "チバケン", "12", ""), ("東京都", "トウキョウト", "13", ""), ("神奈川県", "カナガワケン", "14", "")));
+				if (r.PathAndQuery.StartsWith("/lst/") && r.PathAndQuery.Contains("sno=1&ac1=13&"))
+					return TestServer.Text(200, "application/json", Hierarchy(("千代田区", "チヨダク", "13", "101"), ("中央区", "チュウオウク", "13", "102")));
+				return TestServer.Text(404, "text/plain", "");
+			};
+			var search = OpenSearch();
+			var top = search.RootPage;
+			WaitFor(() => Rows(top, "searchListView").OfType<MFSearchListItemBaseModel>().Any(row => row.TappedAction == MFSearchListItemTappedAction.MoveToRegionListScreen), "the top is listed");
+
+			Tap(top, "searchListView", Rows(top, "searchListView").OfType<MFSearchListItemBaseModel>().Single(row => row.TappedAction == MFSearchListItemTappedAction.MoveToRegionListScreen));
+			WaitFor(() => search.CurrentPage is MFSearchRegionListPage, "the regions are shown");
+			var regions = search.CurrentPage;
+			regions.SendAppearing();
+			Tap(regions, null, Rows(regions, null)[(int)MFSearchRegionType.Kanto]);
+
+			WaitFor(() => search.CurrentPage is MFSearchPrefListPage, "the region's prefectures are shown");
+			var prefectures = search.CurrentPage;
+			prefectures.SendAppearing();
+			Assert.Equal(new[] { 8, 9, 10, 11, 12, 13, 14 }, Rows(prefectures, null).Cast<MFSearchListItemAddressListModel>().Select(row => row.UniqueId));
+			Assert.Contains(Server.Requests, r => r.PathAndQuery.StartsWith("/lst/") && r.PathAndQuery.Contains("sno=0&"));
+		}
+
+		[Fact]
+		public void HistoryListsAVisitedSpot()
+		{
+			var search = OpenSearch();
+			// The map records a spot it shows from a search result.
+			var item = MFHistoryModel.Instance.ConvertSpotInfoToHistorySpotItem(new MFSpotInfoModel(new LanvaRex.Common.MFLocation(139.767, 35.681), "東京都千代田区丸の内一丁目") { Title = "東京駅" });
+			Assert.True(System.Threading.Tasks.Task.Run(() => MFHistoryModel.Instance.InsertSpot(item)).Result);
+
+			// The top screen lists the latest history and links to the whole list.
+			search.SendDisappearing();
+			search.SendAppearing();
+			WaitFor(() => Rows(search.RootPage, "searchListView").OfType<MFSearchListItemHistoryListModel>().Any(row => row.Title == "東京駅"), "the top lists the spot");
+			Tap(search.RootPage, "searchListView", Rows(search.RootPage, "searchListView").OfType<MFSearchListItemBaseModel>().Single(row => row.TappedAction == MFSearchListItemTappedAction.MoveToHistoryListScreen));
+			WaitFor(() => search.CurrentPage is MFSearchHistoryListPage, "the history list is shown");
+			var history = search.CurrentPage;
+			WaitFor(() => Rows(history, null).OfType<MFSearchListItemHistoryListModel>().Any(row => row.Title == "東京駅"), "the history lists the spot");
+		}
+
+		static byte[] IconZip(params string[] names)
+		{
+			var stream = new MemoryStream();
+			using (var zip = new ZipArchive(stream, ZipArchiveMode.Create, true))
+			{
+				foreach (var name in names)
+				{
+					using (var entry = zip.CreateEntry(name).Open())
+					{
+						entry.Write(new byte[] { 0x89, 0x50, 0x4E, 0x47 }, 0, 4);
+					}
+				}
+			}
+			return stream.ToArray();
+		}
+
+		[Fact]
+		public void ParkingBrandsComeFromTheSearchInfoLists()
+		{
+			answer = r =>
+			{
+				if (r.PathAndQuery == "/info/parking.xml")
+					return TestServer.Text(200, "text/xml", "<?xml version=\"1.0\" encoding=\"utf-8\"?>\n<parkinglist version=\"2\">"
+						+ "<parking code=\"101\" name=\"パークA\" /><parking code=\"102\" name=\"パークB\" /></parkinglist>");
+				if (r.PathAndQuery.StartsWith("/info/parkingicon_"))
+					return (200, "application/zip", IconZip("101.png", "102.png"));
+				return TestServer.Text(404, "text/plain", "");
+			};
+			var search = OpenSearch();
+			// The app's start brings the search info lists up to date; their URLs are pointed at the server.
+			var info = MFSearchOnlineInfoModel.Instance;
+			MFSearchOnlineInfo.Instance.SetServerUrlInfo(new Dictionary<SeverUrlKey, string>
+			{
+				{ SeverUrlKey.GenreList, Server.Url + "info/genre.xml" },
+				{ SeverUrlKey.ParkingList, Server.Url + "info/parking.xml" },
+				{ SeverUrlKey.GasStationList, Server.Url + "info/gasstation.xml" },
+				{ SeverUrlKey.GenreIconBase, Server.Url + "info/genreicon_" },
+				{ SeverUrlKey.ParkingBrandIconBase, Server.Url + "info/parkingicon_" },
+			});
+			info.CheckUpdate();
+			WaitFor(() => info.ParkingList?.Count == 2, "the parking list is loaded");
+
+			// The around search's parking brands: all brands first, then each brand of the list.
+			((MFSearchMainPage)search.RootPage).ChangeTopScreen(MFSearchMainScreenType.AroundTop);
+			search.PushAsync(new MFSearchParkingBrandListPage(), false).Wait();
+			var brands = Rows(search.CurrentPage, null).Cast<MFSearchListItemParkingBrandListModel>().ToList();
+
+			Assert.Equal(new[] { -1, 101, 102 }, brands.Select(row => row.UniqueId));
+			Assert.Equal("パークA", brands[1].Title);
+			Assert.Equal("パークB", brands[2].Title);
+		}
+
+		/// <summary>
+		/// Presses the page's button for the given action.
+		/// </summary>
+		static void Press(Page page, MFSearchButtonType type)
+		{
+			var button = Descendants(page).OfType<ImageButton>()
+				.Single(b => type.Equals(b.CommandParameter));
+			((IButtonController)button).SendClicked();
+		}
+
+		static IEnumerable<Element> Descendants(Element element)
+		{
+			yield return element;
+			foreach (var child in element.LogicalChildren.OfType<Element>().SelectMany(Descendants))
+				yield return child;
+		}
+	}
+}
