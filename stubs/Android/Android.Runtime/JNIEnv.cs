@@ -21,17 +21,26 @@ namespace Android.Runtime
 			return new IntPtr(System.Threading.Interlocked.Increment(ref lastHandle));
 		}
 
+		/// <summary>
+		/// The handle kept for a key, made on first use (callers hold the lock).
+		/// </summary>
+		static IntPtr OneHandle<TKey>(Dictionary<TKey, IntPtr> handles, TKey key)
+		{
+			IntPtr handle;
+			if (!handles.TryGetValue(key, out handle))
+			{
+				handle = NewHandle();
+				handles[key] = handle;
+			}
+			return handle;
+		}
+
 		public static IntPtr FindClass(string classname)
 		{
 			lock (classHandles)
 			{
-				IntPtr handle;
-				if (!classHandles.TryGetValue(classname, out handle))
-				{
-					handle = NewHandle();
-					classHandles[classname] = handle;
-					classNames[handle] = classname;
-				}
+				var handle = OneHandle(classHandles, classname);
+				classNames[handle] = classname;
 				return handle;
 			}
 		}
@@ -58,13 +67,7 @@ namespace Android.Runtime
 				{
 					return IntPtr.Zero;
 				}
-				IntPtr instance;
-				if (!singletons.TryGetValue(jclass, out instance))
-				{
-					instance = NewHandle();
-					singletons[jclass] = instance;
-				}
-				return instance;
+				return OneHandle(singletons, jclass);
 			}
 		}
 
@@ -178,13 +181,7 @@ namespace Android.Runtime
 				{
 					return IntPtr.Zero;
 				}
-				IntPtr constant;
-				if (!constants.TryGetValue(field, out constant))
-				{
-					constant = NewHandle();
-					constants[field] = constant;
-				}
-				return constant;
+				return OneHandle(constants, field);
 			}
 		}
 		public static void SetField(IntPtr jobject, IntPtr jfieldID, IntPtr val) { }
