@@ -9,7 +9,14 @@ using LibMapFanSdk;
 using LibMapFanSdk.Common;
 using LibMapFanSdk.Map;
 using LibMapFanSdk.RouteGuide;
+using JP.Garbevia.Mapfan.Smartdk.Android.Map;
+using JP.Garbevia.Mapfan.Smartdk.Android.Route;
+using LanvaRex.Common;
+using LanvaRex.Common.Message;
+using MapFan.Base;
+using MapFan.Models.Map;
 using MapFan.Models.NaviVoice;
+using MapFan.Models.RouteGuide;
 using MapFan.Models.Settings;
 using MapFan.Models.UserPreference;
 using MapFan.Models.RouteSearch;
@@ -17,12 +24,14 @@ using MapFan.Models.Search;
 using MapFan.Models.SpotInfo;
 using MapFan.ViewModels.RouteSearch;
 using Xunit;
+using PointRoadType = JP.Garbevia.Mapfan.Smartdk.Android.Route.RouteSearch.PointRoadType;
+using RouteType = MapFan.Models.RouteSearch.MFRouteSearchModel.MFRouteSearchRouteType;
 
 namespace Tests
 {
 	/// <summary>
-	/// The map screen's own logic: spot info from a search result, the route point settings, the guide voice,
-	/// the Orbis layer and a link's map centring.
+	/// The map screen's own logic: spot info from a search result, the route point settings, the route search
+	/// condition, the guide voice, the VICS and Orbis layers and a link's map centring.
 	/// The map engine of the SDK stand-in draws nothing and answers nothing, so these tests stop
 	/// where the app hands its work to the engine.
 	/// </summary>
@@ -114,6 +123,203 @@ namespace Tests
 		static object Field(object owner, string name)
 		{
 			return owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);
+		}
+
+		/// <summary>
+		/// The SDK's route search condition as the app fills it in. The SDK stand-in keeps nothing,
+		/// so this one keeps what the setters are given.
+		/// </summary>
+		sealed class KeptCondition : RouteSearchParameter
+		{
+			public readonly Dictionary<string, object> Values = new Dictionary<string, object>();
+			public readonly List<(string, double, PointRoadType)> Points = new List<(string, double, PointRoadType)>();
+			bool Keep(string name, object value) { Values[name] = value; return true; }
+			public override bool SetUseTollway(UseLevel p0) { return Keep("Tollway", p0); }
+			public override bool SetUseFerry(UseLevel p0) { return Keep("Ferry", p0); }
+			public override bool SetCarType(CarType p0) { return Keep("CarType", p0); }
+			public override bool SetSearchPriority(SearchPriority p0) { return Keep("Priority", p0); }
+			public override bool SetNormalRoadSpeed(double p0) { return Keep("NormalSpeed", p0); }
+			public override bool SetHighwaySpeed(double p0) { return Keep("HighwaySpeed", p0); }
+			public override bool SetTollwaySpeed(double p0) { return Keep("TollwaySpeed", p0); }
+			public override bool SetRegulationCarType(RegulationCarType p0) { return Keep("Regulation", p0); }
+			public override bool SetRouteCarWidth(int p0) { return Keep("Width", p0); }
+			public override bool SetRouteCarHeight(int p0) { return Keep("Height", p0); }
+			public override bool SetRouteCarWeight(int p0) { return Keep("Weight", p0); }
+			public override bool SetHazardousMaterial(bool p0) { return Keep("Hazardous", p0); }
+			public override void SetStartingPoint(Location p0, int p1, PointRoadType p2) { Points.Add(("start", p0.Latitude, p2)); }
+			public override void SetViaPoint(Location p0, int p1, PointRoadType p2) { Points.Add(("via", p0.Latitude, p2)); }
+			public override void SetDestinationPoint(Location p0, int p1, PointRoadType p2) { Points.Add(("goal", p0.Latitude, p2)); }
+		}
+
+		/// <summary>
+		/// The route search model on a map with the pin layer the map screen gives it.
+		/// </summary>
+		static MFRouteSearchModel RouteSearchOnAMap()
+		{
+			var map = new MFXMapView(new MFXMapStartUpParameter());
+			map.GeometryCollection.AddObject(new MFXGeometryCollection(), "geometry_collections_third");
+			MFRouteSearchModel.GetInstance().InitRouteSearchModel(map);
+			return MFRouteSearchModel.GetInstance();
+		}
+
+		/// <summary>
+		/// Gives each route type of the route search model a condition that keeps its values.
+		/// </summary>
+		static Dictionary<RouteType, KeptCondition> KeptConditions(MFRouteSearchModel model)
+		{
+			var kept = new Dictionary<RouteType, KeptCondition>();
+			foreach (RouteType type in new[] { RouteType.NormalRouteTag, RouteType.HighwayRouteTag, RouteType.GeneralRouteTag, RouteType.WalkRouteTag }) {
+				var parameter = new LibMapFanSdk.RouteSearch.MFXRouteSearchParameter();
+				typeof(LibMapFanSdk.RouteSearch.MFXRouteSearchParameter).GetField("Instance", BindingFlags.Instance | BindingFlags.NonPublic)
+					.SetValue(parameter, kept[type] = new KeptCondition());
+				model.GetNavigationTarget(type).RouteSearchParameter = parameter;
+			}
+			return kept;
+		}
+
+		/// <summary>
+		/// Starts guidance on a route of the search result, as its page does: the route search model builds
+		/// that route's condition and hands it to the engine (which answers nothing here).
+		/// </summary>
+		static void PrepareGuide(MFRouteSearchModel model, RouteType type)
+		{
+			MFGuideModel.GetInstance().NavigationTarget.RouteTag = type;
+			model.PreparingRouteGuide();
+		}
+
+		/// <summary>
+		/// Puts the route search model and the preferences back as the program leaves them after a cancel.
+		/// </summary>
+		static void EndRouteSearch(MFRouteSearchModel model, Dictionary<string, object> preferences)
+		{
+			model.ClearGeometories();
+			model.InitNavigationTarget();
+			MFGuideModel.GetInstance().NavigationTarget = new MFNavigationTarget();
+			foreach (var preference in preferences) {
+				typeof(MFUserPreferenceModel).GetProperty(preference.Key).SetValue(MFUserPreferenceModel.Instance, preference.Value);
+			}
+		}
+
+		static Dictionary<string, object> SetPreferences(Dictionary<string, object> values)
+		{
+			var old = new Dictionary<string, object>();
+			foreach (var value in values) {
+				var property = typeof(MFUserPreferenceModel).GetProperty(value.Key);
+				old[value.Key] = property.GetValue(MFUserPreferenceModel.Instance);
+				property.SetValue(MFUserPreferenceModel.Instance, value.Value);
+			}
+			return old;
+		}
+
+		[Fact]
+		public void RouteSearchConditionTakesTheUsersSettingsAndPointsByRouteType()
+		{
+			var old = SetPreferences(new Dictionary<string, object> {
+				["CarType"] = (int)MFSettingsCarType.Large, ["SearchPriorityType"] = (int)MFSettingsSearchPriorityType.Distance,
+				["UseFerry"] = (int)MFSettingsUseFerry.Prior, ["UseLargeCarRegulation"] = false,
+				["GeneralSpeed"] = (int)MFSettingsGeneralSpeed.Speed40, ["HighwaySpeed"] = (int)MFSettingsHighwaySpeed.Speed90,
+				["TollRoadSpeed"] = (int)MFSettingsTollRoadSpeed.Speed80, ["WalkAndBicycleSpeed"] = (int)MFSettingsWalkAndBicycleSpeed.Speed5,
+			});
+			var model = RouteSearchOnAMap();
+			var kept = KeptConditions(model);
+			try {
+				// The points on toll roads: the car routes take the point on the road, the walk route the spot itself.
+				model.SetStartPoint(new MFLocation(139.1, 35.1), new MFLocation(139.0, 35.0), 0, SpotRoadType.Toll, null);
+				model.SetViaPoint(new MFLocation(139.3, 35.3), new MFLocation(139.2, 35.2), 0, SpotRoadType.Toll, 1, null);
+				model.SetGoalPoint(new MFLocation(139.5, 35.5), new MFLocation(139.4, 35.4), 0, SpotRoadType.Toll, null);
+				foreach (var type in new[] { RouteType.NormalRouteTag, RouteType.GeneralRouteTag, RouteType.WalkRouteTag }) {
+					PrepareGuide(model, type);
+				}
+
+				KeptCondition normal = kept[RouteType.NormalRouteTag], toll = kept[RouteType.GeneralRouteTag], walk = kept[RouteType.WalkRouteTag];
+				Assert.Same(RouteSearchParameter.UseLevel.Avoid, normal.Values["Tollway"]);
+				Assert.Same(RouteSearchParameter.UseLevel.Prior, toll.Values["Tollway"]);
+				Assert.False(walk.Values.ContainsKey("Tollway"));
+				Assert.Equal(new[] { ("start", 35.1, PointRoadType.Tollway), ("via", 35.3, PointRoadType.Tollway), ("goal", 35.5, PointRoadType.Tollway) }, normal.Points);
+				Assert.Equal(new[] { ("start", 35.0, PointRoadType.Normal), ("via", 35.2, PointRoadType.Normal), ("goal", 35.4, PointRoadType.Normal) }, walk.Points);
+				foreach (var condition in new[] { normal, toll, walk }) {
+					Assert.Same(RouteSearchParameter.CarType.Large, condition.Values["CarType"]);
+					Assert.Equal(new object[] { 90.0, 80.0 }, new[] { condition.Values["HighwaySpeed"], condition.Values["TollwaySpeed"] });
+					// Large-car limits off: none of them is kept.
+					Assert.Same(RouteSearchParameter.RegulationCarType.None, condition.Values["Regulation"]);
+					Assert.Equal(new object[] { 0, 0, 0, false }, new[] { "Width", "Height", "Weight", "Hazardous" }.Select(name => condition.Values[name]));
+				}
+				Assert.Equal(new object[] { 40.0, 40.0, 5.0 }, new[] { normal, toll, walk }.Select(condition => condition.Values["NormalSpeed"]));
+				Assert.Equal(new object[] { RouteSearchParameter.SearchPriority.Distance, RouteSearchParameter.SearchPriority.Distance, RouteSearchParameter.SearchPriority.Walk },
+					new[] { normal, toll, walk }.Select(condition => condition.Values["Priority"]));
+				// A walk takes no ferry.
+				Assert.Equal(new object[] { RouteSearchParameter.UseLevel.Prior, RouteSearchParameter.UseLevel.Prior, RouteSearchParameter.UseLevel.Avoid },
+					new[] { normal, toll, walk }.Select(condition => condition.Values["Ferry"]));
+			} finally {
+				EndRouteSearch(model, old);
+			}
+		}
+
+		[Fact]
+		public void LargeCarLimitsTurnTheSettingsStepsIntoCentimetresAndKilograms()
+		{
+			var old = SetPreferences(new Dictionary<string, object> {
+				["UseLargeCarRegulation"] = true, ["HazardousMaterial"] = true,
+				["RegulationCarType"] = 0, ["LargeCarWidth"] = 0, ["LargeCarHeight"] = 0, ["LargeCarWeight"] = 0,
+			});
+			var model = RouteSearchOnAMap();
+			try {
+				// Car type, width, height and weight steps; the car type, cm and kg the engine is given.
+				var cases = new[] {
+					(new[] { 0, 0, 0, 0 }, RouteSearchParameter.RegulationCarType.None, new[] { 0, 0, 0 }),
+					(new[] { 1, 6, 11, 31 }, RouteSearchParameter.RegulationCarType.CarOfLarge, new[] { 200, 300, 11000 }),
+					(new[] { 2, 1, 1, 32 }, RouteSearchParameter.RegulationCarType.FreightOfLarge, new[] { 150, 200, 12000 }),
+					(new[] { 3, 12, 23, 57 }, RouteSearchParameter.RegulationCarType.SpecialparticularOfLarge, new[] { 500, 1000, 65000 }),
+				};
+				foreach (var (steps, carType, limits) in cases) {
+					SetPreferences(new Dictionary<string, object> {
+						["RegulationCarType"] = steps[0], ["LargeCarWidth"] = steps[1], ["LargeCarHeight"] = steps[2], ["LargeCarWeight"] = steps[3],
+					});
+					var condition = KeptConditions(model)[RouteType.NormalRouteTag];
+					PrepareGuide(model, RouteType.NormalRouteTag);
+
+					Assert.Same(carType, condition.Values["Regulation"]);
+					Assert.Equal(limits.Cast<object>(), new[] { "Width", "Height", "Weight" }.Select(name => condition.Values[name]));
+					Assert.True((bool)condition.Values["Hazardous"]);
+				}
+			} finally {
+				EndRouteSearch(model, old);
+			}
+		}
+
+		[Fact]
+		public void VicsStaysOffForAnUnpaidMember()
+		{
+			var preference = MFUserPreferenceModel.Instance;
+			bool useVics = preference.UseVics;
+			var alerts = new List<string>();
+			Xamarin.Forms.MessagingCenter.Subscribe<MFShowCommonViewMessage>(this, MFShowCommonViewMessage.MFMessage.DisplayAlert.ToString(),
+				message => { lock (alerts) alerts.Add(((MFDisplayAlertParameter)message.Parameter).Message); });
+			// VICS was on when the map last closed; the member has not paid for it.
+			preference.UseVics = true;
+			var vics = new MFVicsModel();
+			try {
+				vics.SetMapView(new MFXMapView(new MFXMapStartUpParameter()));
+				for (int i = 0; i < 200 && preference.UseVics; i++) {
+					Thread.Sleep(50);
+				}
+				Assert.False(vics.IsUseVics);
+				Assert.False(preference.UseVics);
+				Assert.Equal("", vics.LastUpdateTime);
+
+				// Switching it on is refused with a note, and it stays off.
+				vics.SwitchVics();
+				for (int i = 0; i < 200 && alerts.Count == 0; i++) {
+					Thread.Sleep(50);
+				}
+				Assert.Equal(new[] { MapFan.Resources.Strings.VicsMessageAccessDenied }, alerts);
+				Assert.False(vics.IsUseVics);
+				Assert.False(preference.UseVics);
+			} finally {
+				Xamarin.Forms.MessagingCenter.Unsubscribe<MFShowCommonViewMessage>(this, MFShowCommonViewMessage.MFMessage.DisplayAlert.ToString());
+				vics.Dispose();
+				preference.UseVics = useVics;
+			}
 		}
 
 		[Fact]

@@ -11,8 +11,10 @@ using System.Reflection;
 using System.Resources;
 using System.Threading;
 using LanvaRex.Common.Message;
+using LanvaRex.ViewModels.Search;
 using LibGoogleAnalytics;
 using MapFan;
+using MapFan.Base;
 using MapFan.Droid;
 using MapFan.Models.History;
 using MapFan.Models.Search;
@@ -282,6 +284,15 @@ namespace Tests
 			prefectures.SendAppearing();
 			Assert.Equal(new[] { 8, 9, 10, 11, 12, 13, 14 }, Rows(prefectures, null).Cast<MFSearchListItemAddressListModel>().Select(row => row.UniqueId));
 			Assert.Contains(Server.Requests, r => r.PathAndQuery.StartsWith("/lst/") && r.PathAndQuery.Contains("sno=0&"));
+
+			// A prefecture: its cities are searched and listed under it. On Android the page takes
+			// taps only a while after it first appears.
+			var prefectureList = (MFSearchViewModelBase)prefectures.FindByName<MFLayoutBase>("searchLayout").BindingContext;
+			WaitFor(() => prefectureList.ItemTappedCommand.CanExecute(null), "the prefectures take taps");
+			Tap(prefectures, null, Rows(prefectures, null).Cast<MFSearchListItemAddressListModel>().Single(row => row.UniqueId == 13));
+			WaitFor(() => search.CurrentPage is MFSearchAddressListPage, "the prefecture's cities are shown");
+			var cities = Rows(search.CurrentPage, "mainListView").Cast<MFSearchListItemAddressListModel>().ToList();
+			Assert.Equal(new[] { "東京都", "中央区", "千代田区" }, cities.Select(row => row.Title));
 		}
 
 		[Fact]
@@ -300,6 +311,15 @@ namespace Tests
 			WaitFor(() => search.CurrentPage is MFSearchHistoryListPage, "the history list is shown");
 			var history = search.CurrentPage;
 			WaitFor(() => Rows(history, null).OfType<MFSearchListItemHistoryListModel>().Any(row => row.Title == "東京駅"), "the history lists the spot");
+
+			// Edit, check the spot, delete: the row leaves the list and the storage. The page's
+			// appearing (the platform's part) lets its rows take taps.
+			history.SendAppearing();
+			Press(history, MFSearchButtonType.Edit);
+			Tap(history, null, Rows(history, null).OfType<MFSearchListItemHistoryListModel>().Single(row => row.UniqueId == item.Id));
+			Press(history, MFSearchButtonType.Delete);
+			WaitFor(() => !Rows(history, null).OfType<MFSearchListItemHistoryListModel>().Any(row => row.UniqueId == item.Id), "the spot leaves the list");
+			Assert.DoesNotContain(System.Threading.Tasks.Task.Run(() => MFHistoryModel.Instance.GetSpotList()).Result, spot => spot.Id == item.Id);
 		}
 
 		static byte[] IconZip(params string[] names)
