@@ -1,5 +1,6 @@
 using System;
 using System.Collections;
+using System.Collections.Concurrent;
 using System.Linq;
 using System.Reflection;
 using System.Threading;
@@ -11,10 +12,18 @@ using MapFan.Common;
 using MapFan.DependencyServices;
 using MapFan.Droid;
 using MapFan.Droid.DependencyServices.Network;
+using MapFan.Base;
 using MapFan.Models.Common;
+using MapFan.Models.Help;
+using MapFan.Models.Menu;
+using MapFan.Models.Share;
 using MapFan.Models.SpotInfo;
 using MapFan.Models.UserPreference;
 using MapFan.Pages;
+using MapFan.Pages.Help;
+using MapFan.ViewModels.Help;
+using LibMapFanSdk.Map;
+using JP.Garbevia.Mapfan.Smartdk.Android.Utility;
 using Xamarin.Forms;
 using Application = Xamarin.Forms.Application;
 using Xunit;
@@ -244,6 +253,75 @@ namespace Tests
 			Assert.False(last.IsConnected);
 			Assert.Equal(LanvaRex.DependencyServices.Network.MFConnectivityType.Other, last.Type);
 			Assert.False(networkUtil.IsConnected);
+		}
+
+		/// <summary>
+		/// The user taps that item of the master page's menu.
+		/// </summary>
+		static void TapMenu(MFMasterDetailPage page, MFMenu menu)
+		{
+			var list = (ListView)((StackLayout)page.Master.FindByName<MFLayoutBase>("menuLayout").Content).Children[0];
+			list.SelectedItem = list.ItemsSource.Cast<MFMenuItemBaseModel>().Single(item => item.Menu == menu);
+		}
+
+		static object Field(object owner, string name)
+		{
+			return owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);
+		}
+
+		// The help list is built once the SDK has loaded the map data (Orbis) info, which it answers to the manager
+		// the list made; without that info the map data entry is left out.
+		[Fact]
+		public void HelpFromTheMenuListsItsItemsOnceTheMapDataInfoIsLoaded()
+		{
+			AsAfterFirstRun();
+			MainActivity activity = Start(LauncherIntent());
+			MFMasterDetailPage page = WaitForMap();
+
+			TapMenu(page, MFMenu.Help);
+
+			Assert.True(WaitUntil(() => page.Detail.Navigation.NavigationStack.Last() is MFHelpPage));
+			var help = (MFHelpViewModel)page.Detail.Navigation.NavigationStack.Last().FindByName<MFLayoutBase>("layout").BindingContext;
+			Assert.Null(help.ItemList);
+			var orbis = (MFXOrbisManager)Field(Field(help, "dataSourceModel"), "orbisManager");
+			orbis.OnCompleteOrbisLoad(OnOrbisListenerOrbisLoadResult.FailedFileNotExist, null);
+			Assert.Equal(new[] { MFHelpListItemType.GeneralQa, MFHelpListItemType.Inquiry, MFHelpListItemType.OpenSourceLicense },
+				help.ItemList.Select(item => item.ItemType));
+			page.Detail.Navigation.PopToRootAsync(false);
+			activity.PerformPause();
+		}
+
+		/// <summary>
+		/// The app's Application as the host runs it, keeping the activities the app starts (the share screen).
+		/// </summary>
+		sealed class SharingApplication : Android.App.Application
+		{
+			public readonly BlockingCollection<Intent> Started = new BlockingCollection<Intent>();
+
+			public override void StartActivity(Intent intent)
+			{
+				Started.Add(intent);
+			}
+		}
+
+		// The spot info's share button: the link is the web map's address of the spot, a bookmark's with its id.
+		// The shortener can't be reached here, so the long link is sent.
+		[Fact]
+		public void SharingABookmarkedSpotSendsItsWebMapLink()
+		{
+			Xamarin.Forms.Forms.Init(new MainActivity(), null);
+			var application = new SharingApplication();
+			application.OnCreate();
+			var spot = new MFSpotInfoModel(new MFLocation(139.767, 35.681), "東京都 千代田区") {
+				Type = SpotType.Bookmark, Title = "東京駅", Zipcode = "1000005", SpotId = "s1" };
+
+			MFShareModel.Instance.ShareSpot(spot);
+
+			Intent intent;
+			Assert.True(application.Started.TryTake(out intent, TimeSpan.FromSeconds(30)), "nothing was shared");
+			Assert.Equal(Intent.ActionSend, intent.Action);
+			Assert.Equal("東京駅の地図  " + MapFan.Resources.Strings.UrlMapFanWebMap + "/spots/A,35.681,139.767,東京都%20千代田区,1000005/b/s1 #mapfan",
+				intent.GetStringExtra(Intent.ExtraText));
 		}
 
 		[Fact]

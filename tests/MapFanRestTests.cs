@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Threading;
@@ -13,6 +14,9 @@ using LanvaRex.ViewModels.Billing;
 using LibBizBookmark;
 using LibBizNews;
 using LibGoogleAnalytics;
+using LibLanvaRexSdk.Download;
+using LibMapFanSdk.Common;
+using LibMapFanSdk.Download;
 using LibUserPreference;
 using MapFan.Base;
 using MapFan.Models.Billing;
@@ -293,6 +297,83 @@ namespace Tests
 			Assert.Equal(new[] { MFDataManagerItemType.Download, MFDataManagerItemType.ClearOnlineCache }, section.Select(item => item.ItemType));
 			// Until the server has told what it holds, the download stays disabled.
 			Assert.True(section.First().Disabled);
+		}
+
+		/// <summary>
+		/// The removal's error alert, once the app shows one that was not there before.
+		/// </summary>
+		static Android.App.AlertDialog RemovalError(ICollection<Android.App.Dialog> before)
+		{
+			Android.App.AlertDialog shown = null;
+			WaitFor(() => (shown = Android.App.HostScreen.Dialogs.OfType<Android.App.AlertDialog>()
+				.LastOrDefault(d => !before.Contains(d) && d.Message == MapFan.Resources.Strings.DataManagerErrorRemoveDataBody)) != null);
+			return shown;
+		}
+
+		[Fact]
+		public void RemovingTheMapDataGoesOnlineAndWithoutTheEnginesSuccessOnlyClosingTheAppIsOffered()
+		{
+			// The list's removal item opens the confirmation; the map engine, which removes the
+			// data, is the SDK stand-in and answers no result. Without local data the app's start
+			// puts the map online, so a map left by other tests does not switch.
+			var preference = MFUserPreferenceModel.Instance;
+			var wasOnline = preference.UseOnlineData;
+			preference.UseOnlineData = true;
+			var before = Android.App.HostScreen.Dialogs.ToList();
+			var confirm = Show(() => new MFConfirmRemoveDataPage());
+			var online = new List<object>();
+			MessagingCenter.Subscribe<MFPropertyChangedMessage>(this, MFPropertyChangedMessage.MFMessage.ChangeOnlineMode.ToString(),
+				sender => online.Add(sender.Parameter));
+			try
+			{
+				((MFConfirmRemoveDataViewModel)ViewModelOf(confirm)).DeleteButtonTappedCommand.Execute(null);
+				WaitFor(() => confirm.Navigation.NavigationStack.Last() is MFRemoveDataPage);
+				Assert.Equal(new object[] { true }, online);
+				Appear(confirm.Navigation.NavigationStack.Last(), confirm);
+
+				var error = RemovalError(before);
+				Assert.Null(error.GetButton((int)Android.Content.DialogButtonType.Negative));
+				error.GetButton((int)Android.Content.DialogButtonType.Positive).PerformClick();
+				Assert.True(((Android.App.Activity)Forms.Context).IsFinishing);
+			}
+			finally
+			{
+				MessagingCenter.Unsubscribe<MFPropertyChangedMessage>(this, MFPropertyChangedMessage.MFMessage.ChangeOnlineMode.ToString());
+				preference.UseOnlineData = wasOnline;
+			}
+		}
+
+		[Fact]
+		public void TheCopyOfACancelledMoveIsRemovedFromTheCardAndTheInternalStorageKept()
+		{
+			// With the memory card in, the move from the internal storage to it was cancelled; the
+			// move page then opens the removal of what it copied.
+			Forms.Init(new Android.App.Activity(), null);
+			var card = Directory.CreateDirectory(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), ".sdcard"));
+			var preference = MFUserPreferenceModel.Instance;
+			MFLibSdkDownloaderModel.SetupSaveDataFolderType(MFXDownloadSaveFolderType.InternalStorage);
+			preference.MoveFromSaveFolderType = MFMoveDataSaveFolderType.InternalStorage;
+			preference.MoveToSaveFolderType = MFMoveDataSaveFolderType.SdCard;
+			var engine = MFXSmartDKManager.Shared();
+			var before = Android.App.HostScreen.Dialogs.ToList();
+			try
+			{
+				// The engine is asked to remove the data of the folders it is pointed at.
+				Show(() => new MFRemoveDataPage { ToPageType = RemoveDataToPageType.ApplicationExitWithDeleteTo });
+				Assert.StartsWith(card.FullName, engine.MapFolder);
+				Assert.Equal(MFMoveLocalDataStatus.DeleteTo, preference.MoveStatus);
+
+				// Once it has answered, the data is the internal storage's again and the move is over.
+				RemovalError(before);
+				Assert.Equal(Forms.Context.GetExternalFilesDir(null).Path + "/MAP", engine.MapFolder);
+				Assert.Equal(MFXDownloadSaveFolderType.InternalStorage, preference.SaveFolderType);
+				Assert.Equal(MFMoveLocalDataStatus.Waiting, preference.MoveStatus);
+				Assert.Equal(MFMoveDataSaveFolderType.Unset, preference.MoveToSaveFolderType);
+			}
+			finally
+			{
+				MFLibSdkDownloaderModel.SetupSaveDataFolderType(MFXDownloadSaveFolderType.InternalStorage);
+			}
 		}
 
 		/// <summary>

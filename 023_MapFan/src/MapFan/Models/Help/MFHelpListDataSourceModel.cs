@@ -46,6 +46,15 @@ namespace MapFan.Models.Help
         #region Method
 
         /// <summary>
+        /// コンストラクタ。Orbisデータの読込完了をOnCompleteOrbisLoadで受ける。
+        /// </summary>
+        public MFHelpListDataSourceModel()
+        {
+            this.orbisManager = new MFXOrbisManager();
+            this.orbisManager.DataLoaded += this.OnCompleteOrbisLoad;
+        }
+
+        /// <summary>
         /// ヘルプリスト項目を取得する。
         /// </summary>
         public void LoadDataSource()

@@ -128,6 +128,21 @@ namespace LanvaRex.Droid.DependencyServices.Bookmark
 
         #endregion
 
+        /// <summary>
+        /// コンストラクタ
+        /// 取込元アプリ(名称-DBファイルパス)はコード中に定義がないため空で始める
+        /// </summary>
+        public MFBookmarkImport_Droid ()
+        {
+            this.resolver = Xamarin.Forms.Forms.Context.ContentResolver;
+            this.importApplications = new Dictionary<string, string> ();
+            this.bookmarkDictionary = new Dictionary<string, ICursor> ();
+            this.bookmarkIdFolderIdLinkDictionary = new Dictionary<long, long> ();
+            this.folderIdConvertDictionary = new Dictionary<long, string> ();
+            this.bookmarkIdConvertDictionary = new Dictionary<long, string> ();
+            this.routePointDictionary = new Dictionary<long, MFBookmarkRoutePointList> ();
+        }
+
         #region public
         /// <summary>
         /// インポートできる状態か
