@@ -37,6 +37,10 @@ namespace Tests
 			// The Android head initialises Forms from its own assembly, which holds the Android side
 			// of the DependencyService interfaces.
 			Forms.Init(new Android.App.Activity(), null, typeof(MapFan.Droid.MainActivity).Assembly);
+			// Earlier tests' apps, which no one holds any more, still answer the app's messages until they are
+			// collected: they go first, as they would with a new process.
+			GC.Collect();
+			GC.WaitForPendingFinalizers();
 			var app = new App();
 			Application.Current = app;
 			Assert.IsType<MFFirstPage>(app.MainPage);

@@ -390,9 +390,9 @@ namespace Tests
 			activity.PerformStart();
 			activity.PerformResume();
 
-			// The map is centred once its view reports it is ready.
+			// The map is centred and scaled once its view reports it is ready.
 			MFXMapView map = null;
-			for (int i = 0; i < 200 && (map == null || Math.Abs(map.CenterLocation.Latitude - 35.6) > 1e-6); i++) {
+			for (int i = 0; i < 200 && (map == null || Math.Abs(map.CenterLocation.Latitude - 35.6) > 1e-6 || map.ScaleLevel != 7); i++) {
 				Thread.Sleep(50);
 				var page = Xamarin.Forms.Application.Current.MainPage as MapFan.Pages.MFMasterDetailPage;
 				var layout = ((MapFan.Pages.MFDetailPage)page?.FindByName("pageDetail"))?.MapLayout;

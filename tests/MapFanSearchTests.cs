@@ -165,6 +165,10 @@ namespace Tests
 			new MFAnalytics("test");
 			MFHistoryModel.Instance.Init();
 			WaitFor(() => MFHistoryModel.Instance.IsInitCompleted, "the history is ready");
+			// The view models of earlier search screens unsubscribe from the MessagingCenter in their finalizers, and the
+			// MessagingCenter is not thread safe: they are let run before the next screen subscribes.
+			GC.Collect();
+			GC.WaitForPendingFinalizers();
 			var map = new ContentPage();
 			Application.Current = new Application() { MainPage = map };
 			var search = new NavigationPage(new MFSearchMainPage());
