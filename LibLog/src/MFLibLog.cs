@@ -45,7 +45,6 @@ namespace LibLog
 			{
 				try
 				{
-					Directory.CreateDirectory(LogFolder);
 					File.AppendAllText(LogFilePath, line + Environment.NewLine);
 				}
 				catch (IOException)

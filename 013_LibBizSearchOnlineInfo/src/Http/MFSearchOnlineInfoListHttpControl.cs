@@ -1,6 +1,6 @@
 using System;
-using System.Net.Http;
 using System.Threading.Tasks;
+using LibHttp;
 
 namespace LibBizSearchOnlineInfo.Http
 {
@@ -17,8 +17,6 @@ namespace LibBizSearchOnlineInfo.Http
 
 		// ダウンロードしたガソリンスタンドリストファイルの内容（失敗時はnull）
 		public string gasStationListContents;
-
-		private static readonly HttpClient client = new HttpClient();
 
 		/// <summary>
 		/// ジャンルリストファイルをダウンロードする.
@@ -80,50 +78,14 @@ namespace LibBizSearchOnlineInfo.Http
 
 		private async Task<string> DownloadString(string url)
 		{
-			if (string.IsNullOrEmpty(url))
-			{
-				return null;
-			}
-
-			try
-			{
-				using (HttpResponseMessage response = await client.GetAsync(url))
-				{
-					if (!response.IsSuccessStatusCode)
-					{
-						return null;
-					}
-					return await response.Content.ReadAsStringAsync();
-				}
-			}
-			catch (Exception)
-			{
-				return null;
-			}
+			var httpManager = new MFHttpManager();
+			return (await httpManager.Request(url) && httpManager.IsSuccess) ? httpManager.ContentString : null;
 		}
 
 		private async Task<byte[]> DownloadBytes(string url)
 		{
-			if (string.IsNullOrEmpty(url))
-			{
-				return null;
-			}
-
-			try
-			{
-				using (HttpResponseMessage response = await client.GetAsync(url))
-				{
-					if (!response.IsSuccessStatusCode)
-					{
-						return null;
-					}
-					return await response.Content.ReadAsByteArrayAsync();
-				}
-			}
-			catch (Exception)
-			{
-				return null;
-			}
+			var httpManager = new MFHttpManager { IsBinaryResponse = true };
+			return (await httpManager.Request(url) && httpManager.IsSuccess) ? httpManager.ContentByteArray : null;
 		}
 	}
 }
