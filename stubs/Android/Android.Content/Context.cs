@@ -36,20 +36,23 @@ namespace Android.Content
 
 		public virtual Java.IO.File GetExternalFilesDir(string type)
 		{
-			string path = Path.Combine(DataFolders.ExternalApp, "files");
-			if (type != null)
-				path = Path.Combine(path, type);
-			return new Java.IO.File(DataFolders.Ensure(path));
+			return FilesDir(DataFolders.ExternalRoot, type);
 		}
 
 		public virtual Java.IO.File[] GetExternalFilesDirs(string type)
 		{
 			if (!Directory.Exists(DataFolders.MemoryCardRoot))
 				return new Java.IO.File[] { GetExternalFilesDir(type) };
-			string card = Path.Combine(DataFolders.MemoryCardRoot, "Android", "data", "app", "files");
+			return new Java.IO.File[] { GetExternalFilesDir(type), FilesDir(DataFolders.MemoryCardRoot, type) };
+		}
+
+		// The app's files folder (of that type, if given) on a shared storage volume, made if missing.
+		static Java.IO.File FilesDir(string volume, string type)
+		{
+			string path = Path.Combine(volume, "Android", "data", "app", "files");
 			if (type != null)
-				card = Path.Combine(card, type);
-			return new Java.IO.File[] { GetExternalFilesDir(type), new Java.IO.File(DataFolders.Ensure(card)) };
+				path = Path.Combine(path, type);
+			return new Java.IO.File(DataFolders.Ensure(path));
 		}
 
 		readonly Android.Content.Res.Resources resources = new Android.Content.Res.Resources();

@@ -12,14 +12,9 @@ namespace Android.OS
 			get { return System.Environment.GetFolderPath(System.Environment.SpecialFolder.Personal, System.Environment.SpecialFolderOption.Create); }
 		}
 
-		// The root of the shared (external) storage (Environment.GetStorageState).
+		// The root of the shared (external) storage (Context.GetExternalFilesDir, Environment.GetStorageState).
 		public static string ExternalRoot {
 			get { return Ensure(Path.Combine(Personal, ".external")); }
-		}
-
-		// The app's folder on the shared storage (Context.GetExternalFilesDir and friends).
-		public static string ExternalApp {
-			get { return Ensure(Path.Combine(ExternalRoot, "Android", "data", "app")); }
 		}
 
 		// The root of a memory card (a second, removable shared storage volume). The card is in only while this folder

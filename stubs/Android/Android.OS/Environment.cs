@@ -24,9 +24,14 @@ namespace Android.OS
 			string full = path.AbsolutePath;
 			string root = Path.GetFullPath(DataFolders.ExternalRoot);
 			string card = Path.GetFullPath(DataFolders.MemoryCardRoot);
-			if (Directory.Exists(card) && (full == card || full.StartsWith(card + Path.DirectorySeparatorChar, StringComparison.Ordinal)))
+			if (Directory.Exists(card) && IsWithin(full, card))
 				return MediaMounted;
-			return full == root || full.StartsWith(root + Path.DirectorySeparatorChar, StringComparison.Ordinal) ? MediaMounted : MediaUnknown;
+			return IsWithin(full, root) ? MediaMounted : MediaUnknown;
+		}
+
+		static bool IsWithin(string full, string folder)
+		{
+			return full == folder || full.StartsWith(folder + Path.DirectorySeparatorChar, StringComparison.Ordinal);
 		}
 	}
 }

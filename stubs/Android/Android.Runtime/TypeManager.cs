@@ -20,7 +20,7 @@ namespace Android.Runtime
 		{
 			foreach (string mapping in mappings) {
 				int colon = mapping.IndexOf(':');
-				if (colon > 0 && string.CompareOrdinal(mapping, 0, javaType, 0, Math.Max(colon, javaType.Length)) == 0 && javaType.Length == colon)
+				if (colon > 0 && colon == javaType.Length && string.CompareOrdinal(mapping, 0, javaType, 0, colon) == 0)
 					return mapping.Substring(colon + 1);
 			}
 			return null;

@@ -12,11 +12,7 @@ namespace Java.IO
 
 		public FileInputStream(File file)
 		{
-			try {
-				channel = new FileChannel(new System.IO.FileStream(file.Path, System.IO.FileMode.Open, System.IO.FileAccess.Read));
-			} catch (System.Exception e) when (e is System.IO.IOException || e is UnauthorizedAccessException) {
-				throw new FileNotFoundException(file.Path + " (" + e.Message + ")");
-			}
+			channel = FileChannel.Open(file, System.IO.FileMode.Open, System.IO.FileAccess.Read);
 		}
 
 		public virtual FileChannel Channel {

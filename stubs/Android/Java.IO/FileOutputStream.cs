@@ -13,11 +13,7 @@ namespace Java.IO
 
 		public FileOutputStream(File file)
 		{
-			try {
-				channel = new FileChannel(new System.IO.FileStream(file.Path, System.IO.FileMode.Create, System.IO.FileAccess.Write));
-			} catch (System.Exception e) when (e is System.IO.IOException || e is UnauthorizedAccessException) {
-				throw new FileNotFoundException(file.Path + " (" + e.Message + ")");
-			}
+			channel = FileChannel.Open(file, System.IO.FileMode.Create, System.IO.FileAccess.Write);
 		}
 
 		public virtual FileChannel Channel {

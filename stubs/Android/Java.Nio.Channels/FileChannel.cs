@@ -15,6 +15,16 @@ namespace Java.Nio.Channels
 			this.stream = stream;
 		}
 
+		// The channel of a file stream opened on the file; a file that can't be opened so is not found, as in Java.
+		internal static FileChannel Open(Java.IO.File file, System.IO.FileMode mode, System.IO.FileAccess access)
+		{
+			try {
+				return new FileChannel(new System.IO.FileStream(file.Path, mode, access));
+			} catch (System.Exception e) when (e is System.IO.IOException || e is UnauthorizedAccessException) {
+				throw new Java.IO.FileNotFoundException(file.Path + " (" + e.Message + ")");
+			}
+		}
+
 		public virtual long Size()
 		{
 			return Io(() => stream.Length);
