@@ -768,8 +768,7 @@ namespace MapFan.Models.LocationControl {
                 // 徒歩ルートの場合は比較的マップマッチングが失敗しやすい為、
                 // GPSまたはセンサ併用位置決定でなければマッチング結果を捨てる
                 if(MFXMatchingLocation.MatchingStatus.OnRoute == matchingStatus &&
-                    (MFXMatchingLocation.PositioningStatus.UsedLocation == positioningStatus ||
-                    MFXMatchingLocation.PositioningStatus.UsedLocation == positioningStatus) )
+                    MFXMatchingLocation.PositioningStatus.UsedLocation == positioningStatus)
                 {
                     result = true;
                 }
@@ -777,8 +776,7 @@ namespace MapFan.Models.LocationControl {
             else
             {
                 // その他のルートの場合はGPSまたはセンサ併用位置決定以外ならマッチング結果を捨てる
-                if (MFXMatchingLocation.PositioningStatus.UsedLocation == positioningStatus ||
-                    MFXMatchingLocation.PositioningStatus.UsedLocation == positioningStatus )
+                if (MFXMatchingLocation.PositioningStatus.UsedLocation == positioningStatus)
                 {
                     result = true;
                 }

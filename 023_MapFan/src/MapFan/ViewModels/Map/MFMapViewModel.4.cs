@@ -274,7 +274,7 @@ namespace MapFan.ViewModels.Map
             var dataInfo = MFLibSdkDownloaderModel.GetLocalDataInfo();
 
             // ローカルデータがあるかどうか、マッチ結果によるチェック
-            if (dataInfo == null || dataInfo.DataMatchingResult == MFXDataMatchingResult.Unknown  || dataInfo.DataMatchingResult == MFXDataMatchingResult.Unknown)
+            if (dataInfo == null || dataInfo.DataMatchingResult == MFXDataMatchingResult.Unknown)
             {
                 return true;
             }
