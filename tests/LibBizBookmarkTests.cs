@@ -59,7 +59,7 @@ namespace Tests
 			return TestServer.Text(405, "text/plain", "");
 		}
 
-		static async Task<MFBookmarkManager> Ready(TestServer server)
+		internal static async Task<MFBookmarkManager> Ready(TestServer server)
 		{
 			var manager = MFBookmarkManager.Instance;
 			Assert.True(await manager.Init(server.Url + "bookmark"));

@@ -1,12 +1,12 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
-using System.IO.Compression;
 using System.Linq;
 using System.Text;
 using System.Threading.Tasks;
 using LibBizSearchOnlineInfo;
 using Xunit;
+using static Tests.TestHelpers;
 
 namespace Tests
 {
@@ -32,22 +32,6 @@ namespace Tests
 			{
 				Directory.Delete(kept, true);
 			}
-		}
-
-		static byte[] IconZip(params string[] names)
-		{
-			var stream = new MemoryStream();
-			using (var zip = new ZipArchive(stream, ZipArchiveMode.Create, true))
-			{
-				foreach (var name in names)
-				{
-					using (var entry = zip.CreateEntry(name).Open())
-					{
-						entry.Write(new byte[] { 0x89, 0x50, 0x4E, 0x47 }, 0, 4);
-					}
-				}
-			}
-			return stream.ToArray();
 		}
 
 		/// <summary>

@@ -1,5 +1,4 @@
 using System;
-using System.Collections.Concurrent;
 using System.Web;
 using Android.Content;
 using LibShare;
@@ -9,20 +8,6 @@ namespace Tests
 {
 	public class LibShareTests
 	{
-		/// <summary>
-		/// The app's Application as the host would run it; it keeps the activities the app starts
-		/// (the share screen) instead of showing them.
-		/// </summary>
-		sealed class SharingApplication : Android.App.Application
-		{
-			public readonly BlockingCollection<Intent> Started = new BlockingCollection<Intent>();
-
-			public override void StartActivity(Intent intent)
-			{
-				Started.Add(intent);
-			}
-		}
-
 		static readonly SharingApplication application = new SharingApplication();
 
 		static string NextShare()

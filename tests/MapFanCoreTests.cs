@@ -1,8 +1,7 @@
 using System;
 using System.Globalization;
-using System.Reflection;
+using System.Linq;
 using System.Resources;
-using System.Threading;
 using JP.Garbevia.Mapfan.Smartdk.Android.Map;
 using LanvaRex.Common.Message;
 using LanvaRex.Layouts.Billing;
@@ -18,6 +17,7 @@ using MapFan.Pages.Tutorial;
 using MapFan.Utility;
 using Xamarin.Forms;
 using Xunit;
+using static Tests.TestHelpers;
 
 namespace Tests
 {
@@ -53,8 +53,7 @@ namespace Tests
 		static T WaitForMainPage<T>(App app) where T : Page
 		{
 			// The master-detail page is built after an await, so it may come a moment later.
-			for (int i = 0; i < 100 && !(app.MainPage is T); i++)
-				Thread.Sleep(50);
+			WaitUntil(() => app.MainPage is T);
 			return Assert.IsType<T>(app.MainPage);
 		}
 
@@ -64,22 +63,9 @@ namespace Tests
 		static void Tap(Element root, object viewModel, string command)
 		{
 			var wanted = viewModel.GetType().GetProperty(command).GetValue(viewModel);
-			var button = FindButton(root, wanted);
+			var button = Descendants(root).OfType<Button>().FirstOrDefault(b => b.Command == wanted);
 			Assert.NotNull(button);
 			((IButtonController)button).SendClicked();
-		}
-
-		static Button FindButton(Element element, object command)
-		{
-			if (element is Button button && button.Command == command)
-				return button;
-			foreach (Element child in ((IElementController)element).LogicalChildren)
-			{
-				var found = FindButton(child, command);
-				if (found != null)
-					return found;
-			}
-			return null;
 		}
 
 		static void AssertMapShown(App app)
@@ -120,7 +106,7 @@ namespace Tests
 			// The map resource is not there yet: the start page stays while it downloads, and the
 			// SDK's report of the finished download brings up the map.
 			Assert.IsType<MFFirstPage>(app.MainPage);
-			var manager = (MFXMapManager)typeof(App).GetField("manager", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(app);
+			var manager = (MFXMapManager)Field(app, "manager");
 			manager.OnCompleteMapResourceDownload(OnMapResourceListenerMapResourceDownloadResult.Success);
 			Assert.True(preference.IsDownloadedMapResource);
 			AssertMapShown(app);
@@ -129,13 +115,7 @@ namespace Tests
 		[Fact]
 		public void SecondRunGoesStraightToTheMap()
 		{
-			// What the first run left in the preferences.
-			var preference = MFUserPreferenceModel.Instance;
-			preference.FirstStart = false;
-			preference.LoginNotDisplayAgainStatus = true;
-			preference.ProbeServiceTermsAgreeStatus = true;
-			preference.ProbeServiceTermsVersion = "1.1.1";
-			preference.IsDownloadedMapResource = true;
+			AsAfterFirstRun();
 
 			var app = StartApp();
 

@@ -1,9 +1,7 @@
 using System;
 using System.Collections;
-using System.Collections.Concurrent;
 using System.Linq;
 using System.Reflection;
-using System.Threading;
 using Android.App;
 using Android.Content;
 using LanvaRex.Common;
@@ -27,6 +25,7 @@ using JP.Garbevia.Mapfan.Smartdk.Android.Utility;
 using Xamarin.Forms;
 using Application = Xamarin.Forms.Application;
 using Xunit;
+using static Tests.TestHelpers;
 
 namespace Tests
 {
@@ -39,50 +38,11 @@ namespace Tests
 	{
 		const string RouteSearchLink = "mapfannavi://navi.mapfan.example/?mode=routesearch&start=35.6,139.7&goal=35.681,139.767";
 
-		/// <summary>
-		/// What a first run (tutorial, login, probe terms, map resource) left in the preferences.
-		/// </summary>
-		static void AsAfterFirstRun()
-		{
-			var preference = MFUserPreferenceModel.Instance;
-			preference.FirstStart = false;
-			preference.LoginNotDisplayAgainStatus = true;
-			preference.ProbeServiceTermsAgreeStatus = true;
-			preference.ProbeServiceTermsVersion = "1.1.1";
-			preference.IsDownloadedMapResource = true;
-			preference.URLSchemeData = "";
-		}
-
-		/// <summary>
-		/// What the host does: the activity gets its launch intent and runs OnCreate, OnStart, OnResume.
-		/// </summary>
-		static MainActivity Start(Intent intent)
-		{
-			var activity = new MainActivity();
-			activity.Intent = intent;
-			activity.PerformCreate(null);
-			activity.PerformStart();
-			activity.PerformResume();
-			return activity;
-		}
-
 		static Intent LauncherIntent()
 		{
 			var intent = new Intent(Intent.ActionMain);
 			intent.AddCategory(Intent.CategoryLauncher);
 			return intent;
-		}
-
-		static Intent LinkIntent(string url)
-		{
-			return new Intent(Intent.ActionView, Android.Net.Uri.Parse(url));
-		}
-
-		static bool WaitUntil(Func<bool> condition)
-		{
-			for (int i = 0; i < 200 && !condition(); i++)
-				Thread.Sleep(50);
-			return condition();
 		}
 
 		static MFMasterDetailPage WaitForMap()
@@ -264,11 +224,6 @@ namespace Tests
 			list.SelectedItem = list.ItemsSource.Cast<MFMenuItemBaseModel>().Single(item => item.Menu == menu);
 		}
 
-		static object Field(object owner, string name)
-		{
-			return owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);
-		}
-
 		// The help list is built once the SDK has loaded the map data (Orbis) info, which it answers to the manager
 		// the list made; without that info the map data entry is left out.
 		[Fact]
@@ -289,19 +244,6 @@ namespace Tests
 				help.ItemList.Select(item => item.ItemType));
 			page.Detail.Navigation.PopToRootAsync(false);
 			activity.PerformPause();
-		}
-
-		/// <summary>
-		/// The app's Application as the host runs it, keeping the activities the app starts (the share screen).
-		/// </summary>
-		sealed class SharingApplication : Android.App.Application
-		{
-			public readonly BlockingCollection<Intent> Started = new BlockingCollection<Intent>();
-
-			public override void StartActivity(Intent intent)
-			{
-				Started.Add(intent);
-			}
 		}
 
 		// The spot info's share button: the link is the web map's address of the spot, a bookmark's with its id.

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
-using System.Threading;
 using LibBizSearchOnline;
 using LibLanvaRexSdk;
 using LibMapFanSdk;
@@ -24,6 +23,7 @@ using MapFan.Models.Search;
 using MapFan.Models.SpotInfo;
 using MapFan.ViewModels.RouteSearch;
 using Xunit;
+using static Tests.TestHelpers;
 using PointRoadType = JP.Garbevia.Mapfan.Smartdk.Android.Route.RouteSearch.PointRoadType;
 using RouteType = MapFan.Models.RouteSearch.MFRouteSearchModel.MFRouteSearchRouteType;
 
@@ -118,11 +118,6 @@ namespace Tests
 			Assert.Equal(35.5, settings.RouteSearchPointList[5].SpotInfo.Latitude, 6);
 			Assert.Equal(36.0, settings.RouteSearchPointList.Last().SpotInfo.Latitude);
 			Assert.False(settings.CanAddVia);
-		}
-	
-		static object Field(object owner, string name)
-		{
-			return owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);
 		}
 
 		/// <summary>
@@ -300,18 +295,14 @@ namespace Tests
 			var vics = new MFVicsModel();
 			try {
 				vics.SetMapView(new MFXMapView(new MFXMapStartUpParameter()));
-				for (int i = 0; i < 200 && preference.UseVics; i++) {
-					Thread.Sleep(50);
-				}
+				WaitUntil(() => !preference.UseVics);
 				Assert.False(vics.IsUseVics);
 				Assert.False(preference.UseVics);
 				Assert.Equal("", vics.LastUpdateTime);
 
 				// Switching it on is refused with a note, and it stays off.
 				vics.SwitchVics();
-				for (int i = 0; i < 200 && alerts.Count == 0; i++) {
-					Thread.Sleep(50);
-				}
+				WaitUntil(() => alerts.Count > 0);
 				Assert.Equal(new[] { MapFan.Resources.Strings.VicsMessageAccessDenied }, alerts);
 				Assert.False(vics.IsUseVics);
 				Assert.False(preference.UseVics);
@@ -377,33 +368,23 @@ namespace Tests
 		[Fact]
 		public void UrlSchemeViewStartCentresTheMapOnTheLinksPointAndScale()
 		{
-			var preference = MFUserPreferenceModel.Instance;
-			preference.FirstStart = false;
-			preference.LoginNotDisplayAgainStatus = true;
-			preference.ProbeServiceTermsAgreeStatus = true;
-			preference.ProbeServiceTermsVersion = "1.1.1";
-			preference.IsDownloadedMapResource = true;
-			var activity = new MapFan.Droid.MainActivity();
-			activity.Intent = new Android.Content.Intent(Android.Content.Intent.ActionView,
-				Android.Net.Uri.Parse("mapfannavi://navi.mapfan.example/?mode=view&center=35.6,139.7&scale=7"));
-			activity.PerformCreate(null);
-			activity.PerformStart();
-			activity.PerformResume();
+			AsAfterFirstRun();
+			var activity = Start(LinkIntent("mapfannavi://navi.mapfan.example/?mode=view&center=35.6,139.7&scale=7"));
 
 			// The map is centred and scaled once its view reports it is ready.
 			MFXMapView map = null;
-			for (int i = 0; i < 200 && (map == null || Math.Abs(map.CenterLocation.Latitude - 35.6) > 1e-6 || map.ScaleLevel != 7); i++) {
-				Thread.Sleep(50);
+			WaitUntil(() => {
 				var page = Xamarin.Forms.Application.Current.MainPage as MapFan.Pages.MFMasterDetailPage;
 				var layout = ((MapFan.Pages.MFDetailPage)page?.FindByName("pageDetail"))?.MapLayout;
 				map = ((Xamarin.Forms.AbsoluteLayout)layout?.FindByName("mapAbsoluteLayout"))?.Children.OfType<MFXMapView>().FirstOrDefault();
-			}
+				return map != null && Math.Abs(map.CenterLocation.Latitude - 35.6) <= 1e-6 && map.ScaleLevel == 7;
+			});
 			Assert.NotNull(map);
 			Assert.Equal(35.6, map.CenterLocation.Latitude, 6);
 			Assert.Equal(139.7, map.CenterLocation.Longitude, 6);
 			Assert.Equal(7, map.ScaleLevel);
 			// The link is acted on once.
-			Assert.Equal("", preference.URLSchemeData);
+			Assert.Equal("", MFUserPreferenceModel.Instance.URLSchemeData);
 			activity.PerformPause();
 		}
 	}

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
-using System.Threading;
 using System.Threading.Tasks;
 using LanvaRex.Common;
 using LanvaRex.Common.Message;
@@ -38,6 +37,7 @@ using Newtonsoft.Json.Linq;
 using Xamarin.Forms;
 using Xamarin.Forms.Internals;
 using Xunit;
+using static Tests.TestHelpers;
 
 namespace Tests
 {
@@ -84,9 +84,7 @@ namespace Tests
 
 		static void WaitFor(Func<bool> condition)
 		{
-			for (int i = 0; i < 100 && !condition(); i++)
-				Thread.Sleep(50);
-			Assert.True(condition());
+			Assert.True(WaitUntil(condition));
 		}
 
 		/// <summary>
@@ -200,11 +198,7 @@ namespace Tests
 			var api = new BookmarkServer();
 			using (var server = new TestServer(api.Answer))
 			{
-				var manager = MFBookmarkManager.Instance;
-				Assert.True(await manager.Init(server.Url + "bookmark"));
-				manager.Url = server.Url + "bookmark";
-				manager.Mode = MFBookmarkCommon.BookmarkMode.Normal;
-				Assert.True(await manager.EraseAllDbData());
+				var manager = await LibBizBookmarkTests.Ready(server);
 				Forms.Init(new Android.App.Activity(), null);
 				SignedIn("token-1");
 				var alerts = AnswerAlerts(this, true);

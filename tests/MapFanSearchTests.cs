@@ -3,8 +3,6 @@ using System.Collections;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.Globalization;
-using System.IO;
-using System.IO.Compression;
 using LibBizSearchOnlineInfo;
 using System.Linq;
 using System.Reflection;
@@ -27,6 +25,7 @@ using MapFan.ViewModels.Search;
 using MapFan.Views.CustomRenderers;
 using Xamarin.Forms;
 using Xunit;
+using static Tests.TestHelpers;
 
 namespace Tests
 {
@@ -326,22 +325,6 @@ namespace Tests
 			Assert.DoesNotContain(System.Threading.Tasks.Task.Run(() => MFHistoryModel.Instance.GetSpotList()).Result, spot => spot.Id == item.Id);
 		}
 
-		static byte[] IconZip(params string[] names)
-		{
-			var stream = new MemoryStream();
-			using (var zip = new ZipArchive(stream, ZipArchiveMode.Create, true))
-			{
-				foreach (var name in names)
-				{
-					using (var entry = zip.CreateEntry(name).Open())
-					{
-						entry.Write(new byte[] { 0x89, 0x50, 0x4E, 0x47 }, 0, 4);
-					}
-				}
-			}
-			return stream.ToArray();
-		}
-
 		[Fact]
 		public void ParkingBrandsComeFromTheSearchInfoLists()
 		{
@@ -386,13 +369,6 @@ namespace Tests
 			var button = Descendants(page).OfType<ImageButton>()
 				.Single(b => type.Equals(b.CommandParameter));
 			((IButtonController)button).SendClicked();
-		}
-
-		static IEnumerable<Element> Descendants(Element element)
-		{
-			yield return element;
-			foreach (var child in element.LogicalChildren.OfType<Element>().SelectMany(Descendants))
-				yield return child;
 		}
 	}
 }

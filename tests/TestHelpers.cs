@@ -1,0 +1,112 @@
+using System;
+using System.Collections.Concurrent;
+using System.Collections.Generic;
+using System.IO;
+using System.IO.Compression;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using Android.Content;
+using MapFan.Droid;
+using MapFan.Models.UserPreference;
+using Xamarin.Forms;
+
+namespace Tests
+{
+	/// <summary>
+	/// What the tests of several parts do alike: start the app as the host does, wait for what it does
+	/// in the background, look into its pages and objects.
+	/// </summary>
+	static class TestHelpers
+	{
+		/// <summary>
+		/// Waits up to ten seconds for the condition; tells whether it holds.
+		/// </summary>
+		public static bool WaitUntil(Func<bool> condition)
+		{
+			for (int i = 0; i < 200 && !condition(); i++)
+				Thread.Sleep(50);
+			return condition();
+		}
+
+		/// <summary>
+		/// What a first run (tutorial, login, probe terms, map resource) left in the preferences.
+		/// </summary>
+		public static void AsAfterFirstRun()
+		{
+			var preference = MFUserPreferenceModel.Instance;
+			preference.FirstStart = false;
+			preference.LoginNotDisplayAgainStatus = true;
+			preference.ProbeServiceTermsAgreeStatus = true;
+			preference.ProbeServiceTermsVersion = "1.1.1";
+			preference.IsDownloadedMapResource = true;
+			preference.URLSchemeData = "";
+		}
+
+		/// <summary>
+		/// What the host does: the activity gets its launch intent and runs OnCreate, OnStart, OnResume.
+		/// </summary>
+		public static MainActivity Start(Intent intent)
+		{
+			var activity = new MainActivity();
+			activity.Intent = intent;
+			activity.PerformCreate(null);
+			activity.PerformStart();
+			activity.PerformResume();
+			return activity;
+		}
+
+		public static Intent LinkIntent(string url)
+		{
+			return new Intent(Intent.ActionView, Android.Net.Uri.Parse(url));
+		}
+
+		public static object Field(object owner, string name)
+		{
+			return owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);
+		}
+
+		/// <summary>
+		/// The element and all below it, each before its children.
+		/// </summary>
+		public static IEnumerable<Element> Descendants(Element element)
+		{
+			yield return element;
+			foreach (var child in element.LogicalChildren.OfType<Element>().SelectMany(Descendants))
+				yield return child;
+		}
+
+		/// <summary>
+		/// An icon archive as the search info server gives it: a small PNG header under each name.
+		/// </summary>
+		public static byte[] IconZip(params string[] names)
+		{
+			var stream = new MemoryStream();
+			using (var zip = new ZipArchive(stream, ZipArchiveMode.Create, true))
+			{
+				foreach (var name in names)
+				{
+					using (var entry = zip.CreateEntry(name).Open())
+					{
+						entry.Write(new byte[] { 0x89, 0x50, 0x4E, 0x47 }, 0, 4);
+					}
+				}
+			}
+			return stream.ToArray();
+		}
+	}
+
+	/// <summary>
+	/// The app's Application as the host would run it; it keeps the activities the app starts
+	/// (the share screen) instead of showing them.
+	/// </summary>
+	sealed class SharingApplication : Android.App.Application
+	{
+		public readonly BlockingCollection<Intent> Started = new BlockingCollection<Intent>();
+
+		public override void StartActivity(Intent intent)
+		{
+			Started.Add(intent);
+		}
+	}
+}
