@@ -1,5 +1,5 @@
 // Stand-in for Android.Content.ContentProviderOperation (Xamarin.Android): one insert of a batch sent to a content
-// provider; it keeps its values.
+// provider; it keeps its URI and values.
 using System;
 using System.Collections.Generic;
 using Android.Runtime;
@@ -11,10 +11,12 @@ namespace Android.Content
 	{
 		ContentProviderOperation(Builder builder)
 		{
+			Uri = builder.uri;
 			Values = new Dictionary<string, Java.Lang.Object>(builder.values);
 			BackReferences = new Dictionary<string, int>(builder.backReferences);
 		}
 
+		internal Android.Net.Uri Uri { get; private set; }
 		internal IDictionary<string, Java.Lang.Object> Values { get; private set; }
 		internal IDictionary<string, int> BackReferences { get; private set; }
 
@@ -29,8 +31,11 @@ namespace Android.Content
 			internal readonly Dictionary<string, Java.Lang.Object> values = new Dictionary<string, Java.Lang.Object>();
 			internal readonly Dictionary<string, int> backReferences = new Dictionary<string, int>();
 
+			internal readonly Android.Net.Uri uri;
+
 			internal Builder(Android.Net.Uri uri)
 			{
+				this.uri = uri;
 			}
 
 			public Builder WithValue(string key, Java.Lang.Object value)

@@ -1,5 +1,5 @@
 // Stand-in for Android.Provider.ContactsContract (Xamarin.Android): the names of the contacts provider's tables and
-// columns. No contacts provider is installed here (see ContentResolver).
+// columns. The contacts provider behind them is Android.Provider.ContactsProvider.
 using System;
 using Android.Runtime;
 
