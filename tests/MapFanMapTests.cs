@@ -21,7 +21,19 @@ using MapFan.Models.UserPreference;
 using MapFan.Models.RouteSearch;
 using MapFan.Models.Search;
 using MapFan.Models.SpotInfo;
+using MapFan.Droid;
+using MapFan.Layouts.Map;
+using MapFan.Pages;
+using MapFan.Pages.Search;
+using MapFan.Resources;
+using MapFan.ViewModels.Map;
+using MapFan.ViewModels.RouteGuide;
 using MapFan.ViewModels.RouteSearch;
+using MapFan.Views.Map;
+using MapFan.Views.RouteGuide;
+using Android.Content;
+using System.Windows.Input;
+using Xamarin.Forms;
 using Xunit;
 using static Tests.TestHelpers;
 using PointRoadType = JP.Garbevia.Mapfan.Smartdk.Android.Route.RouteSearch.PointRoadType;
@@ -385,6 +397,89 @@ namespace Tests
 			Assert.Equal(7, map.ScaleLevel);
 			// The link is acted on once.
 			Assert.Equal("", MFUserPreferenceModel.Instance.URLSchemeData);
+			activity.PerformPause();
+		}
+
+		/// <summary>
+		/// The app started as the host starts it, on its map once the map is ready (its views made).
+		/// </summary>
+		static (MainActivity, MFMapLayout) StartMap()
+		{
+			AsAfterFirstRun();
+			var activity = Start(new Intent(Intent.ActionMain));
+			MFMapLayout layout = null;
+			WaitUntil(() => (layout = ((MFDetailPage)(Application.Current.MainPage as MFMasterDetailPage)?.FindByName("pageDetail"))?.MapLayout) != null
+				&& Field(layout, "spotInfoView") != null);
+			Assert.NotNull(Field(layout, "spotInfoView"));
+			return (activity, layout);
+		}
+
+		/// <summary>
+		/// Whether the view is on screen: it and all that hold it are visible.
+		/// </summary>
+		static bool Shown(Element view)
+		{
+			return !(view is VisualElement visual) || visual.IsVisible && (view.Parent == null || Shown(view.Parent));
+		}
+
+		/// <summary>
+		/// Taps the view of the screen whose tap runs the command.
+		/// </summary>
+		static void Tap(Element screen, ICommand command)
+		{
+			var view = Descendants(screen).OfType<View>().Single(v => v.GestureRecognizers.OfType<TapGestureRecognizer>().Any(r => r.Command == command));
+			Assert.True(Shown(view));
+			view.GestureRecognizers.OfType<TapGestureRecognizer>().Single().SendTapped(view);
+		}
+
+		/// <summary>
+		/// The cells' labels of a list as its template shows them.
+		/// </summary>
+		static IEnumerable<string> Labels(ListView list)
+		{
+			return list.TemplatedItems.Cast<ViewCell>().Select(cell => Descendants(cell.View).OfType<Label>().Single().Text);
+		}
+
+		[Fact]
+		public void AroundOnTheSearchBarListsTheGenresAndAGenreOpensTheAroundSearch()
+		{
+			var (activity, layout) = StartMap();
+			var around = Descendants(layout).OfType<MFMapDialogAroundView>().Single();
+			Assert.False(Shown(around));
+
+			Tap(layout, MFMapSearchBarViewModel.Instance.AroundTappedCommand);
+
+			Assert.True(Shown(around));
+			var list = Descendants(around).OfType<ListView>().Single();
+			Assert.Equal(new[] { Strings.MapDialogAroundSearchCellConvenienceStore, Strings.SearchFunctionSearchParking, Strings.SearchFunctionSearchGasStation, Strings.MapDialogAroundSearchCellAllGenre },
+				Labels(list));
+
+			// All genres: the dialog closes and the search screen comes up.
+			list.NotifyRowTapped(3, null);
+			Assert.False(Shown(around));
+			Assert.True(WaitUntil(() => Application.Current.MainPage.Navigation.ModalStack.LastOrDefault() is NavigationPage search && search.RootPage is MFSearchMainPage));
+			Application.Current.MainPage.Navigation.PopModalAsync(false);
+			activity.PerformPause();
+		}
+
+		[Fact]
+		public void GuidanceMenuOpensWithItsItemsAndCloses()
+		{
+			var (activity, layout) = StartMap();
+			var menu = Descendants(layout).OfType<MFRouteGuideMenuView>().Single();
+			var viewModel = MFRouteGuideProcessViewModel.Instance.RouteGuideMenuViewModel;
+			Assert.False(Shown(menu));
+
+			// The menu button of the guidance's progress bar.
+			MFRouteGuideProcessViewModel.Instance.MenuImageTappedCommand.Execute(null);
+
+			Assert.True(Shown(menu));
+			Assert.Equal(new[] { viewModel.DoRerouteImageTappedCommand, viewModel.WalkFromHereImageTappedCommand, viewModel.VoiceImageTappedCommand, viewModel.BookmarkImageTappedCommand,
+					viewModel.AddBookmarkImageTappedCommand, viewModel.ShareImageTappedCommand, viewModel.SettingImageTappedCommand, viewModel.FinishGuideLabelTappedCommand, viewModel.CloseLabelTappedCommand },
+				Descendants(menu).OfType<View>().SelectMany(view => view.GestureRecognizers.OfType<TapGestureRecognizer>()).Select(tap => tap.Command));
+
+			Tap(menu, viewModel.CloseLabelTappedCommand);
+			Assert.False(Shown(menu));
 			activity.PerformPause();
 		}
 	}
