@@ -2,10 +2,8 @@ using System;
 using System.Globalization;
 using System.Linq;
 using System.Resources;
-using JP.Garbevia.Mapfan.Smartdk.Android.Map;
 using LanvaRex.Common.Message;
 using LanvaRex.Layouts.Billing;
-using LibMapFanSdk.Map;
 using MapFan;
 using MapFan.Base;
 using MapFan.Common;
@@ -103,13 +101,10 @@ namespace Tests
 			Tap(terms, terms.BindingContext, "ProbeSdkTermsAgreeButtonTappedCommand");
 			Assert.True(preference.ProbeServiceTermsAgreeStatus);
 
-			// The map resource is not there yet: the start page stays while it downloads, and the
-			// SDK's report of the finished download brings up the map.
-			Assert.IsType<MFFirstPage>(app.MainPage);
-			var manager = (MFXMapManager)Field(app, "manager");
-			manager.OnCompleteMapResourceDownload(OnMapResourceListenerMapResourceDownloadResult.Success);
-			Assert.True(preference.IsDownloadedMapResource);
+			// The map resource is not there yet: the SDK downloads it, and its report of the finished
+			// download brings up the map.
 			AssertMapShown(app);
+			Assert.True(preference.IsDownloadedMapResource);
 		}
 
 		[Fact]

@@ -7,15 +7,15 @@ namespace Android.Runtime
 	[StructLayout(LayoutKind.Explicit)]
 	public struct JValue
 	{
-		[FieldOffset(0)] bool z;
-		[FieldOffset(0)] sbyte b;
-		[FieldOffset(0)] char c;
-		[FieldOffset(0)] short s;
-		[FieldOffset(0)] int i;
-		[FieldOffset(0)] long j;
-		[FieldOffset(0)] float f;
-		[FieldOffset(0)] double d;
-		[FieldOffset(0)] IntPtr l;
+		[FieldOffset(0)] internal bool z;
+		[FieldOffset(0)] internal sbyte b;
+		[FieldOffset(0)] internal char c;
+		[FieldOffset(0)] internal short s;
+		[FieldOffset(0)] internal int i;
+		[FieldOffset(0)] internal long j;
+		[FieldOffset(0)] internal float f;
+		[FieldOffset(0)] internal double d;
+		[FieldOffset(0)] internal IntPtr l;
 
 		public JValue(bool value) { this = new JValue(); z = value; }
 		public JValue(sbyte value) { this = new JValue(); b = value; }
@@ -26,6 +26,6 @@ namespace Android.Runtime
 		public JValue(float value) { this = new JValue(); f = value; }
 		public JValue(double value) { this = new JValue(); d = value; }
 		public JValue(IntPtr value) { this = new JValue(); l = value; }
-		public JValue(IJavaObject value) { this = new JValue(); l = value == null ? IntPtr.Zero : value.Handle; }
+		public JValue(IJavaObject value) { this = new JValue(); l = JNIEnv.ToLocalJniHandle(value); }
 	}
 }

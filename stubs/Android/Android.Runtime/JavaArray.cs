@@ -1,7 +1,8 @@
-// Stand-in for Android.Runtime.JavaArray<T> (Xamarin.Android): a Java array as a managed list.
-// A zero JNI handle (the only kind there is here) gives null, as on Android.
+// Stand-in for Android.Runtime.JavaArray<T> (Xamarin.Android): a Java array as a managed list. An array goes to Java
+// as a copy and comes back as one (see JNIEnv); a zero handle gives null, as on Android.
 using System;
 using System.Collections.Generic;
+using System.Linq;
 
 namespace Android.Runtime
 {
@@ -9,12 +10,12 @@ namespace Android.Runtime
 	{
 		public static IList<T> FromJniHandle(IntPtr handle, JniHandleOwnership transfer)
 		{
-			return null;
+			return (T[])JNIEnv.ToManaged(handle, transfer, typeof(T));
 		}
 
 		public static IntPtr ToLocalJniHandle(IList<T> value)
 		{
-			return IntPtr.Zero;
+			return value == null ? IntPtr.Zero : JNIEnv.ToLocalJniHandle((object)value.ToArray());
 		}
 	}
 }

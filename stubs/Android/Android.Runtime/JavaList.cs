@@ -1,5 +1,6 @@
-// Stand-in for Android.Runtime.JavaList and JavaList<T> (Xamarin.Android): java.util.List as a managed list.
-// A zero JNI handle (the only kind there is here) gives null, as on Android.
+// Stand-in for Android.Runtime.JavaList and JavaList<T> (Xamarin.Android): java.util.List as a managed list. A list
+// goes to Java as a copy (a List<T>) and comes back as a copy of the Java side's list, its Java-side objects by their
+// wrappers (see JNIEnv); a zero handle gives null, as on Android. The untyped list isn't read back: null.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -25,12 +26,13 @@ namespace Android.Runtime
 	{
 		public static new IList<T> FromJniHandle(IntPtr handle, JniHandleOwnership transfer)
 		{
-			return null;
+			var items = (T[])JNIEnv.ToManaged(handle, transfer, typeof(T));
+			return items == null ? null : new List<T>(items);
 		}
 
 		public static IntPtr ToLocalJniHandle(IList<T> items)
 		{
-			return IntPtr.Zero;
+			return items == null ? IntPtr.Zero : JNIEnv.ToLocalJniHandle((object)new List<T>(items));
 		}
 	}
 }

@@ -1,7 +1,8 @@
-// Stand-in for Java.Lang.Object (Xamarin.Android): the managed wrapper of a Java object. There is no Java VM here,
-// so a wrapper's Handle stays IntPtr.Zero and GetObject of a zero handle gives null, as on Android; a handle that
-// JNIEnv hands out (an SDK singleton) gets one managed wrapper, made through the type's (IntPtr, JniHandleOwnership)
-// constructor.
+// Stand-in for Java.Lang.Object (Xamarin.Android): the managed wrapper of a Java object. A wrapper keeps the object on
+// the Java side that its handle stands for alive (a JNI global reference; see Android.Runtime.JNIEnv), and one handle
+// has one wrapper while that is alive, made by GetObject through the type's (IntPtr, JniHandleOwnership) constructor;
+// GetObject of a zero handle gives null, as on Android. A C# object passed to Java (a listener implemented in C#) gets
+// a handle standing for itself, and GetObject of that handle gives it back.
 using System;
 using Android.Runtime;
 
@@ -11,6 +12,7 @@ namespace Java.Lang
 	public class Object : IJavaObject, IDisposable
 	{
 		IntPtr handle;
+		object javaObject;
 
 		public Object()
 		{
@@ -36,9 +38,36 @@ namespace Java.Lang
 		protected void SetHandle(IntPtr value, JniHandleOwnership transfer)
 		{
 			handle = value;
+			javaObject = JNIEnv.GetJavaObject(value);
+			if (value != IntPtr.Zero)
+			{
+				lock (peers)
+				{
+					peers[value] = new WeakReference(this);
+				}
+			}
+			if (transfer == JniHandleOwnership.TransferLocalRef)
+			{
+				JNIEnv.DeleteLocalRef(value);
+			}
 		}
 
-		static readonly System.Collections.Generic.Dictionary<IntPtr, object> peers = new System.Collections.Generic.Dictionary<IntPtr, object>();
+		/// <summary>
+		/// The handle, made on first use for a C# object passed to Java.
+		/// </summary>
+		internal IntPtr ToJniHandle()
+		{
+			lock (peers)
+			{
+				if (handle == IntPtr.Zero)
+				{
+					SetHandle(JNIEnv.NewPeerHandle(this), JniHandleOwnership.DoNotTransfer);
+				}
+				return handle;
+			}
+		}
+
+		static readonly System.Collections.Generic.Dictionary<IntPtr, WeakReference> peers = new System.Collections.Generic.Dictionary<IntPtr, WeakReference>();
 
 		public static T GetObject<T>(IntPtr handle, JniHandleOwnership transfer) where T : class, IJavaObject
 		{
@@ -52,21 +81,30 @@ namespace Java.Lang
 
 		public static object GetObject(IntPtr handle, JniHandleOwnership transfer, Type type)
 		{
-			if (handle == IntPtr.Zero || type == null || type.IsAbstract)
+			if (handle == IntPtr.Zero || type == null)
 			{
 				return null;
 			}
+			object peer = JNIEnv.GetJavaObject(handle) as IJavaObject;
 			lock (peers)
 			{
-				object peer;
-				if (!peers.TryGetValue(handle, out peer))
+				WeakReference reference;
+				if (peer == null && peers.TryGetValue(handle, out reference))
 				{
-					peer = Activator.CreateInstance(type, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic,
-						null, new object[] { handle, transfer }, null);
-					peers[handle] = peer;
+					peer = reference.Target;
 				}
-				return peer;
+				if (!type.IsInstanceOfType(peer))
+				{
+					peer = type.IsAbstract || JNIEnv.GetJavaObject(handle) is IJavaObject ? null : Activator.CreateInstance(type,
+						System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic,
+						null, new object[] { handle, JniHandleOwnership.DoNotTransfer }, null);
+				}
 			}
+			if (transfer == JniHandleOwnership.TransferLocalRef)
+			{
+				JNIEnv.DeleteLocalRef(handle);
+			}
+			return peer;
 		}
 
 		public virtual bool Equals(Java.Lang.Object obj)
@@ -88,6 +126,7 @@ namespace Java.Lang
 		protected virtual void Dispose(bool disposing)
 		{
 			handle = IntPtr.Zero;
+			javaObject = null;
 		}
 
 		public static implicit operator Java.Lang.Object(bool value) { return new Java.Lang.Boolean(value); }
