@@ -38,21 +38,6 @@ namespace Tests
 	{
 		const string RouteSearchLink = "mapfannavi://navi.mapfan.example/?mode=routesearch&start=35.6,139.7&goal=35.681,139.767";
 
-		static Intent LauncherIntent()
-		{
-			var intent = new Intent(Intent.ActionMain);
-			intent.AddCategory(Intent.CategoryLauncher);
-			return intent;
-		}
-
-		static MFMasterDetailPage WaitForMap()
-		{
-			WaitUntil(() => Application.Current.MainPage is MFMasterDetailPage);
-			var page = Assert.IsType<MFMasterDetailPage>(Application.Current.MainPage);
-			Assert.NotNull(page.FindByName<MFDetailPage>("pageDetail").MapLayout);
-			return page;
-		}
-
 		[Fact]
 		public void LauncherStartReachesTheMasterDetailPageWithTheMap()
 		{
@@ -213,15 +198,6 @@ namespace Tests
 			Assert.False(last.IsConnected);
 			Assert.Equal(LanvaRex.DependencyServices.Network.MFConnectivityType.Other, last.Type);
 			Assert.False(networkUtil.IsConnected);
-		}
-
-		/// <summary>
-		/// The user taps that item of the master page's menu.
-		/// </summary>
-		static void TapMenu(MFMasterDetailPage page, MFMenu menu)
-		{
-			var list = (ListView)((StackLayout)page.Master.FindByName<MFLayoutBase>("menuLayout").Content).Children[0];
-			list.SelectedItem = list.ItemsSource.Cast<MFMenuItemBaseModel>().Single(item => item.Menu == menu);
 		}
 
 		// The help list is built once the SDK has loaded the map data (Orbis) info, which it answers to the manager

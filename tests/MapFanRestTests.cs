@@ -11,19 +11,26 @@ using LanvaRex.Models.Billing;
 using LanvaRex.Models.Bookmark;
 using LanvaRex.ViewModels.Billing;
 using LibBizBookmark;
+using Android.Media;
+using Android.Widget;
 using LibBizNews;
 using LibGoogleAnalytics;
 using LibLanvaRexSdk.Download;
 using LibMapFanSdk.Common;
 using LibMapFanSdk.Download;
 using LibUserPreference;
+using LibVoiceControl;
 using MapFan.Base;
+using MapFan.Droid;
 using MapFan.Models.Billing;
 using MapFan.Models.Bookmark;
 using MapFan.Models.DataManager;
+using MapFan.Models.Menu;
+using MapFan.Models.NaviVoice;
 using MapFan.Models.Settings;
 using MapFan.Models.SpotInfo;
 using MapFan.Models.UserPreference;
+using MapFan.Pages;
 using MapFan.Pages.Billing;
 using MapFan.Pages.Bookmark;
 using MapFan.Pages.DataManager;
@@ -32,6 +39,7 @@ using MapFan.Pages.Settings;
 using MapFan.ViewModels.Bookmark;
 using MapFan.ViewModels.DataManager;
 using MapFan.ViewModels.News;
+using MapFan.Selectors.Settings;
 using MapFan.ViewModels.Settings;
 using Newtonsoft.Json.Linq;
 using Xamarin.Forms;
@@ -278,6 +286,90 @@ namespace Tests
 			var again = (MFSettingsViewModel)ViewModelOf(Show(() => new MFSettingsPage { DisplayType = MFSettingsDisplayType.VICS }));
 			Assert.True(again.SettingsItemList.SelectMany(group => group).OfType<MFSettingsItemSwitcherModel>()
 				.Single(item => item.DisplayItemType == typeof(MFSettingsVICSFineLine)).IsToggled);
+		}
+
+		/// <summary>
+		/// The app started as the host starts it, its settings opened from the menu.
+		/// </summary>
+		static MFSettingsViewModel SettingsFromTheMenu(out MainActivity activity)
+		{
+			AsAfterFirstRun();
+			activity = Start(LauncherIntent());
+			var map = WaitForMap();
+			TapMenu(map, MFMenu.Settings);
+			var navigation = map.Detail.Navigation;
+			WaitFor(() => navigation.NavigationStack.Last() is MFSettingsPage);
+			return (MFSettingsViewModel)ViewModelOf(navigation.NavigationStack.Last());
+		}
+
+		/// <summary>
+		/// The settings closed and the app left, so that its handlers leave the MessagingCenter.
+		/// </summary>
+		static void Leave(MainActivity activity)
+		{
+			WaitForMap().Detail.Navigation.PopToRootAsync(false);
+			activity.PerformPause();
+		}
+
+		static MFSettingsItemVoiceGuideSliderModel VoiceGuideRow(MFSettingsViewModel viewModel)
+		{
+			return viewModel.SettingsItemList.SelectMany(group => group).OfType<MFSettingsItemVoiceGuideSliderModel>().Single();
+		}
+
+		[Fact]
+		public void EachVoiceTypeChosenInTheSettingsIsStored()
+		{
+			var viewModel = SettingsFromTheMenu(out var activity);
+
+			// The first voice (the default, which the other tests hear) is chosen last.
+			foreach (MFSettingsVoiceType type in Enum.GetValues(typeof(MFSettingsVoiceType)).Cast<MFSettingsVoiceType>().Reverse())
+			{
+				// The voice guide row offers the voices; the one chosen is stored and the row shows it.
+				viewModel.ItemTappedCommand.Execute(VoiceGuideRow(viewModel));
+				viewModel.DialogItemTappedCommand.Execute(viewModel.DialogItemList.OfType<MFSettingsDialogItemModel>().Single(choice => type.Equals(choice.EnumTypeValue)));
+
+				Assert.Equal((int)type, MFUserPreferenceModel.Instance.VoiceType);
+				Assert.Equal(type, VoiceGuideRow(viewModel).CurrentTypeValue);
+			}
+			Leave(activity);
+		}
+
+		/// <summary>
+		/// What the slider's bar reports to its listeners while the user drags it.
+		/// </summary>
+		static void Report(SeekBar bar, string name, EventArgs args)
+		{
+			((Delegate)Field(bar, name)).DynamicInvoke(bar, args);
+		}
+
+		[Fact]
+		public void SlidingTheVoiceGuideVolumeSetsTheMusicVolumeAndQueuesTheSampleVoice()
+		{
+			var viewModel = SettingsFromTheMenu(out var activity);
+			// The row as the list shows it, and its slider as the platform draws it: with the renderer registered for it.
+			var cell = (ViewCell)new MFSettingsListItemSelector().SelectTemplate(VoiceGuideRow(viewModel), null).CreateContent();
+			cell.BindingContext = VoiceGuideRow(viewModel);
+			var slider = Descendants(cell).OfType<VolumeView>().Single();
+			var renderer = Registrar.Registered.GetHandlerForObject<VolumeViewRenderer>(slider);
+			renderer.SetElement(slider);
+			var bar = renderer.Control;
+			var audio = (AudioManager)Forms.Context.GetSystemService(Android.Content.Context.AudioService);
+			Assert.Equal(audio.GetStreamMaxVolume(Android.Media.Stream.Music), bar.Max);
+			// Nothing is being said.
+			MFNaviVoiceControl.Instance.Stop(false);
+
+			int volume = bar.Max - 1;
+			Report(bar, "StartTrackingTouch", new SeekBar.StartTrackingTouchEventArgs(bar));
+			bar.Progress = volume;
+			Report(bar, "ProgressChanged", new SeekBar.ProgressChangedEventArgs(bar, volume, true));
+			Report(bar, "StopTrackingTouch", new SeekBar.StopTrackingTouchEventArgs(bar));
+
+			Assert.Equal(volume, audio.GetStreamVolume(Android.Media.Stream.Music));
+			// The sample voice plays (the audio and speech stand-ins never finish it).
+			var queue = (List<object>)Field(MFNaviVoiceControl.Instance, "voiceQueueArray");
+			Assert.IsType<MFSampleVoiceList>(Assert.Single(queue));
+			MFNaviVoiceControl.Instance.Stop(false);
+			Leave(activity);
 		}
 
 		[Fact]

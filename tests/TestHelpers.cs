@@ -7,9 +7,13 @@ using System.Linq;
 using System.Reflection;
 using System.Threading;
 using Android.Content;
+using MapFan.Base;
 using MapFan.Droid;
+using MapFan.Models.Menu;
 using MapFan.Models.UserPreference;
+using MapFan.Pages;
 using Xamarin.Forms;
+using Xunit;
 
 namespace Tests
 {
@@ -54,6 +58,30 @@ namespace Tests
 			activity.PerformStart();
 			activity.PerformResume();
 			return activity;
+		}
+
+		public static Intent LauncherIntent()
+		{
+			var intent = new Intent(Intent.ActionMain);
+			intent.AddCategory(Intent.CategoryLauncher);
+			return intent;
+		}
+
+		public static MFMasterDetailPage WaitForMap()
+		{
+			WaitUntil(() => Application.Current.MainPage is MFMasterDetailPage);
+			var page = Assert.IsType<MFMasterDetailPage>(Application.Current.MainPage);
+			Assert.NotNull(page.FindByName<MFDetailPage>("pageDetail").MapLayout);
+			return page;
+		}
+
+		/// <summary>
+		/// The user taps that item of the master page's menu.
+		/// </summary>
+		public static void TapMenu(MFMasterDetailPage page, MFMenu menu)
+		{
+			var list = (ListView)((StackLayout)page.Master.FindByName<MFLayoutBase>("menuLayout").Content).Children[0];
+			list.SelectedItem = list.ItemsSource.Cast<MFMenuItemBaseModel>().Single(item => item.Menu == menu);
 		}
 
 		public static Intent LinkIntent(string url)

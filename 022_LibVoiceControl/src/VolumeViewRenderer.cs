@@ -6,6 +6,7 @@ using LibVoiceControl;
 using Xamarin.Forms;
 using Xamarin.Forms.Platform.Android;
 
+[assembly: ExportRenderer(typeof(VolumeView), typeof(VolumeViewRenderer))]
 namespace LibVoiceControl
 {
     public class VolumeViewRenderer : ViewRenderer<VolumeView, SeekBar>

@@ -1,5 +1,6 @@
 // Stand-in for JP.Garbevia.Mapfan.Smartdk.Android.Search.AddressSearcher (the search SDK's Java class, not bound by
-// 001): searches addresses by keyword or address code. No search engine here (see Searcher).
+// 001): searches addresses by keyword or address code. No search engine here (see Searcher): the existence check
+// tells the listener there is no hit.
 using System;
 using Android.Runtime;
 
@@ -15,6 +16,7 @@ namespace JP.Garbevia.Mapfan.Smartdk.Android.Search
 
 		public int CheckSearchResultExistence()
 		{
+			Answer(listener => listener.CompleteSearchResultExistence(false, 0));
 			return 0;
 		}
 

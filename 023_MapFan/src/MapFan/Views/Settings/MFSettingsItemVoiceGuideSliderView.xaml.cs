@@ -1,3 +1,4 @@
+using MapFan.Models.NaviVoice;
 using Xamarin.Forms;
 
 namespace MapFan.Views.Settings
@@ -13,6 +14,14 @@ namespace MapFan.Views.Settings
 		public MFSettingsItemVoiceGuideSliderView()
 		{
 			InitializeComponent();
+		}
+
+		/// <summary>
+		/// スライド終了時に動作確認用音声を再生.
+		/// </summary>
+		void OnVolumeStopTrackingTouch(object sender, System.EventArgs e)
+		{
+			MFNaviVoiceControl.Instance.PlaySampleVoiceIfNeeded();
 		}
 	}
 }
