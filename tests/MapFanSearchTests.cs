@@ -24,6 +24,7 @@ using MapFan.Pages.Search;
 using MapFan.ViewModels.Search;
 using MapFan.Views.CustomRenderers;
 using Xamarin.Forms;
+using Xamarin.Forms.Internals;
 using Xunit;
 using static Tests.TestHelpers;
 
@@ -251,6 +252,31 @@ namespace Tests
 			Assert.Equal(35.681, spot.Latitude, 6);
 			Assert.Equal(139.701, spot.Longitude, 6);
 			Assert.Empty(Application.Current.MainPage.Navigation.ModalStack);
+		}
+
+		[Fact]
+		public void OfflineFreeWordSearchEndsWithTheAppsNotFound()
+		{
+			var search = OpenSearch();
+			var viewModel = (MFSearchViewModelBase)search.RootPage.FindByName<MFLayoutBase>("searchLayout").BindingContext;
+			// Online data off: addresses, stations and zip codes are looked up by the map engine, which has no data here.
+			MFUserPreferenceModel.Instance.UseOnlineData = false;
+			var alerts = new List<string>();
+			MessagingCenter.Subscribe<Page, AlertArguments>(this, Page.AlertSignalName, (page, alert) => alerts.Add(alert.Message));
+			// The platform has taken the screen, so its alerts go out.
+			search.IsPlatformEnabled = true;
+			try
+			{
+				SearchWord(search.RootPage, "東京");
+
+				WaitFor(() => alerts.Contains(MapFan.Resources.Strings.SearchMessageResultNotFound), "the app says nothing was found");
+				Assert.False(viewModel.ShowIndicator);
+			}
+			finally
+			{
+				MessagingCenter.Unsubscribe<Page, AlertArguments>(this, Page.AlertSignalName);
+				MFUserPreferenceModel.Instance.UseOnlineData = true;
+			}
 		}
 
 		static string Hierarchy(params (string name, string yomi, string pref, string city)[] items)
