@@ -3931,6 +3931,12 @@ namespace MapFan.Resources {
             }
         }
         
+        internal static string UrlTallyUsage {
+            get {
+                return ResourceManager.GetString("UrlTallyUsage", resourceCulture);
+            }
+        }
+        
         internal static string UrlTerm {
             get {
                 return ResourceManager.GetString("UrlTerm", resourceCulture);

@@ -2,6 +2,7 @@ using LanvaRex.Models.Billing;
 using LibBizTallyUsage;
 using MapFan.Models.Billing;
 using MapFan.Models.UserPreference;
+using MapFan.Resources;
 
 namespace MapFan.Models.TallyUsage
 {
@@ -28,7 +29,7 @@ namespace MapFan.Models.TallyUsage
         /// <summary>
         /// 利用状況集計の送信先URL（未設定時は送信しない）
         /// </summary>
-        public static string Url { get; set; }
+        public static string Url { get; set; } = Strings.UrlTallyUsage;
 
         /// <summary>
         /// 地図データをダウンロードした時の会員種別を保存する
