@@ -1,7 +1,9 @@
 using System;
 using System.Collections;
+using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
+using System.Web;
 using Android.App;
 using Android.Content;
 using LanvaRex.Common;
@@ -246,24 +248,29 @@ namespace Tests
 			activity.PerformPause();
 		}
 
-		// The spot info's share button: the link is the web map's address of the spot, a bookmark's with its id.
-		// The shortener can't be reached here, so the long link is sent.
+		// The spot info's share button: the link is the web map's address of the spot, a bookmark's with its id,
+		// and the shortener's short link for it is what is shared.
 		[Fact]
-		public void SharingABookmarkedSpotSendsItsWebMapLink()
+		public void SharingABookmarkedSpotSendsTheShortLinkOfItsWebMapLink()
 		{
 			Xamarin.Forms.Forms.Init(new MainActivity(), null);
 			var application = new SharingApplication();
 			application.OnCreate();
 			var spot = new MFSpotInfoModel(new MFLocation(139.767, 35.681), "東京都 千代田区") {
 				Type = SpotType.Bookmark, Title = "東京駅", Zipcode = "1000005", SpotId = "s1" };
-
-			MFShareModel.Instance.ShareSpot(spot);
-
 			Intent intent;
-			Assert.True(application.Started.TryTake(out intent, TimeSpan.FromSeconds(30)), "nothing was shared");
+			using (var server = new TestServer(r => TestServer.Text(200, "application/json", "{\"status_code\":200,\"data\":{\"url\":\"http://127.0.0.1/s/1\"}}")))
+			{
+				PointUrlsAt(new Dictionary<string, string> { { "UrlBitly", server.Url + "shorten" } });
+
+				MFShareModel.Instance.ShareSpot(spot);
+
+				Assert.True(application.Started.TryTake(out intent, TimeSpan.FromSeconds(30)), "nothing was shared");
+				var query = HttpUtility.ParseQueryString(new Uri(new Uri(server.Url), server.Next().PathAndQuery).Query);
+				Assert.Equal(MapFan.Resources.Strings.UrlMapFanWebMap + "/spots/A,35.681,139.767,東京都%20千代田区,1000005/b/s1", query["longUrl"]);
+			}
 			Assert.Equal(Intent.ActionSend, intent.Action);
-			Assert.Equal("東京駅の地図  " + MapFan.Resources.Strings.UrlMapFanWebMap + "/spots/A,35.681,139.767,東京都%20千代田区,1000005/b/s1 #mapfan",
-				intent.GetStringExtra(Intent.ExtraText));
+			Assert.Equal("東京駅の地図  http://127.0.0.1/s/1 #mapfan", intent.GetStringExtra(Intent.ExtraText));
 		}
 
 		[Fact]

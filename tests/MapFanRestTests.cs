@@ -450,5 +450,32 @@ namespace Tests
 				MessagingCenter.Unsubscribe<MFShowCommonViewMessage>(this, MFShowCommonViewMessage.MFMessage.DisplayAlert.ToString());
 			}
 		}
+
+		static string FreeFunctions(int gasStation, int parking)
+		{
+			return "<html><body><div id=\"mapfanpayfunction\"><span title=\"search_gasstation\">" + gasStation + "</span>"
+				+ "<span title=\"search_parking\">" + parking + "</span></div></body></html>";
+		}
+
+		// The server's list opens functions to free members: 1 opens one, any other number keeps it closed.
+		[Fact]
+		public async Task FreeFunctionsComeFromTheServersList()
+		{
+			string page = FreeFunctions(1, 2);
+			using (var server = new TestServer(r => TestServer.Text(200, "text/html", page)))
+			{
+				PointUrlsAt(new Dictionary<string, string> { { "UrlGBFunctionFree", server.Url + "function/free" } });
+				var member = MFMemberManagerModel.Shared();
+
+				await member.UpdateOpenFunction();
+				Assert.Equal("/function/free", server.Next().PathAndQuery);
+				Assert.True(member.IsGasStationFree);
+				Assert.False(member.IsParkingFree);
+
+				page = FreeFunctions(0, 0);
+				await member.UpdateOpenFunction();
+				Assert.False(member.IsGasStationFree);
+			}
+		}
 	}
 }

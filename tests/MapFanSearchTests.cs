@@ -2,11 +2,11 @@ using System;
 using System.Collections;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
-using System.Globalization;
+using System.Threading.Tasks;
+using System.Web;
+using LibBizSearchOnline;
 using LibBizSearchOnlineInfo;
 using System.Linq;
-using System.Reflection;
-using System.Resources;
 using System.Threading;
 using LanvaRex.Common.Message;
 using LanvaRex.ViewModels.Search;
@@ -15,6 +15,7 @@ using MapFan;
 using MapFan.Base;
 using MapFan.Droid;
 using MapFan.Models.History;
+using MapFan.Models.Map;
 using MapFan.Models.Search;
 using MapFan.Models.SpotInfo;
 using LanvaRex.Common.Message.Parameter;
@@ -44,48 +45,16 @@ namespace Tests
 
 		static readonly TestServer Server = new TestServer(r => answer(r));
 
+		// The search models read their URLs once, when they are made: the URLs point at the test
+		// server before any of them is.
 		static MapFanSearchTests()
 		{
-			PointSearchServerAt(Server.Url);
-		}
-
-		/// <summary>
-		/// The search server's URLs are the app's Strings resources; they are pointed at the test
-		/// server before the search models read them.
-		/// </summary>
-		static void PointSearchServerAt(string url)
-		{
-			var strings = typeof(App).Assembly.GetType("MapFan.Resources.Strings");
-			var field = strings.GetField("resourceMan", BindingFlags.Static | BindingFlags.NonPublic);
-			var original = (ResourceManager)strings.GetProperty("ResourceManager", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null);
-			field.SetValue(null, new UrlResources(original, new Dictionary<string, string>
+			PointUrlsAt(new Dictionary<string, string>
 			{
-				{ "UrlSearchFrw", url + "frw/?" },
-				{ "UrlSearchLst", url + "lst/?" },
-				{ "UrlSearchDtl", url + "dtl/?" },
-			}));
-		}
-
-		sealed class UrlResources : ResourceManager
-		{
-			readonly ResourceManager original;
-			readonly Dictionary<string, string> urls;
-
-			public UrlResources(ResourceManager original, Dictionary<string, string> urls)
-			{
-				this.original = original;
-				this.urls = urls;
-			}
-
-			public override string GetString(string name, CultureInfo culture)
-			{
-				return urls.TryGetValue(name, out var url) ? url : original.GetString(name, culture);
-			}
-
-			public override string GetString(string name)
-			{
-				return GetString(name, null);
-			}
+				{ "UrlSearchFrw", Server.Url + "frw/?" },
+				{ "UrlSearchLst", Server.Url + "lst/?" },
+				{ "UrlSearchDtl", Server.Url + "dtl/?" },
+			});
 		}
 
 		static string Kml(string body)
@@ -359,6 +328,133 @@ namespace Tests
 			Assert.Equal(new[] { -1, 101, 102 }, brands.Select(row => row.UniqueId));
 			Assert.Equal("パークA", brands[1].Title);
 			Assert.Equal("パークB", brands[2].Title);
+		}
+
+		/// <summary>
+		/// The query of the last request the search server got at this path.
+		/// </summary>
+		static System.Collections.Specialized.NameValueCollection LastQuery(string path)
+		{
+			var request = Server.Requests.Last(r => r.PathAndQuery.StartsWith(path));
+			return HttpUtility.ParseQueryString(new Uri(new Uri(Server.Url), request.PathAndQuery).Query);
+		}
+
+		static string Centre()
+		{
+			var centre = MFMapLatestValueDataModel.Instance.CurrentLocation;
+			return centre.Longitude + " " + centre.Latitude;
+		}
+
+		// The around search's genres come from the search info list; a genre's spots are searched around the map's
+		// centre and go to the map under the genre's name.
+		[Fact]
+		public void AroundSearchOfAGenreFindsItsSpotsNearTheMapCentre()
+		{
+			answer = r =>
+			{
+				if (r.PathAndQuery == "/info/genre.xml")
+					return TestServer.Text(200, "text/xml", "<?xml version=\"1.0\" encoding=\"utf-8\"?>\n<genrelist version=\"7\">"
+						+ "<genre type=\"200\" code=\"200\" name=\"ショッピング\"><genre type=\"201\" code=\"201\" name=\"コンビニ\" /></genre></genrelist>");
+				if (r.PathAndQuery.StartsWith("/info/genreicon_"))
+					return (200, "application/zip", IconZip("200.png", "201.png"));
+				if (r.PathAndQuery.StartsWith("/frw/") && r.PathAndQuery.Contains("&g=201&"))
+					return TestServer.Text(200, "text/xml", Kml("<ExtendedData><sl:hit>2</sl:hit></ExtendedData>"
+						+ "<Placemark><name>ハッピーマート芝公園店</name><Point><coordinates>139.7468,35.659,0</coordinates></Point></Placemark>"
+						+ "<Placemark><name>ミナトストア御成門店</name><Point><coordinates>139.7508,35.6605,0</coordinates></Point></Placemark>"));
+				return TestServer.Text(404, "text/plain", "");
+			};
+			var search = OpenSearch();
+			var info = MFSearchOnlineInfoModel.Instance;
+			MFSearchOnlineInfo.Instance.SetServerUrlInfo(new Dictionary<SeverUrlKey, string>
+			{
+				{ SeverUrlKey.GenreList, Server.Url + "info/genre.xml" },
+				{ SeverUrlKey.GenreIconBase, Server.Url + "info/genreicon_" },
+			});
+			info.CheckUpdate();
+			WaitFor(() => info.LargeGenreList?.Any(genre => genre.code == "200") == true, "the genre list is loaded");
+			var page = search.RootPage;
+			((MFSearchMainPage)page).ChangeTopScreen(MFSearchMainScreenType.AroundTop);
+			Tap(page, "searchListView", Rows(page, "searchListView").OfType<MFSearchListItemBaseModel>().Single(row => row.UniqueId == 200));
+			var convenienceStores = Rows(page, "searchListView").OfType<MFSearchListItemBaseModel>().Single(row => row.UniqueId == 201);
+			MFPlotSearchResultParameter plotted = null;
+			MessagingCenter.Subscribe<MFPropertyChangedMessage>(this, MFPropertyChangedMessage.MFMessage.PlotSearchResult.ToString(),
+				message => plotted = (MFPlotSearchResultParameter)message.Parameter);
+
+			Tap(page, "searchListView", convenienceStores);
+
+			WaitFor(() => plotted != null, "the spots go to the map");
+			MessagingCenter.Unsubscribe<MFPropertyChangedMessage>(this, MFPropertyChangedMessage.MFMessage.PlotSearchResult.ToString());
+			Assert.Equal(Centre(), LastQuery("/frw/")["m"]);
+			Assert.Equal("コンビニ", plotted.SearchWord);
+			Assert.Equal(new[] { "ハッピーマート芝公園店", "ミナトストア御成門店" }, plotted.SearchResultSpotInfoList.Select(spot => spot.Title));
+		}
+
+		// A spot's detail is asked for by its codes; the tourist spots' group reads the tourist data.
+		[Fact]
+		public void ASpotsDetailIsAskedForByItsCodes()
+		{
+			answer = r => r.PathAndQuery.StartsWith("/dtl/")
+				? TestServer.Text(200, "text/xml", Kml("<ExtendedData><sl:hit>1</sl:hit></ExtendedData><Placemark><name>東京タワー</name>"
+					+ "<Point><coordinates>139.745433,35.658581,0</coordinates></Point><ExtendedData><sl:tel>03-0000-0001</sl:tel></ExtendedData></Placemark>"))
+				: TestServer.Text(404, "text/plain", "");
+			var detail = MFSearchDetailModel.Instance;
+
+			Assert.Equal(MFSearchResultCode.Success, Task.Run(() => detail.Search(2510, 3, 12)).Result);
+			Assert.Equal("2510-3-12", LastQuery("/dtl/")["pk"]);
+			Assert.Equal("IpcWebKankou", LastQuery("/dtl/")["rsc"]);
+			var spot = Assert.Single(detail.SearchResult.Items);
+			Assert.Equal("東京タワー", spot.Name);
+			Assert.Equal("03-0000-0001", spot.TelNumber);
+
+			Assert.Equal(MFSearchResultCode.Success, Task.Run(() => detail.Search(100, 0, 16)).Result);
+			Assert.Equal("IpcWebSpotAll", LastQuery("/dtl/")["rsc"]);
+		}
+
+		[Fact]
+		public void GasStationsOfABrandAroundTheMapCentreComeWithTheirPrices()
+		{
+			answer = r => r.PathAndQuery.Contains("rsc=GasStation&")
+				? TestServer.Text(200, "text/xml", Kml("<ExtendedData><sl:hit>1</sl:hit></ExtendedData><Placemark><name>SS</name><ExtendedData>"
+					+ "<sl:lon>139.742</sl:lon><sl:lat>35.6545</sl:lat><sl:name>サンライズ石油 東麻布SS</sl:name><sl:r-fee>172</sl:r-fee><sl:h-fee>183</sl:h-fee>"
+					+ "<sl:id>1</sl:id><sl:self>true</sl:self><sl:alltime>false</sl:alltime><sl:distance>550</sl:distance><sl:detail>洗車 \\500</sl:detail>"
+					+ "</ExtendedData></Placemark>"))
+				: TestServer.Text(404, "text/plain", "");
+			MFSearchManagerModel.Instance.IsSearchAlongRoute = false;
+			var search = MFSearchGasStationModel.Instance;
+
+			Assert.Equal(MFSearchResultCode.Success, Task.Run(() => search.Search(1)).Result);
+			var query = LastQuery("/frw/");
+			Assert.Equal("1", query["gbr"]);
+			Assert.Equal(Centre(), query["m"]);
+			var station = Assert.Single(search.SearchResult.Items);
+			Assert.Equal("サンライズ石油 東麻布SS", station.Name);
+			Assert.Equal(("172", "183", "1", "550"), (station.RegularFee, station.HighOctaneFee, station.Brand, station.Distance));
+			Assert.True(station.IsSelfService);
+			Assert.False(station.IsAllTime);
+			// A backslash in the detail is shown as the yen sign.
+			Assert.Equal("洗車 ¥500", station.Detail);
+		}
+
+		[Fact]
+		public void ParkingOfABrandIsAskedForWithItsVacancyAndAllParkingWithout()
+		{
+			answer = r => r.PathAndQuery.Contains("rsc=Parking&")
+				? TestServer.Text(200, "text/xml", Kml("<ExtendedData><sl:hit>1</sl:hit></ExtendedData><Placemark><name>P</name><ExtendedData>"
+					+ "<sl:lon>139.755</sl:lon><sl:lat>35.657</sl:lat><sl:name>タイムパーク浜松町</sl:name><sl:ok>1</sl:ok><sl:id>102</sl:id>"
+					+ "<sl:distance>882</sl:distance></ExtendedData></Placemark>"))
+				: TestServer.Text(404, "text/plain", "");
+			MFSearchManagerModel.Instance.IsSearchAlongRoute = false;
+			var search = MFSearchParkingModel.Instance;
+
+			Assert.Equal(MFSearchResultCode.Success, Task.Run(() => search.Search("102")).Result);
+			Assert.Equal("102", LastQuery("/frw/")["pbr"]);
+			Assert.Equal("012", LastQuery("/frw/")["pit"]);
+			var parking = Assert.Single(search.SearchResult.Items);
+			Assert.Equal(("タイムパーク浜松町", "1", "102", "882"), (parking.Name, parking.SmallGroupCode, parking.MarkId, parking.Distance));
+
+			Assert.Equal(MFSearchResultCode.Success, Task.Run(() => search.Search()).Result);
+			Assert.Null(LastQuery("/frw/")["pbr"]);
+			Assert.Null(LastQuery("/frw/")["pit"]);
 		}
 
 		/// <summary>

@@ -1,10 +1,12 @@
 using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
+using System.Globalization;
 using System.IO;
 using System.IO.Compression;
 using System.Linq;
 using System.Reflection;
+using System.Resources;
 using System.Threading;
 using Android.Content;
 using MapFan.Droid;
@@ -74,6 +76,39 @@ namespace Tests
 			yield return element;
 			foreach (var child in element.LogicalChildren.OfType<Element>().SelectMany(Descendants))
 				yield return child;
+		}
+
+		/// <summary>
+		/// Points the app's URLs of these names (its Strings resources) at a test server; the other
+		/// resources stay as they are.
+		/// </summary>
+		public static void PointUrlsAt(Dictionary<string, string> urls)
+		{
+			var strings = typeof(MapFan.App).Assembly.GetType("MapFan.Resources.Strings");
+			var original = (ResourceManager)strings.GetProperty("ResourceManager", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null);
+			strings.GetField("resourceMan", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, new UrlResources(original, urls));
+		}
+
+		sealed class UrlResources : ResourceManager
+		{
+			readonly ResourceManager original;
+			readonly Dictionary<string, string> urls;
+
+			public UrlResources(ResourceManager original, Dictionary<string, string> urls)
+			{
+				this.original = original;
+				this.urls = urls;
+			}
+
+			public override string GetString(string name, CultureInfo culture)
+			{
+				return urls.TryGetValue(name, out var url) ? url : original.GetString(name, culture);
+			}
+
+			public override string GetString(string name)
+			{
+				return GetString(name, null);
+			}
 		}
 
 		/// <summary>
