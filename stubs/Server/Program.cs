@@ -139,7 +139,7 @@ namespace Server
 			if (resources.Length > 1)
 			{
 				var counts = resources.Select(resource => (resource, hit: IsSpotResource(resource) ? Spots(resource, word).Count() : Places(resource, word).Count())).ToList();
-				return Kml10(counts.Sum(count => count.hit), counts.Select(count => new XElement(Kml + "Folder",
+				return KmlDocument(counts.Sum(count => count.hit), counts.Select(count => new XElement(Kml + "Folder",
 					new XElement(Kml + "name", count.resource), new XElement(Kml + "ExtendedData", new XElement(Sl + "hit", count.hit)))));
 			}
 			string only = resources.FirstOrDefault();
@@ -150,10 +150,10 @@ namespace Server
 			if (IsSpotResource(only))
 			{
 				var spots = Spots(only, word).ToList();
-				return Kml10(spots.Count, Page(spots, r).Select(SpotPlacemark));
+				return KmlDocument(spots.Count, Page(spots, r).Select(SpotPlacemark));
 			}
 			var found = Places(only, word).ToList();
-			return Kml10(found.Count, Page(found, r).Select((place, i) => AddressPlacemark(place, i + 1)));
+			return KmlDocument(found.Count, Page(found, r).Select((place, i) => AddressPlacemark(place, i + 1)));
 		}
 
 		static bool IsSpotResource(string resource)
@@ -228,10 +228,10 @@ namespace Server
 			var shown = Page(found, r);
 			switch (resource)
 			{
-				case "GasStation": return Kml10(found.Count, shown.Select(pair => GasStationPlacemark(pair.spot, pair.distance)));
-				case "Parking": return Kml10(found.Count, shown.Select(pair => ParkingPlacemark(pair.spot, pair.distance)));
+				case "GasStation": return KmlDocument(found.Count, shown.Select(pair => GasStationPlacemark(pair.spot, pair.distance)));
+				case "Parking": return KmlDocument(found.Count, shown.Select(pair => ParkingPlacemark(pair.spot, pair.distance)));
 			}
-			return Kml10(found.Count, shown.Select(pair => SpotPlacemark(pair.spot)));
+			return KmlDocument(found.Count, shown.Select(pair => SpotPlacemark(pair.spot)));
 		}
 
 		static bool InGenre(Spot spot, string genre)
@@ -244,7 +244,7 @@ namespace Server
 		static Reply Detail(Request r)
 		{
 			var spots = data.Spots.Where(spot => Key(spot) == r.Query["pk"]).ToList();
-			return Kml10(spots.Count, spots.Select(SpotPlacemark));
+			return KmlDocument(spots.Count, spots.Select(SpotPlacemark));
 		}
 
 		static string Key(Spot spot)
@@ -291,7 +291,7 @@ namespace Server
 			return items.Skip(position - 1).Take(number);
 		}
 
-		static Reply Kml10(int hit, IEnumerable<XElement> content)
+		static Reply KmlDocument(int hit, IEnumerable<XElement> content)
 		{
 			return Xml(new XElement(Kml + "kml", new XAttribute(XNamespace.Xmlns + "sl", Sl),
 				new XElement(Kml + "Document", new XElement(Kml + "ExtendedData", new XElement(Sl + "hit", hit)), content)));
@@ -809,93 +809,17 @@ namespace Server
 	}
 
 	// Data.json
-	sealed class Data
-	{
-		public int ListVersion { get; set; }
-		public List<Genre> Genres { get; set; }
-		public List<Brand> GasStationBrands { get; set; }
-		public List<Brand> ParkingBrands { get; set; }
-		public List<Prefecture> Prefectures { get; set; }
-		public List<Spot> Spots { get; set; }
-		public List<News> News { get; set; }
-		public List<Product> Products { get; set; }
-		public Dictionary<string, int> FreeFunctions { get; set; }
-	}
-
-	sealed class Genre
-	{
-		public string Code { get; set; }
-		public string Name { get; set; }
-		public List<Genre> Genres { get; set; } = new List<Genre>();
-	}
-
-	sealed class Brand
-	{
-		public string Code { get; set; }
-		public string Name { get; set; }
-	}
-
-	sealed class Prefecture
-	{
-		public string Code { get; set; }
-		public string Name { get; set; }
-		public string Yomi { get; set; }
-		public double[] At { get; set; }
-		public List<City> Cities { get; set; }
-	}
-
-	sealed class City
-	{
-		public string Code { get; set; }
-		public string Name { get; set; }
-		public string Yomi { get; set; }
-		public double[] At { get; set; }
-		public List<Town> Towns { get; set; }
-	}
-
-	sealed class Town
-	{
-		public string Name { get; set; }
-		public string Yomi { get; set; }
-		public string Zip { get; set; }
-		public double[] At { get; set; }
-		public List<double[]> Chome { get; set; }
-	}
-
-	sealed class Spot
-	{
-		public int Seq { get; set; }
-		public int Genre { get; set; }
-		public int Chain { get; set; }
-		public string Brand { get; set; }
-		public string Name { get; set; }
-		public string Yomi { get; set; }
-		public string City { get; set; }
-		public string Addr { get; set; }
-		public string Zip { get; set; }
-		public double[] At { get; set; }
-		public string Tel { get; set; }
-		public string Hours { get; set; }
-		public string Comment { get; set; }
-		public int[] Fee { get; set; }
-		public string FeeDate { get; set; }
-		public bool Self { get; set; }
-		public bool AllDay { get; set; }
-		public int Vacancy { get; set; }
-	}
-
-	sealed class News
-	{
-		public int Id { get; set; }
-		public string Date { get; set; }
-		public string Title { get; set; }
-		public int Level { get; set; }
-		public string Body { get; set; }
-	}
-
-	sealed class Product
-	{
-		public string Id { get; set; }
-		public string Name { get; set; }
-	}
+	sealed record Data(int ListVersion, List<Genre> Genres, List<Brand> GasStationBrands, List<Brand> ParkingBrands, List<Prefecture> Prefectures,
+		List<Spot> Spots, List<News> News, List<Product> Products, Dictionary<string, int> FreeFunctions);
+	sealed record Genre(string Code, string Name, List<Genre> Genres);
+	sealed record Brand(string Code, string Name);
+	sealed record Prefecture(string Code, string Name, string Yomi, double[] At, List<City> Cities);
+	sealed record City(string Code, string Name, string Yomi, double[] At, List<Town> Towns);
+	sealed record Town(string Name, string Yomi, string Zip, double[] At, List<double[]> Chome);
+	// A gas station has a brand, prices (regular, high octane) and their date, self service and all-day opening; a
+	// parking lot a brand and its vacancy (0 free, 1 crowded, 2 full).
+	sealed record Spot(int Seq, int Genre, int Chain, string Brand, string Name, string Yomi, string City, string Addr, string Zip, double[] At,
+		string Tel, string Hours, string Comment, int[] Fee, string FeeDate, bool Self, bool AllDay, int Vacancy);
+	sealed record News(int Id, string Date, string Title, int Level, string Body);
+	sealed record Product(string Id, string Name);
 }
