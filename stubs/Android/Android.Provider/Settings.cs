@@ -1,5 +1,6 @@
-// Stand-in for Android.Provider.Settings (Xamarin.Android): the system settings. None is set here, so a setting reads
-// as the default value (0).
+// Stand-in for Android.Provider.Settings (Xamarin.Android): the system settings. The device's location is on in high
+// accuracy mode (Settings.Secure.LOCATION_MODE_HIGH_ACCURACY, 3); no other setting is set, so it reads as the default
+// value (0).
 using System;
 using Android.Content;
 using Android.Runtime;
@@ -16,7 +17,7 @@ namespace Android.Provider
 
 			public static int GetInt(ContentResolver cr, string name)
 			{
-				return 0;
+				return name == LocationMode ? 3 : 0;
 			}
 		}
 	}
