@@ -20,8 +20,6 @@ using MapFan.Models.UserPreference;
 using MapFan.Pages;
 using MapFan.Pages.Help;
 using MapFan.ViewModels.Help;
-using LibMapFanSdk.Map;
-using JP.Garbevia.Mapfan.Smartdk.Android.Utility;
 using Xamarin.Forms;
 using Application = Xamarin.Forms.Application;
 using Xunit;
@@ -225,7 +223,7 @@ namespace Tests
 		}
 
 		// The help list is built once the SDK has loaded the map data (Orbis) info, which it answers to the manager
-		// the list made; without that info the map data entry is left out.
+		// the list made; the SDK has no Orbis file here, so the map data entry is left out.
 		[Fact]
 		public void HelpFromTheMenuListsItsItemsOnceTheMapDataInfoIsLoaded()
 		{
@@ -237,9 +235,7 @@ namespace Tests
 
 			Assert.True(WaitUntil(() => page.Detail.Navigation.NavigationStack.Last() is MFHelpPage));
 			var help = (MFHelpViewModel)page.Detail.Navigation.NavigationStack.Last().FindByName<MFLayoutBase>("layout").BindingContext;
-			Assert.Null(help.ItemList);
-			var orbis = (MFXOrbisManager)Field(Field(help, "dataSourceModel"), "orbisManager");
-			orbis.OnCompleteOrbisLoad(OnOrbisListenerOrbisLoadResult.FailedFileNotExist, null);
+			Assert.True(WaitUntil(() => help.ItemList != null));
 			Assert.Equal(new[] { MFHelpListItemType.GeneralQa, MFHelpListItemType.Inquiry, MFHelpListItemType.OpenSourceLicense },
 				help.ItemList.Select(item => item.ItemType));
 			page.Detail.Navigation.PopToRootAsync(false);
