@@ -83,15 +83,34 @@ namespace Tests
 			Assert.Equal(35.681, spot.GetRouteSearchLocations().latitude);
 		}
 
+		/// <summary>
+		/// Sets the route search's points as the given call does and waits till it has its goal: each point's address
+		/// is asked of the reverse geocoding server when the user uses online data (here one on this machine knowing none).
+		/// </summary>
+		static void SetRoutePoints(Action<MFRouteSearchPointSettingsViewModel> setPoints)
+		{
+			var geocoding = MFAddressReverseGeoCodingModel.Instance;
+			string url = geocoding.BaseUrl;
+			using (var server = new TestServer(request => TestServer.Text(404, "text/plain", ""))) {
+				geocoding.BaseUrl = server.Url + "?";
+				try {
+					setPoints(MFRouteSearchPointSettingsViewModel.Instance);
+					Assert.True(WaitUntil(() => MFRouteSearchPointSettingsViewModel.Instance.RouteSearchPointList.Last().SpotInfo != null));
+				} finally {
+					geocoding.BaseUrl = url;
+				}
+			}
+		}
+
 		[Fact]
 		public void RouteSearchWithAGivenConditionSetsStartViaPointsAndGoalInOrder()
 		{
 			var settings = MFRouteSearchPointSettingsViewModel.Instance;
 
-			settings.RouteSearchSpecifiedCondition(new LibMapFanSdk.RouteSearch.MFXRouteSearchParameter(),
+			SetRoutePoints(s => s.RouteSearchSpecifiedCondition(new LibMapFanSdk.RouteSearch.MFXRouteSearchParameter(),
 				MFRouteSearchModel.MFRouteSearchRouteType.WalkRouteTag,
 				new MFXLocation(35.0, 139.0), new MFXLocation(35.9, 139.9),
-				new List<MFXLocation> { new MFXLocation(35.3, 139.3), null, new MFXLocation(35.6, 139.6) });
+				new List<MFXLocation> { new MFXLocation(35.3, 139.3), null, new MFXLocation(35.6, 139.6) }));
 
 			Assert.Equal(new[]
 				{
@@ -110,8 +129,8 @@ namespace Tests
 			var settings = MFRouteSearchPointSettingsViewModel.Instance;
 			var vias = Enumerable.Range(1, 6).Select(i => new MFXLocation(35.0 + i / 10.0, 139.0)).ToList();
 
-			settings.RouteSearchSpecifiedCondition(null, MFRouteSearchModel.MFRouteSearchRouteType.Unknown,
-				new MFXLocation(35.0, 139.0), new MFXLocation(36.0, 139.0), vias);
+			SetRoutePoints(s => s.RouteSearchSpecifiedCondition(null, MFRouteSearchModel.MFRouteSearchRouteType.Unknown,
+				new MFXLocation(35.0, 139.0), new MFXLocation(36.0, 139.0), vias));
 
 			Assert.Equal(MFRouteSearchModel.MaxViaPointCount + 2, settings.RouteSearchPointList.Count);
 			Assert.Equal(MFRouteSearchModel.MFRouteSearchPointType.ViaPoint5, settings.RouteSearchPointList[5].PointType);
@@ -363,6 +382,63 @@ namespace Tests
 			Assert.False(MFUserPreferenceModel.Instance.UseOrbis);
 			orbis.Dispose();
 			MFUserPreferenceModel.Instance.UseOrbis = useOrbis;
+		}
+
+		/// <summary>
+		/// The app started from the launcher as after its first run, once its map view is up.
+		/// </summary>
+		static MFXMapView StartOnTheMap(out MapFan.Droid.MainActivity activity)
+		{
+			AsAfterFirstRun();
+			activity = Start(LauncherIntent());
+			MFXMapView map = null;
+			Assert.True(WaitUntil(() => {
+				var page = Xamarin.Forms.Application.Current.MainPage as MapFan.Pages.MFMasterDetailPage;
+				var layout = ((MapFan.Pages.MFDetailPage)page?.FindByName("pageDetail"))?.MapLayout;
+				map = ((Xamarin.Forms.AbsoluteLayout)layout?.FindByName("mapAbsoluteLayout"))?.Children.OfType<MFXMapView>().FirstOrDefault();
+				return map != null && (bool)Field(layout.BindingContext, "isFinishMapViewFinishLoading");
+			}));
+			return map;
+		}
+
+		[Fact]
+		public void TheNextStartOpensTheMapAtTheScaleTheLastOneLeft()
+		{
+			MapFan.Droid.MainActivity activity;
+			var map = StartOnTheMap(out activity);
+			double started = map.ScaleLevel;
+
+			// The user zooms in with the map's scale button, and leaves the app.
+			MapFan.ViewModels.Map.MFMapChangeScaleViewModel.Instance.ChangeScalePlusTappedCommand.Execute(null);
+			double zoomed = map.ScaleLevel;
+			Assert.NotEqual(started, zoomed);
+			activity.PerformPause();
+			Assert.Equal(zoomed, MFUserPreferenceModel.Instance.LatestScale);
+
+			map = StartOnTheMap(out activity);
+			Assert.Equal(zoomed, map.ScaleLevel);
+			activity.PerformPause();
+		}
+
+		[Fact]
+		public void ALongPressOnTheMapOpensTheSpotInfoWithItsMapCode()
+		{
+			bool online = MFUserPreferenceModel.Instance.UseOnlineData;
+			MFUserPreferenceModel.Instance.UseOnlineData = false;
+			MapFan.Droid.MainActivity activity;
+			var map = StartOnTheMap(out activity);
+			try {
+				// The engine reports the user's long press to the gesture listener the map view gave it.
+				((IOnGestureListener)Field(map, "MapControl")).OnLongPress(new Location(139.767, 35.681));
+
+				var spotInfo = MapFan.ViewModels.SpotInfo.MFSpotInfoViewModel.Instance;
+				Assert.Equal(SpotType.Temp, spotInfo.SpotInfoLabelViewModel.SpotInfoLabel.Type);
+				var mapCode = Assert.Single(spotInfo.SpotInfoDetailViewModel.SpotInfoDetailList, item => item.SpotInfo == MFSpotInfo.Mapcode);
+				Assert.Matches(@"^\d+\*\d\d$", mapCode.Label);
+			} finally {
+				activity.PerformPause();
+				MFUserPreferenceModel.Instance.UseOnlineData = online;
+			}
 		}
 
 		[Fact]

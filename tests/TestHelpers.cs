@@ -56,6 +56,13 @@ namespace Tests
 			return activity;
 		}
 
+		public static Intent LauncherIntent()
+		{
+			var intent = new Intent(Intent.ActionMain);
+			intent.AddCategory(Intent.CategoryLauncher);
+			return intent;
+		}
+
 		public static Intent LinkIntent(string url)
 		{
 			return new Intent(Intent.ActionView, Android.Net.Uri.Parse(url));

@@ -148,7 +148,12 @@ namespace Android.Runtime
 			var javaObject = value as IJavaObject;
 			if (javaObject != null)
 			{
-				return ToLocalJniHandle(javaObject);
+				var handle = ToLocalJniHandle(javaObject);
+				lock (classHandles)
+				{
+					localRefs[handle] = value;
+				}
+				return handle;
 			}
 			if (value is string || value is IList)
 			{

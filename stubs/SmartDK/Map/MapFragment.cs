@@ -1,7 +1,9 @@
 // Stand-in for JP.Garbevia.Mapfan.Smartdk.Android.Map.MapFragment (the map SDK's Java fragment, not bound by 001): the
-// map view of the SDK with its layers and settings. The map engine and its data aren't here: nothing is drawn, no
-// listener is called but the map listener's OnActivateView (the view is up), lookups in the map data find nothing,
-// and screen and map coordinates don't convert (null). The fragment keeps the view settings it is given.
+// map view of the SDK with its layers and settings. The map engine and its data aren't here: nothing is drawn, lookups
+// in the map data find nothing, and screen and map coordinates don't convert (null). The fragment starts from the SDK
+// manager's map start-up parameter (centre, scale, angles, style, online map) and keeps the view settings it is given;
+// it reports to its map listener that the view is up (OnActivateView) and, as the engine does, a changed scale or
+// centre, and calls no other listener.
 using System;
 using System.Collections.Generic;
 using Android.Runtime;
@@ -55,6 +57,16 @@ namespace JP.Garbevia.Mapfan.Smartdk.Android.Map
 
 		public MapFragment()
 		{
+			var parameter = SmartDKManager.Current == null ? null : SmartDKManager.Current.MapStartUpParameter;
+			if (parameter != null)
+			{
+				MapAngle = parameter.MapAngle;
+				CameraAngle = parameter.CameraAngle;
+				scaleLevel = parameter.MapScaleLevel;
+				centerPosition = parameter.CenterPosition ?? centerPosition;
+				mapStyle = parameter.MapStyle ?? mapStyle;
+				UseOnlineMap = parameter.UseOnlineMap;
+			}
 		}
 
 		protected MapFragment(IntPtr javaReference, JniHandleOwnership transfer)
@@ -71,8 +83,19 @@ namespace JP.Garbevia.Mapfan.Smartdk.Android.Map
 
 		public virtual int MapAngle { get; private set; }
 		public virtual int CameraAngle { get; private set; }
-		public virtual double MapScaleLevel { get; set; }
-		public virtual Location CenterPosition { get; private set; } = new Location(0, 0);
+		double scaleLevel;
+		Location centerPosition = new Location(0, 0);
+		IOnMapListener mapListener;
+
+		public virtual double MapScaleLevel {
+			get { return scaleLevel; }
+			set {
+				scaleLevel = value;
+				if (mapListener != null)
+					mapListener.OnChangedMapScaleLevel(value);
+			}
+		}
+		public virtual Location CenterPosition { get { return centerPosition; } }
 		public virtual global::Android.Graphics.Point CenterOffset { get; private set; } = new global::Android.Graphics.Point(0, 0);
 		public virtual bool AnnotationCollision { get; set; }
 		public virtual bool UseOnlineMap { get; set; }
@@ -106,7 +129,9 @@ namespace JP.Garbevia.Mapfan.Smartdk.Android.Map
 
 		public virtual void SetCenterPosition(Location location, bool animated)
 		{
-			CenterPosition = location;
+			centerPosition = location;
+			if (mapListener != null)
+				mapListener.OnChangedMapCenter(location);
 		}
 
 		public virtual void SetCenterOffset(global::Android.Graphics.Point offset, bool center, bool animated)
@@ -137,6 +162,7 @@ namespace JP.Garbevia.Mapfan.Smartdk.Android.Map
 		// reported once, half a second after the first listener is set, off the caller's thread.
 		public virtual void SetMapListener(IOnMapListener listener)
 		{
+			mapListener = listener;
 			if (listener == null || activated)
 				return;
 			activated = true;
