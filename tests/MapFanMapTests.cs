@@ -140,8 +140,8 @@ namespace Tests
 		}
 
 		/// <summary>
-		/// The SDK's route search condition as the app fills it in. The SDK stand-in keeps nothing,
-		/// so this one keeps what the setters are given.
+		/// The SDK's route search condition as the app fills it in. The SDK's own keeps its settings but
+		/// not its points, so this one keeps both, by name, where the test reads them.
 		/// </summary>
 		sealed class KeptCondition : RouteSearchParameter
 		{

@@ -268,7 +268,8 @@ namespace Android.Runtime
 		}
 
 		/// <summary>
-		/// Runs a method of a Java-side object or class; a setX, getX, isX it doesn't declare keeps or reads a value.
+		/// Runs a method of a Java-side object or class; a setX, getX, isX it doesn't declare keeps or reads a value (a
+		/// setter answers that it took it).
 		/// </summary>
 		static unsafe object Invoke(object target, Type type, IntPtr jmethod, JValue* parms)
 		{
@@ -295,7 +296,7 @@ namespace Android.Runtime
 			if (name.StartsWith("set", StringComparison.Ordinal) && types.Count == 1)
 			{
 				Keep(target, name.Substring(3), Arguments(null, types, parms)[0]);
-				return null;
+				return true;
 			}
 			int prefix = name.StartsWith("get", StringComparison.Ordinal) ? 3 : name.StartsWith("is", StringComparison.OrdinalIgnoreCase) ? 2 : 0;
 			return prefix > 0 && types.Count == 0 ? Kept(target, name.Substring(prefix)) : null;

@@ -39,21 +39,13 @@ namespace JP.Garbevia.Mapfan.Smartdk.Android.Map
 			}
 		}
 
-		sealed class FragmentVics : Vics
-		{
-			public FragmentVics()
-				: base(IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
-			{
-			}
-		}
-
 		MapStyle mapStyle = MapStyle.MapStyleStandard;
 		readonly GeometryCollection geometryCollection = new GeometryCollection();
 		readonly RouteCollection routeCollection = new RouteCollection();
 		readonly MapParams mapParams = new MapParams();
 		readonly Cache cache = new Cache();
 		readonly MapUiSettings mapUiSettings = new MapUiSettings();
-		readonly Vics vics = new FragmentVics();
+		readonly Vics vics = Java.Lang.Object.GetObject<Vics>(JNIEnv.StartCreateInstance("jp/garbevia/mapfan/smartdk/android/map/Vics", "()V"), JniHandleOwnership.TransferLocalRef);
 
 		public MapFragment()
 		{
