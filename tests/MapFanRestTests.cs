@@ -280,61 +280,70 @@ namespace Tests
 				.Single(item => item.DisplayItemType == typeof(MFSettingsVICSFineLine)).IsToggled);
 		}
 
-		[Fact]
-		public void WithoutLocalMapDataTheDataManagerOffersTheDownloadAndNoRemoval()
-		{
-			// The map SDK stand-in reports no local data.
-			var page = Show(() => new MFDataManagerListPage());
-			var viewModel = (MFDataManagerListViewModel)ViewModelOf(page);
-
-			var section = Assert.Single(viewModel.ItemList);
-			Assert.Equal(new[] { MFDataManagerItemType.Download, MFDataManagerItemType.ClearOnlineCache }, section.Select(item => item.ItemType));
-			// Until the server has told what it holds, the download stays disabled.
-			Assert.True(section.First().Disabled);
-		}
-
 		/// <summary>
-		/// The removal's error alert, once the app shows one that was not there before.
+		/// The alert with the given message, once the app shows one that was not there before.
 		/// </summary>
-		static Android.App.AlertDialog RemovalError(ICollection<Android.App.Dialog> before)
+		static Android.App.AlertDialog Alert(ICollection<Android.App.Dialog> before, string message)
 		{
 			Android.App.AlertDialog shown = null;
 			WaitFor(() => (shown = Android.App.HostScreen.Dialogs.OfType<Android.App.AlertDialog>()
-				.LastOrDefault(d => !before.Contains(d) && d.Message == MapFan.Resources.Strings.DataManagerErrorRemoveDataBody)) != null);
+				.LastOrDefault(d => !before.Contains(d) && d.Message == message)) != null);
 			return shown;
 		}
 
-		[Fact]
-		public void RemovingTheMapDataGoesOnlineAndWithoutTheEnginesSuccessOnlyClosingTheAppIsOffered()
+		/// <summary>
+		/// Pushes the page on the given one's navigation as the app does, and shows it.
+		/// </summary>
+		static T Push<T>(Page from, T page) where T : Page
 		{
-			// The list's removal item opens the confirmation; the map engine, which removes the
-			// data, is the SDK stand-in and answers no result. Without local data the app's start
-			// puts the map online, so a map left by other tests does not switch.
-			var preference = MFUserPreferenceModel.Instance;
-			var wasOnline = preference.UseOnlineData;
-			preference.UseOnlineData = true;
-			var before = Android.App.HostScreen.Dialogs.ToList();
-			var confirm = Show(() => new MFConfirmRemoveDataPage());
-			var online = new List<object>();
-			MessagingCenter.Subscribe<MFPropertyChangedMessage>(this, MFPropertyChangedMessage.MFMessage.ChangeOnlineMode.ToString(),
-				sender => online.Add(sender.Parameter));
-			try
-			{
-				((MFConfirmRemoveDataViewModel)ViewModelOf(confirm)).DeleteButtonTappedCommand.Execute(null);
-				WaitFor(() => confirm.Navigation.NavigationStack.Last() is MFRemoveDataPage);
-				Assert.Equal(new object[] { true }, online);
-				Appear(confirm.Navigation.NavigationStack.Last(), confirm);
+			from.Navigation.PushAsync(page);
+			Appear(page, from);
+			return page;
+		}
 
-				var error = RemovalError(before);
-				Assert.Null(error.GetButton((int)Android.Content.DialogButtonType.Negative));
-				error.GetButton((int)Android.Content.DialogButtonType.Positive).PerformClick();
-				Assert.True(((Android.App.Activity)Forms.Context).IsFinishing);
-			}
-			finally
-			{
-				MessagingCenter.Unsubscribe<MFPropertyChangedMessage>(this, MFPropertyChangedMessage.MFMessage.ChangeOnlineMode.ToString());
-				preference.UseOnlineData = wasOnline;
-			}
+		[Fact]
+		public void TheDataManagerDownloadsTheMapDataListsItAndRemovesIt()
+		{
+			// The map data goes to the internal storage, where there is none yet.
+			Forms.Init(new Android.App.Activity(), null);
+			MFLibSdkDownloaderModel.SetupSaveDataFolderType(MFXDownloadSaveFolderType.InternalStorage);
+			var root = Forms.Context.GetExternalFilesDir(null).Path;
+			Directory.Delete(root, true);
+			var list = Show(() => new MFDataManagerListPage());
+			var viewModel = (MFDataManagerListViewModel)ViewModelOf(list);
+			var shown = viewModel.ItemList;
+
+			// Once the SDK has told what its server holds and what it can do, the download is offered.
+			WaitFor(() => viewModel.ItemList != shown);
+			var section = Assert.Single(viewModel.ItemList);
+			Assert.Equal(new[] { MFDataManagerItemType.Download, MFDataManagerItemType.ClearOnlineCache }, section.Select(item => item.ItemType));
+
+			// The app lets a member who may download confirm it (nobody here is one) and shows its progress: the SDK
+			// downloads the data and the app says it is done.
+			var before = Android.App.HostScreen.Dialogs.ToList();
+			var download = Push(list, new MFDownloadPage());
+			var done = Alert(before, MapFan.Resources.Strings.DataManagerFinishDownloadBody);
+			Assert.Equal(1.0, ((MFDownloadViewModel)ViewModelOf(download)).Progress);
+			done.GetButton((int)Android.Content.DialogButtonType.Positive).PerformClick();
+			WaitFor(() => list.Navigation.NavigationStack.Last() == list);
+			Appear(list, download);
+
+			// The list shows the local data's version and offers its move and removal.
+			var local = viewModel.ItemList.Last();
+			Assert.Equal(string.Format(MapFan.Resources.Strings.DataManagerListDataFormat, "2024", "10", "1"), local.Detail);
+			Assert.Equal(new[] { MFDataManagerItemType.Move, MFDataManagerItemType.Remove, MFDataManagerItemType.ClearOnlineCache }, local.Select(item => item.ItemType));
+			Assert.True(File.Exists(Path.Combine(root, "MAP", "map.dat")));
+
+			viewModel.ItemTappedCommand.Execute(local.Single(item => item.ItemType == MFDataManagerItemType.Remove));
+			var confirm = (MFConfirmRemoveDataPage)list.Navigation.NavigationStack.Last();
+			Appear(confirm, list);
+			((MFConfirmRemoveDataViewModel)ViewModelOf(confirm)).DeleteButtonTappedCommand.Execute(null);
+			WaitFor(() => list.Navigation.NavigationStack.Last() is MFRemoveDataPage);
+			Appear(list.Navigation.NavigationStack.Last(), confirm);
+
+			WaitFor(() => list.Navigation.NavigationStack.Last() is MFFinishedRemoveDataPage);
+			Assert.False(MFLibSdkDownloaderModel.IsExistDownloadData());
+			Assert.False(Directory.Exists(Path.Combine(root, "MAP")));
 		}
 
 		[Fact]
@@ -349,16 +358,23 @@ namespace Tests
 			preference.MoveFromSaveFolderType = MFMoveDataSaveFolderType.InternalStorage;
 			preference.MoveToSaveFolderType = MFMoveDataSaveFolderType.SdCard;
 			var engine = MFXSmartDKManager.Shared();
-			var before = Android.App.HostScreen.Dialogs.ToList();
+			var roots = new[] { Forms.Context.GetExternalFilesDir(null).Path, Forms.Context.GetExternalFilesDirs(null).Last().Path };
+			foreach (var root in roots)
+			{
+				Directory.CreateDirectory(Path.Combine(root, "MAP"));
+				File.WriteAllText(Path.Combine(root, "datainfo.def"), "2024\n10\n1\n");
+			}
 			try
 			{
 				// The engine is asked to remove the data of the folders it is pointed at.
-				Show(() => new MFRemoveDataPage { ToPageType = RemoveDataToPageType.ApplicationExitWithDeleteTo });
+				var page = Show(() => new MFRemoveDataPage { ToPageType = RemoveDataToPageType.ApplicationExitWithDeleteTo });
 				Assert.StartsWith(card.FullName, engine.MapFolder);
 				Assert.Equal(MFMoveLocalDataStatus.DeleteTo, preference.MoveStatus);
 
-				// Once it has answered, the data is the internal storage's again and the move is over.
-				RemovalError(before);
+				// Once it has removed the copy, the data is the internal storage's again and the move is over.
+				WaitFor(() => page.Navigation.NavigationStack.Last() is MFFinishedRemoveDataPage);
+				Assert.False(Directory.Exists(Path.Combine(roots[1], "MAP")));
+				Assert.True(Directory.Exists(Path.Combine(roots[0], "MAP")));
 				Assert.Equal(Forms.Context.GetExternalFilesDir(null).Path + "/MAP", engine.MapFolder);
 				Assert.Equal(MFXDownloadSaveFolderType.InternalStorage, preference.SaveFolderType);
 				Assert.Equal(MFMoveLocalDataStatus.Waiting, preference.MoveStatus);
