@@ -44,7 +44,9 @@ namespace Android.Runtime
 		static readonly Dictionary<IntPtr, object> localRefs = new Dictionary<IntPtr, object>();
 		static readonly Dictionary<IntPtr, object> staticRefs = new Dictionary<IntPtr, object>();
 		static readonly ConditionalWeakTable<object, Dictionary<string, object>> keptValues = new ConditionalWeakTable<object, Dictionary<string, object>>();
+		static readonly Dictionary<KeyValuePair<Type, IntPtr>, MethodInfo> methods = new Dictionary<KeyValuePair<Type, IntPtr>, MethodInfo>();
 		static long lastHandle;
+		static int sweepAt = 4096;
 
 		static IntPtr NewHandle()
 		{
@@ -88,12 +90,21 @@ namespace Android.Runtime
 		}
 
 		/// <summary>
-		/// A new handle for an object, held in the given references (local or static ones) or by its holders alone.
+		/// A new handle for an object, held in the given references (local or static ones) or by its holders alone; the
+		/// handles of objects gone are dropped now and then.
 		/// </summary>
 		static IntPtr NewObjectHandle(object value, Dictionary<IntPtr, object> references)
 		{
 			lock (classHandles)
 			{
+				if (objects.Count >= sweepAt)
+				{
+					foreach (var gone in objects.Where(pair => !pair.Value.IsAlive).Select(pair => pair.Key).ToList())
+					{
+						objects.Remove(gone);
+					}
+					sweepAt = Math.Max(4096, 2 * objects.Count);
+				}
 				var handle = NewHandle();
 				objects[handle] = new WeakReference(value);
 				if (!(value is string))
@@ -283,8 +294,16 @@ namespace Android.Runtime
 			}
 			string name = member.Key;
 			var types = ParameterTypes(member.Value);
-			var method = type.GetMethods(BindingFlags.Public | (target == null ? BindingFlags.Static : BindingFlags.Instance))
-				.FirstOrDefault(m => m.Name == name && Matches(m.GetParameters(), types));
+			MethodInfo method;
+			var key = new KeyValuePair<Type, IntPtr>(type, jmethod);
+			lock (methods)
+			{
+				if (!methods.TryGetValue(key, out method))
+				{
+					method = methods[key] = type.GetMethods(BindingFlags.Public | (target == null ? BindingFlags.Static : BindingFlags.Instance))
+						.FirstOrDefault(m => m.Name == name && Matches(m.GetParameters(), types));
+				}
+			}
 			if (method != null)
 			{
 				return method.Invoke(target, BindingFlags.DoNotWrapExceptions, null, Arguments(method.GetParameters(), types, parms), null);

@@ -43,6 +43,14 @@ namespace Java.Lang
 			{
 				lock (peers)
 				{
+					if (peers.Count >= sweepAt)
+					{
+						foreach (var gone in System.Linq.Enumerable.ToList(System.Linq.Enumerable.Where(peers, pair => !pair.Value.IsAlive)))
+						{
+							peers.Remove(gone.Key);
+						}
+						sweepAt = System.Math.Max(4096, 2 * peers.Count);
+					}
 					peers[value] = new WeakReference(this);
 				}
 			}
@@ -67,7 +75,9 @@ namespace Java.Lang
 			}
 		}
 
+		// The wrapper of each handle while it lives; those of wrappers gone are dropped now and then.
 		static readonly System.Collections.Generic.Dictionary<IntPtr, WeakReference> peers = new System.Collections.Generic.Dictionary<IntPtr, WeakReference>();
+		static int sweepAt = 4096;
 
 		public static T GetObject<T>(IntPtr handle, JniHandleOwnership transfer) where T : class, IJavaObject
 		{
@@ -85,17 +95,19 @@ namespace Java.Lang
 			{
 				return null;
 			}
-			object peer = JNIEnv.GetJavaObject(handle) as IJavaObject;
+			// A C# object passed to Java stands for itself.
+			var self = JNIEnv.GetJavaObject(handle) as IJavaObject;
+			object peer = self;
 			lock (peers)
 			{
 				WeakReference reference;
-				if (peer == null && peers.TryGetValue(handle, out reference))
+				if (self == null && peers.TryGetValue(handle, out reference))
 				{
 					peer = reference.Target;
 				}
 				if (!type.IsInstanceOfType(peer))
 				{
-					peer = type.IsAbstract || JNIEnv.GetJavaObject(handle) is IJavaObject ? null : Activator.CreateInstance(type,
+					peer = self != null || type.IsAbstract ? null : Activator.CreateInstance(type,
 						System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic,
 						null, new object[] { handle, JniHandleOwnership.DoNotTransfer }, null);
 				}
