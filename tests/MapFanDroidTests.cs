@@ -1,7 +1,9 @@
 using System;
 using System.Collections;
+using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
+using System.Web;
 using Android.App;
 using Android.Content;
 using LanvaRex.Common;
@@ -20,8 +22,6 @@ using MapFan.Models.UserPreference;
 using MapFan.Pages;
 using MapFan.Pages.Help;
 using MapFan.ViewModels.Help;
-using LibMapFanSdk.Map;
-using JP.Garbevia.Mapfan.Smartdk.Android.Utility;
 using Xamarin.Forms;
 using Application = Xamarin.Forms.Application;
 using Xunit;
@@ -37,21 +37,6 @@ namespace Tests
 	public class MapFanDroidTests
 	{
 		const string RouteSearchLink = "mapfannavi://navi.mapfan.example/?mode=routesearch&start=35.6,139.7&goal=35.681,139.767";
-
-		static Intent LauncherIntent()
-		{
-			var intent = new Intent(Intent.ActionMain);
-			intent.AddCategory(Intent.CategoryLauncher);
-			return intent;
-		}
-
-		static MFMasterDetailPage WaitForMap()
-		{
-			WaitUntil(() => Application.Current.MainPage is MFMasterDetailPage);
-			var page = Assert.IsType<MFMasterDetailPage>(Application.Current.MainPage);
-			Assert.NotNull(page.FindByName<MFDetailPage>("pageDetail").MapLayout);
-			return page;
-		}
 
 		[Fact]
 		public void LauncherStartReachesTheMasterDetailPageWithTheMap()
@@ -215,17 +200,8 @@ namespace Tests
 			Assert.False(networkUtil.IsConnected);
 		}
 
-		/// <summary>
-		/// The user taps that item of the master page's menu.
-		/// </summary>
-		static void TapMenu(MFMasterDetailPage page, MFMenu menu)
-		{
-			var list = (ListView)((StackLayout)page.Master.FindByName<MFLayoutBase>("menuLayout").Content).Children[0];
-			list.SelectedItem = list.ItemsSource.Cast<MFMenuItemBaseModel>().Single(item => item.Menu == menu);
-		}
-
 		// The help list is built once the SDK has loaded the map data (Orbis) info, which it answers to the manager
-		// the list made; without that info the map data entry is left out.
+		// the list made; the SDK has no Orbis file here, so the map data entry is left out.
 		[Fact]
 		public void HelpFromTheMenuListsItsItemsOnceTheMapDataInfoIsLoaded()
 		{
@@ -237,33 +213,36 @@ namespace Tests
 
 			Assert.True(WaitUntil(() => page.Detail.Navigation.NavigationStack.Last() is MFHelpPage));
 			var help = (MFHelpViewModel)page.Detail.Navigation.NavigationStack.Last().FindByName<MFLayoutBase>("layout").BindingContext;
-			Assert.Null(help.ItemList);
-			var orbis = (MFXOrbisManager)Field(Field(help, "dataSourceModel"), "orbisManager");
-			orbis.OnCompleteOrbisLoad(OnOrbisListenerOrbisLoadResult.FailedFileNotExist, null);
+			Assert.True(WaitUntil(() => help.ItemList != null));
 			Assert.Equal(new[] { MFHelpListItemType.GeneralQa, MFHelpListItemType.Inquiry, MFHelpListItemType.OpenSourceLicense },
 				help.ItemList.Select(item => item.ItemType));
 			page.Detail.Navigation.PopToRootAsync(false);
 			activity.PerformPause();
 		}
 
-		// The spot info's share button: the link is the web map's address of the spot, a bookmark's with its id.
-		// The shortener can't be reached here, so the long link is sent.
+		// The spot info's share button: the link is the web map's address of the spot, a bookmark's with its id,
+		// and the shortener's short link for it is what is shared.
 		[Fact]
-		public void SharingABookmarkedSpotSendsItsWebMapLink()
+		public void SharingABookmarkedSpotSendsTheShortLinkOfItsWebMapLink()
 		{
 			Xamarin.Forms.Forms.Init(new MainActivity(), null);
 			var application = new SharingApplication();
 			application.OnCreate();
 			var spot = new MFSpotInfoModel(new MFLocation(139.767, 35.681), "東京都 千代田区") {
 				Type = SpotType.Bookmark, Title = "東京駅", Zipcode = "1000005", SpotId = "s1" };
-
-			MFShareModel.Instance.ShareSpot(spot);
-
 			Intent intent;
-			Assert.True(application.Started.TryTake(out intent, TimeSpan.FromSeconds(30)), "nothing was shared");
+			using (var server = new TestServer(r => TestServer.Text(200, "application/json", "{\"status_code\":200,\"data\":{\"url\":\"http://127.0.0.1/s/1\"}}")))
+			{
+				PointUrlsAt(new Dictionary<string, string> { { "UrlBitly", server.Url + "shorten" } });
+
+				MFShareModel.Instance.ShareSpot(spot);
+
+				Assert.True(application.Started.TryTake(out intent, TimeSpan.FromSeconds(30)), "nothing was shared");
+				var query = HttpUtility.ParseQueryString(new Uri(new Uri(server.Url), server.Next().PathAndQuery).Query);
+				Assert.Equal(MapFan.Resources.Strings.UrlMapFanWebMap + "/spots/A,35.681,139.767,東京都%20千代田区,1000005/b/s1", query["longUrl"]);
+			}
 			Assert.Equal(Intent.ActionSend, intent.Action);
-			Assert.Equal("東京駅の地図  " + MapFan.Resources.Strings.UrlMapFanWebMap + "/spots/A,35.681,139.767,東京都%20千代田区,1000005/b/s1 #mapfan",
-				intent.GetStringExtra(Intent.ExtraText));
+			Assert.Equal("東京駅の地図  http://127.0.0.1/s/1 #mapfan", intent.GetStringExtra(Intent.ExtraText));
 		}
 
 		[Fact]

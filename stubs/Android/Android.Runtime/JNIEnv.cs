@@ -44,7 +44,9 @@ namespace Android.Runtime
 		static readonly Dictionary<IntPtr, object> localRefs = new Dictionary<IntPtr, object>();
 		static readonly Dictionary<IntPtr, object> staticRefs = new Dictionary<IntPtr, object>();
 		static readonly ConditionalWeakTable<object, Dictionary<string, object>> keptValues = new ConditionalWeakTable<object, Dictionary<string, object>>();
+		static readonly Dictionary<KeyValuePair<Type, IntPtr>, MethodInfo> methods = new Dictionary<KeyValuePair<Type, IntPtr>, MethodInfo>();
 		static long lastHandle;
+		static int sweepAt = 4096;
 
 		static IntPtr NewHandle()
 		{
@@ -88,12 +90,21 @@ namespace Android.Runtime
 		}
 
 		/// <summary>
-		/// A new handle for an object, held in the given references (local or static ones) or by its holders alone.
+		/// A new handle for an object, held in the given references (local or static ones) or by its holders alone; the
+		/// handles of objects gone are dropped now and then.
 		/// </summary>
 		static IntPtr NewObjectHandle(object value, Dictionary<IntPtr, object> references)
 		{
 			lock (classHandles)
 			{
+				if (objects.Count >= sweepAt)
+				{
+					foreach (var gone in objects.Where(pair => !pair.Value.IsAlive).Select(pair => pair.Key).ToList())
+					{
+						objects.Remove(gone);
+					}
+					sweepAt = Math.Max(4096, 2 * objects.Count);
+				}
 				var handle = NewHandle();
 				objects[handle] = new WeakReference(value);
 				if (!(value is string))
@@ -148,7 +159,12 @@ namespace Android.Runtime
 			var javaObject = value as IJavaObject;
 			if (javaObject != null)
 			{
-				return ToLocalJniHandle(javaObject);
+				var handle = ToLocalJniHandle(javaObject);
+				lock (classHandles)
+				{
+					localRefs[handle] = value;
+				}
+				return handle;
 			}
 			if (value is string || value is IList)
 			{
@@ -263,7 +279,8 @@ namespace Android.Runtime
 		}
 
 		/// <summary>
-		/// Runs a method of a Java-side object or class; a setX, getX, isX it doesn't declare keeps or reads a value.
+		/// Runs a method of a Java-side object or class; a setX, getX, isX it doesn't declare keeps or reads a value (a
+		/// setter answers that it took it).
 		/// </summary>
 		static unsafe object Invoke(object target, Type type, IntPtr jmethod, JValue* parms)
 		{
@@ -277,8 +294,16 @@ namespace Android.Runtime
 			}
 			string name = member.Key;
 			var types = ParameterTypes(member.Value);
-			var method = type.GetMethods(BindingFlags.Public | (target == null ? BindingFlags.Static : BindingFlags.Instance))
-				.FirstOrDefault(m => m.Name == name && Matches(m.GetParameters(), types));
+			MethodInfo method;
+			var key = new KeyValuePair<Type, IntPtr>(type, jmethod);
+			lock (methods)
+			{
+				if (!methods.TryGetValue(key, out method))
+				{
+					method = methods[key] = type.GetMethods(BindingFlags.Public | (target == null ? BindingFlags.Static : BindingFlags.Instance))
+						.FirstOrDefault(m => m.Name == name && Matches(m.GetParameters(), types));
+				}
+			}
 			if (method != null)
 			{
 				return method.Invoke(target, BindingFlags.DoNotWrapExceptions, null, Arguments(method.GetParameters(), types, parms), null);
@@ -290,7 +315,7 @@ namespace Android.Runtime
 			if (name.StartsWith("set", StringComparison.Ordinal) && types.Count == 1)
 			{
 				Keep(target, name.Substring(3), Arguments(null, types, parms)[0]);
-				return null;
+				return true;
 			}
 			int prefix = name.StartsWith("get", StringComparison.Ordinal) ? 3 : name.StartsWith("is", StringComparison.OrdinalIgnoreCase) ? 2 : 0;
 			return prefix > 0 && types.Count == 0 ? Kept(target, name.Substring(prefix)) : null;
