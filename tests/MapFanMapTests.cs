@@ -2,40 +2,46 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
+using System.Threading.Tasks;
+using System.Windows.Input;
+using Android.App;
+using Android.Content;
+using JP.Garbevia.Mapfan.Smartdk.Android.Map;
+using JP.Garbevia.Mapfan.Smartdk.Android.Route;
+using LanvaRex.Common;
+using LanvaRex.Common.Message;
 using LibBizSearchOnline;
 using LibLanvaRexSdk;
 using LibMapFanSdk;
 using LibMapFanSdk.Common;
 using LibMapFanSdk.Map;
 using LibMapFanSdk.RouteGuide;
-using JP.Garbevia.Mapfan.Smartdk.Android.Map;
-using JP.Garbevia.Mapfan.Smartdk.Android.Route;
-using LanvaRex.Common;
-using LanvaRex.Common.Message;
 using MapFan.Base;
+using MapFan.DependencyServices;
+using MapFan.Droid;
+using MapFan.Layouts.Map;
 using MapFan.Models.Map;
 using MapFan.Models.NaviVoice;
 using MapFan.Models.RouteGuide;
-using MapFan.Models.Settings;
-using MapFan.Models.UserPreference;
 using MapFan.Models.RouteSearch;
 using MapFan.Models.Search;
+using MapFan.Models.Settings;
 using MapFan.Models.SpotInfo;
-using MapFan.Droid;
-using MapFan.Layouts.Map;
+using MapFan.Models.UserPreference;
 using MapFan.Pages;
 using MapFan.Pages.Search;
 using MapFan.Resources;
 using MapFan.ViewModels.Map;
 using MapFan.ViewModels.RouteGuide;
 using MapFan.ViewModels.RouteSearch;
+using MapFan.ViewModels.SpotInfo;
 using MapFan.Views.Map;
 using MapFan.Views.RouteGuide;
-using Android.Content;
-using System.Windows.Input;
+using MapFan.Views.SpotInfo;
 using Xamarin.Forms;
 using Xunit;
 using static Tests.TestHelpers;
+using Application = Xamarin.Forms.Application;
 using PointRoadType = JP.Garbevia.Mapfan.Smartdk.Android.Route.RouteSearch.PointRoadType;
 using RouteType = MapFan.Models.RouteSearch.MFRouteSearchModel.MFRouteSearchRouteType;
 
@@ -482,6 +488,9 @@ namespace Tests
 		static (MainActivity, MFMapLayout) StartMap()
 		{
 			AsAfterFirstRun();
+			// Earlier tests' apps, which no one holds any more, still answer the app's messages until they are collected.
+			GC.Collect();
+			GC.WaitForPendingFinalizers();
 			var activity = Start(new Intent(Intent.ActionMain));
 			MFMapLayout layout = null;
 			WaitUntil(() => (layout = ((MFDetailPage)(Application.Current.MainPage as MFMasterDetailPage)?.FindByName("pageDetail"))?.MapLayout) != null
@@ -557,6 +566,117 @@ namespace Tests
 			Tap(menu, viewModel.CloseLabelTappedCommand);
 			Assert.False(Shown(menu));
 			activity.PerformPause();
+		}
+
+		/// <summary>
+		/// A long press on the map at that point, as the map engine reports it; the spot info's label shows and
+		/// a tap on it opens its details.
+		/// </summary>
+		static MFSpotInfoView LongPress(MFMapLayout layout, double latitude, double longitude)
+		{
+			var map = ((AbsoluteLayout)layout.FindByName("mapAbsoluteLayout")).Children.OfType<MFXMapView>().Single();
+			object control = Field(map, "MapControl");
+			control.GetType().GetMethod("OnLongPress").Invoke(control, new object[] { new Location(longitude, latitude) });
+			var spotInfo = (MFSpotInfoView)Field(layout, "spotInfoView");
+			Assert.True(WaitUntil(() => Shown(spotInfo)), "the spot info shows");
+			var label = spotInfo.FindByName<StackLayout>("spotLabelLayout");
+			label.GestureRecognizers.OfType<TapGestureRecognizer>().Single().SendTapped(label);
+			return spotInfo;
+		}
+
+		[Fact]
+		public void SpotInfosShareSendsTheSpotsWebMapLink()
+		{
+			var (activity, layout) = StartMap();
+			var application = new SharingApplication();
+			application.OnCreate();
+			var spotInfo = LongPress(layout, 35.681, 139.767);
+
+			Tap(spotInfo, MFSpotInfoViewModel.Instance.SpotInfoDetailViewModel.CommonActionBarViewModel.ShareImageTappedCommand);
+
+			Intent intent;
+			Assert.True(application.Started.TryTake(out intent, TimeSpan.FromSeconds(30)), "nothing was shared");
+			Assert.Equal(Intent.ActionSend, intent.Action);
+			Assert.Contains(Strings.UrlMapFanWebMap + "/spots/A,35.681,139.767", intent.GetStringExtra(Intent.ExtraText));
+			activity.PerformPause();
+		}
+
+		[Fact]
+		public async Task SpotInfosBookmarkAddsTheSpotToTheBookmarks()
+		{
+			using (var server = new TestServer(new MapFanRestTests.BookmarkServer().Answer))
+			{
+				var bookmarks = await LibBizBookmarkTests.Ready(server);
+				MapFanRestTests.SignedIn("token-1");
+				try {
+					var (activity, layout) = StartMap();
+					var spotInfo = LongPress(layout, 35.681, 139.767);
+
+					Tap(spotInfo, MFSpotInfoViewModel.Instance.SpotInfoDetailViewModel.CommonActionBarViewModel.BookmarkImageTappedCommand);
+
+					Assert.True(WaitUntil(() => bookmarks.GetSpotList().Result.Any()), "the spot is not bookmarked");
+					var bookmark = bookmarks.GetSpotList().Result.First();
+					Assert.Equal(35.681, bookmark.Latitude, 6);
+					Assert.Equal(139.767, bookmark.Longitude, 6);
+					activity.PerformPause();
+				} finally {
+					MapFanRestTests.SignedIn(string.Empty);
+				}
+			}
+		}
+
+		// Other: the spot as home, as work, and as a new contact named by its address (from the reverse geocoding
+		// server), which the contacts search (of the Android head) then lists.
+		[Fact]
+		public async Task SpotInfosOtherRegistersTheSpotAsHomeAndWorkAndAddsItToTheContacts()
+		{
+			var geocoding = MFAddressReverseGeoCodingModel.Instance;
+			string url = geocoding.BaseUrl;
+			using (var server = new TestServer(new MapFanRestTests.BookmarkServer().Answer))
+			using (var addresses = new TestServer(request => TestServer.Text(200, "application/json", "{\"retstatus\":0,\"prefname\":\"東京都\",\"addrname\":\"千代田区丸の内一丁目\"}")))
+			{
+				var bookmarks = await LibBizBookmarkTests.Ready(server);
+				MapFanRestTests.SignedIn("token-1");
+				geocoding.BaseUrl = addresses.Url + "?";
+				try {
+					var (activity, layout) = StartMap();
+					var spotInfo = LongPress(layout, 35.681, 139.767);
+					Assert.True(WaitUntil(() => MFSpotInfoViewModel.Instance.SpotInfoLabelViewModel.SpotInfoLabel.Title == "東京都 千代田区丸の内一丁目"));
+					var other = Descendants(layout).OfType<MFSpotInfoDetailDialogOtherView>().Single();
+					var list = Descendants(other).OfType<ListView>().Single();
+					ICommand otherTapped = MFSpotInfoViewModel.Instance.SpotInfoDetailViewModel.CommonActionBarViewModel.OtherImageTappedCommand;
+
+					Tap(spotInfo, otherTapped);
+					Assert.True(Shown(other));
+					Assert.Equal(new[] { Strings.SpotInfoDetailDialogOtherCellRegisterHome, Strings.SpotInfoDetailDialogOtherCellRegisterWork, Strings.SpotInfoDetailDialogOtherCellRegisterContact },
+						Labels(list));
+					list.NotifyRowTapped(0, null);
+					Assert.False(Shown(other));
+					Assert.True(WaitUntil(() => bookmarks.GetHome().Result != null), "no home");
+					Assert.Equal(35.681, bookmarks.GetHome().Result.Latitude, 6);
+
+					Tap(spotInfo, otherTapped);
+					list.NotifyRowTapped(1, null);
+					Assert.True(WaitUntil(() => bookmarks.GetWork().Result != null), "no work");
+
+					Tap(spotInfo, otherTapped);
+					list.NotifyRowTapped(2, null);
+					var contacts = DependencyService.Get<MFISearchContact>();
+					MFSearchContactSelectionClosingEventArgs chosen = null;
+					ContactSelectionClosingEventHandler closing = (sender, args) => chosen = args;
+					contacts.ClosingContactSelection += closing;
+					contacts.ShowContact();
+					var shown = HostScreen.Dialogs.OfType<AlertDialog>().Last();
+					Assert.Contains("東京都 千代田区丸の内一丁目", shown.Items);
+					shown.ClickItem(shown.Items.IndexOf("東京都 千代田区丸の内一丁目"));
+					contacts.ClosingContactSelection -= closing;
+					Assert.Equal(new[] { "東京都 千代田区丸の内一丁目" }, chosen.AddressList);
+					activity.PerformPause();
+				} finally {
+					geocoding.BaseUrl = url;
+					MapFanRestTests.SignedIn(string.Empty);
+				}
+			}
 		}
 	}
 }

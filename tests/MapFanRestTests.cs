@@ -99,7 +99,7 @@ namespace Tests
 		/// The bookmark API as the server keeps it: it holds the spots it was given and answers the
 		/// summary and lists from them.
 		/// </summary>
-		sealed class BookmarkServer
+		internal sealed class BookmarkServer
 		{
 			readonly Dictionary<string, JObject> spots = new Dictionary<string, JObject>();
 			int lastId;
@@ -128,6 +128,12 @@ namespace Tests
 						case "POST":
 						{
 							var item = JObject.Parse(r.Body);
+							// Home and work are one each, told by their type.
+							if (last == "home" || last == "work")
+							{
+								item["type"] = last;
+								return TestServer.Text(201, "application/json", item.ToString());
+							}
 							item["id"] = "s" + (++lastId);
 							item["createdAt"] = item["updatedAt"] = Stamp();
 							spots[(string)item["id"]] = item;
@@ -154,7 +160,7 @@ namespace Tests
 		/// <summary>
 		/// The member manager reads the sign-in a former run stored, as it does when the app starts.
 		/// </summary>
-		static void SignedIn(string accessToken)
+		internal static void SignedIn(string accessToken)
 		{
 			MFUserPreferenceModel.Instance.MfidAccessToken = accessToken;
 			typeof(MFMemberManagerModel).GetMethod("LoadPreference", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(MFMemberManagerModel.Shared(), null);
