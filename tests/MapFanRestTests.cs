@@ -4,6 +4,8 @@ using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Threading.Tasks;
+using Android.Media;
+using Android.Widget;
 using LanvaRex.Common;
 using LanvaRex.Common.Message;
 using LanvaRex.Layouts.Billing;
@@ -17,18 +19,24 @@ using LibLanvaRexSdk.Download;
 using LibMapFanSdk.Common;
 using LibMapFanSdk.Download;
 using LibUserPreference;
+using LibVoiceControl;
 using MapFan.Base;
+using MapFan.Droid;
 using MapFan.Models.Billing;
 using MapFan.Models.Bookmark;
 using MapFan.Models.DataManager;
+using MapFan.Models.Menu;
+using MapFan.Models.NaviVoice;
 using MapFan.Models.Settings;
 using MapFan.Models.SpotInfo;
 using MapFan.Models.UserPreference;
+using MapFan.Pages;
 using MapFan.Pages.Billing;
 using MapFan.Pages.Bookmark;
 using MapFan.Pages.DataManager;
 using MapFan.Pages.News;
 using MapFan.Pages.Settings;
+using MapFan.Selectors.Settings;
 using MapFan.ViewModels.Bookmark;
 using MapFan.ViewModels.DataManager;
 using MapFan.ViewModels.News;
@@ -281,6 +289,90 @@ namespace Tests
 		}
 
 		/// <summary>
+		/// The app started as the host starts it, its settings opened from the menu.
+		/// </summary>
+		static MFSettingsViewModel SettingsFromTheMenu(out MainActivity activity)
+		{
+			AsAfterFirstRun();
+			activity = Start(LauncherIntent());
+			var map = WaitForMap();
+			TapMenu(map, MFMenu.Settings);
+			var navigation = map.Detail.Navigation;
+			WaitFor(() => navigation.NavigationStack.Last() is MFSettingsPage);
+			return (MFSettingsViewModel)ViewModelOf(navigation.NavigationStack.Last());
+		}
+
+		/// <summary>
+		/// The settings closed and the app left, so that its handlers leave the MessagingCenter.
+		/// </summary>
+		static void Leave(MainActivity activity)
+		{
+			WaitForMap().Detail.Navigation.PopToRootAsync(false);
+			activity.PerformPause();
+		}
+
+		static MFSettingsItemVoiceGuideSliderModel VoiceGuideRow(MFSettingsViewModel viewModel)
+		{
+			return viewModel.SettingsItemList.SelectMany(group => group).OfType<MFSettingsItemVoiceGuideSliderModel>().Single();
+		}
+
+		[Fact]
+		public void EachVoiceTypeChosenInTheSettingsIsStored()
+		{
+			var viewModel = SettingsFromTheMenu(out var activity);
+
+			// The first voice (the default, which the other tests hear) is chosen last.
+			foreach (MFSettingsVoiceType type in Enum.GetValues(typeof(MFSettingsVoiceType)).Cast<MFSettingsVoiceType>().Reverse())
+			{
+				// The voice guide row offers the voices; the one chosen is stored and the row shows it.
+				viewModel.ItemTappedCommand.Execute(VoiceGuideRow(viewModel));
+				viewModel.DialogItemTappedCommand.Execute(viewModel.DialogItemList.OfType<MFSettingsDialogItemModel>().Single(choice => type.Equals(choice.EnumTypeValue)));
+
+				Assert.Equal((int)type, MFUserPreferenceModel.Instance.VoiceType);
+				Assert.Equal(type, VoiceGuideRow(viewModel).CurrentTypeValue);
+			}
+			Leave(activity);
+		}
+
+		/// <summary>
+		/// What the slider's bar reports to its listeners while the user drags it.
+		/// </summary>
+		static void Report(SeekBar bar, string name, EventArgs args)
+		{
+			((Delegate)Field(bar, name)).DynamicInvoke(bar, args);
+		}
+
+		[Fact]
+		public void SlidingTheVoiceGuideVolumeSetsTheMusicVolumeAndQueuesTheSampleVoice()
+		{
+			var viewModel = SettingsFromTheMenu(out var activity);
+			// The row as the list shows it, and its slider as the platform draws it: with the renderer registered for it.
+			var cell = (ViewCell)new MFSettingsListItemSelector().SelectTemplate(VoiceGuideRow(viewModel), null).CreateContent();
+			cell.BindingContext = VoiceGuideRow(viewModel);
+			var slider = Descendants(cell).OfType<VolumeView>().Single();
+			var renderer = Registrar.Registered.GetHandlerForObject<VolumeViewRenderer>(slider);
+			renderer.SetElement(slider);
+			var bar = renderer.Control;
+			var audio = (AudioManager)Forms.Context.GetSystemService(Android.Content.Context.AudioService);
+			Assert.Equal(audio.GetStreamMaxVolume(Android.Media.Stream.Music), bar.Max);
+			// Nothing is being said.
+			MFNaviVoiceControl.Instance.Stop(false);
+
+			int volume = bar.Max - 1;
+			Report(bar, "StartTrackingTouch", new SeekBar.StartTrackingTouchEventArgs(bar));
+			bar.Progress = volume;
+			Report(bar, "ProgressChanged", new SeekBar.ProgressChangedEventArgs(bar, volume, true));
+			Report(bar, "StopTrackingTouch", new SeekBar.StopTrackingTouchEventArgs(bar));
+
+			Assert.Equal(volume, audio.GetStreamVolume(Android.Media.Stream.Music));
+			// The sample voice plays (the audio and speech stand-ins never finish it).
+			var queue = (List<object>)Field(MFNaviVoiceControl.Instance, "voiceQueueArray");
+			Assert.IsType<MFSampleVoiceList>(Assert.Single(queue));
+			MFNaviVoiceControl.Instance.Stop(false);
+			Leave(activity);
+		}
+
+		/// <summary>
 		/// The alert with the given message, once the app shows one that was not there before.
 		/// </summary>
 		static Android.App.AlertDialog Alert(ICollection<Android.App.Dialog> before, string message)
@@ -464,6 +556,33 @@ namespace Tests
 			finally
 			{
 				MessagingCenter.Unsubscribe<MFShowCommonViewMessage>(this, MFShowCommonViewMessage.MFMessage.DisplayAlert.ToString());
+			}
+		}
+
+		static string FreeFunctions(int gasStation, int parking)
+		{
+			return "<html><body><div id=\"mapfanpayfunction\"><span title=\"search_gasstation\">" + gasStation + "</span>"
+				+ "<span title=\"search_parking\">" + parking + "</span></div></body></html>";
+		}
+
+		// The server's list opens functions to free members: 1 opens one, any other number keeps it closed.
+		[Fact]
+		public async Task FreeFunctionsComeFromTheServersList()
+		{
+			string page = FreeFunctions(1, 2);
+			using (var server = new TestServer(r => TestServer.Text(200, "text/html", page)))
+			{
+				PointUrlsAt(new Dictionary<string, string> { { "UrlGBFunctionFree", server.Url + "function/free" } });
+				var member = MFMemberManagerModel.Shared();
+
+				await member.UpdateOpenFunction();
+				Assert.Equal("/function/free", server.Next().PathAndQuery);
+				Assert.True(member.IsGasStationFree);
+				Assert.False(member.IsParkingFree);
+
+				page = FreeFunctions(0, 0);
+				await member.UpdateOpenFunction();
+				Assert.False(member.IsGasStationFree);
 			}
 		}
 	}
