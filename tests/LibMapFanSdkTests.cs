@@ -125,8 +125,8 @@ namespace Tests
 			Assert.Equal(MFXMoveLocalDataStatus.Clean, first.Status);
 			Assert.Equal(files.Count, first.TotalFileCount);
 			Assert.Equal(total, first.TotalFileSize);
-			var last = progress.Last();
-			Assert.Equal(MFXMoveLocalDataStatus.Waiting, last.Status);
+			// The end is reported at once, ahead of the last copy report still posted to the main thread.
+			var last = Assert.Single(progress, p => p.Status == MFXMoveLocalDataStatus.Waiting);
 			Assert.Equal(files.Count, last.CopyFileCount);
 			Assert.Equal(total, last.CopyFileSize);
 			Assert.Equal(MFXDownloadSaveFolderType.InternalStorage, MFXDownload.Instance.SaveDataFolderType);

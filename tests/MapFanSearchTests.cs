@@ -118,36 +118,9 @@ namespace Tests
 			return TestServer.Text(404, "text/plain", "");
 		}
 
-		/// <summary>
-		/// The app's main thread: work the app posts back to it (the continuations of its
-		/// searches) runs here, on the test's thread, while the test waits.
-		/// </summary>
-		sealed class MainThread : SynchronizationContext
-		{
-			readonly BlockingCollection<(SendOrPostCallback callback, object state)> posted = new BlockingCollection<(SendOrPostCallback, object)>();
-
-			public override void Post(SendOrPostCallback callback, object state)
-			{
-				posted.Add((callback, state));
-			}
-
-			public void RunPosted(int milliseconds)
-			{
-				if (posted.TryTake(out var work, milliseconds))
-				{
-					work.callback(work.state);
-				}
-			}
-		}
-
-		static readonly MainThread Main = new MainThread();
-
 		static void WaitFor(Func<bool> condition, string what)
 		{
-			var end = DateTime.UtcNow.AddSeconds(10);
-			while (!condition() && DateTime.UtcNow < end)
-				Main.RunPosted(50);
-			Assert.True(condition(), what);
+			Assert.True(WaitUntil(condition), what);
 		}
 
 		/// <summary>
@@ -156,7 +129,6 @@ namespace Tests
 		/// </summary>
 		static NavigationPage OpenSearch()
 		{
-			SynchronizationContext.SetSynchronizationContext(Main);
 			MFUserPreferenceModel.Instance.UseOnlineData = true;
 			// The Android head's DependencyService implementations come with its activity.
 			Forms.Init(new MainActivity(), null);
@@ -168,13 +140,17 @@ namespace Tests
 			// MessagingCenter is not thread safe: they are let run before the next screen subscribes.
 			GC.Collect();
 			GC.WaitForPendingFinalizers();
-			var map = new ContentPage();
-			Application.Current = new Application() { MainPage = map };
-			var search = new NavigationPage(new MFSearchMainPage());
-			((MFSearchMainPage)search.RootPage).ChangeTopScreen(MFSearchMainScreenType.AllTop);
-			map.Navigation.PushModalAsync(search, false).Wait();
-			// The screen comes up: the platform's part, which the pages' view models wait for.
-			search.SendAppearing();
+			NavigationPage search = null;
+			OnMainThread(() =>
+			{
+				var map = new ContentPage();
+				Application.Current = new Application() { MainPage = map };
+				search = new NavigationPage(new MFSearchMainPage());
+				((MFSearchMainPage)search.RootPage).ChangeTopScreen(MFSearchMainScreenType.AllTop);
+				map.Navigation.PushModalAsync(search, false).Wait();
+				// The screen comes up: the platform's part, which the pages' view models wait for.
+				search.SendAppearing();
+			});
 			return search;
 		}
 
@@ -201,7 +177,11 @@ namespace Tests
 		/// </summary>
 		static void Tap(Page page, string listName, object row)
 		{
-			var list = ListOf(page, listName);
+			OnMainThread(() => TapRow(ListOf(page, listName), row));
+		}
+
+		static void TapRow(ListView list, object row)
+		{
 			if (list.IsGroupingEnabled)
 			{
 				int groupIndex = 0;
@@ -222,8 +202,11 @@ namespace Tests
 		static void SearchWord(Page page, string keyword)
 		{
 			var entry = page.FindByName<MFSearchEntry>("searchEntry");
-			entry.Text = keyword;
-			((IEntryController)entry).SendCompleted();
+			OnMainThread(() =>
+			{
+				entry.Text = keyword;
+				((IEntryController)entry).SendCompleted();
+			});
 		}
 
 		[Fact]
@@ -279,12 +262,12 @@ namespace Tests
 			Tap(top, "searchListView", Rows(top, "searchListView").OfType<MFSearchListItemBaseModel>().Single(row => row.TappedAction == MFSearchListItemTappedAction.MoveToRegionListScreen));
 			WaitFor(() => search.CurrentPage is MFSearchRegionListPage, "the regions are shown");
 			var regions = search.CurrentPage;
-			regions.SendAppearing();
+			OnMainThread(regions.SendAppearing);
 			Tap(regions, null, Rows(regions, null)[(int)MFSearchRegionType.Kanto]);
 
 			WaitFor(() => search.CurrentPage is MFSearchPrefListPage, "the region's prefectures are shown");
 			var prefectures = search.CurrentPage;
-			prefectures.SendAppearing();
+			OnMainThread(prefectures.SendAppearing);
 			Assert.Equal(new[] { 8, 9, 10, 11, 12, 13, 14 }, Rows(prefectures, null).Cast<MFSearchListItemAddressListModel>().Select(row => row.UniqueId));
 			Assert.Contains(Server.Requests, r => r.PathAndQuery.StartsWith("/lst/") && r.PathAndQuery.Contains("sno=0&"));
 
@@ -307,8 +290,11 @@ namespace Tests
 			Assert.True(System.Threading.Tasks.Task.Run(() => MFHistoryModel.Instance.InsertSpot(item)).Result);
 
 			// The top screen lists the latest history and links to the whole list.
-			search.SendDisappearing();
-			search.SendAppearing();
+			OnMainThread(() =>
+			{
+				search.SendDisappearing();
+				search.SendAppearing();
+			});
 			WaitFor(() => Rows(search.RootPage, "searchListView").OfType<MFSearchListItemHistoryListModel>().Any(row => row.Title == "東京駅"), "the top lists the spot");
 			Tap(search.RootPage, "searchListView", Rows(search.RootPage, "searchListView").OfType<MFSearchListItemBaseModel>().Single(row => row.TappedAction == MFSearchListItemTappedAction.MoveToHistoryListScreen));
 			WaitFor(() => search.CurrentPage is MFSearchHistoryListPage, "the history list is shown");
@@ -317,7 +303,7 @@ namespace Tests
 
 			// Edit, check the spot, delete: the row leaves the list and the storage. The page's
 			// appearing (the platform's part) lets its rows take taps.
-			history.SendAppearing();
+			OnMainThread(history.SendAppearing);
 			Press(history, MFSearchButtonType.Edit);
 			Tap(history, null, Rows(history, null).OfType<MFSearchListItemHistoryListModel>().Single(row => row.UniqueId == item.Id));
 			Press(history, MFSearchButtonType.Delete);
@@ -352,8 +338,11 @@ namespace Tests
 			WaitFor(() => info.ParkingList?.Count == 2, "the parking list is loaded");
 
 			// The around search's parking brands: all brands first, then each brand of the list.
-			((MFSearchMainPage)search.RootPage).ChangeTopScreen(MFSearchMainScreenType.AroundTop);
-			search.PushAsync(new MFSearchParkingBrandListPage(), false).Wait();
+			OnMainThread(() =>
+			{
+				((MFSearchMainPage)search.RootPage).ChangeTopScreen(MFSearchMainScreenType.AroundTop);
+				search.PushAsync(new MFSearchParkingBrandListPage(), false);
+			});
 			var brands = Rows(search.CurrentPage, null).Cast<MFSearchListItemParkingBrandListModel>().ToList();
 
 			Assert.Equal(new[] { -1, 101, 102 }, brands.Select(row => row.UniqueId));
@@ -368,7 +357,7 @@ namespace Tests
 		{
 			var button = Descendants(page).OfType<ImageButton>()
 				.Single(b => type.Equals(b.CommandParameter));
-			((IButtonController)button).SendClicked();
+			OnMainThread(() => ((IButtonController)button).SendClicked());
 		}
 	}
 }

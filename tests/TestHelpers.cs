@@ -5,8 +5,10 @@ using System.IO;
 using System.IO.Compression;
 using System.Linq;
 using System.Reflection;
+using System.Runtime.CompilerServices;
 using System.Threading;
 using Android.Content;
+using Android.OS;
 using MapFan.Droid;
 using MapFan.Models.UserPreference;
 using Xamarin.Forms;
@@ -44,15 +46,57 @@ namespace Tests
 		}
 
 		/// <summary>
-		/// What the host does: the activity gets its launch intent and runs OnCreate, OnStart, OnResume.
+		/// The app's main thread, as the host's: it loops the main looper, which runs the activity's
+		/// lifecycle and the work posted to the main thread. What ends a loop (what would end the
+		/// program on a device) is kept in MainThreadError.
+		/// </summary>
+		public static Exception MainThreadError;
+
+		[ModuleInitializer]
+		internal static void StartMainThread()
+		{
+			new Thread(() =>
+			{
+				Looper.PrepareMainLooper();
+				while (true)
+				{
+					try
+					{
+						Looper.Loop();
+					}
+					catch (Exception e)
+					{
+						MainThreadError = e;
+					}
+				}
+			}) { IsBackground = true, Name = "main" }.Start();
+		}
+
+		/// <summary>
+		/// Runs the action on the main thread, as a tap does, and waits for it.
+		/// </summary>
+		public static void OnMainThread(Action action)
+		{
+			var task = new System.Threading.Tasks.Task(action);
+			new Handler(Looper.MainLooper).Post(() => task.RunSynchronously());
+			task.GetAwaiter().GetResult();
+		}
+
+		/// <summary>
+		/// What the host does: on the main thread, the activity gets its launch intent and runs
+		/// OnCreate, OnStart, OnResume.
 		/// </summary>
 		public static MainActivity Start(Intent intent)
 		{
-			var activity = new MainActivity();
-			activity.Intent = intent;
-			activity.PerformCreate(null);
-			activity.PerformStart();
-			activity.PerformResume();
+			MainActivity activity = null;
+			OnMainThread(() =>
+			{
+				activity = new MainActivity();
+				activity.Intent = intent;
+				activity.PerformCreate(null);
+				activity.PerformStart();
+				activity.PerformResume();
+			});
 			return activity;
 		}
 

@@ -1,18 +1,21 @@
 // The Android host's part of the start, on this machine (no Android type): the app gets a data folder of its own,
-// MainActivity is created and given its launch intent (the launcher's, or a VIEW intent with the URL given on the
-// command line, as a URL-scheme start delivers it), runs OnCreate, OnStart and OnResume, and the page the app then
-// shows is printed with its navigation stack.
+// the program's thread becomes the main thread (it prepares the main looper, which gives it its SynchronizationContext),
+// MainActivity is created on it and given its launch intent (the launcher's, or a VIEW intent with the URL given on the
+// command line, as a URL-scheme start delivers it), runs OnCreate, OnStart and OnResume, and the main thread loops,
+// running the work posted to it, until the page the app shows has settled; that page is printed with its navigation
+// stack.
 //   dotnet run --project stubs/AndroidHost [URL]
 using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using System.Threading;
 using Android.App;
 using Android.Content;
 using MapFan.Droid;
 using Xamarin.Forms;
 using Application = Xamarin.Forms.Application;
+using Handler = Android.OS.Handler;
+using Looper = Android.OS.Looper;
 
 namespace AndroidHost
 {
@@ -29,9 +32,13 @@ namespace AndroidHost
 			Environment.SetEnvironmentVariable("HOME", dataFolder);
 			Directory.CreateDirectory(Environment.GetFolderPath(Environment.SpecialFolder.Personal, Environment.SpecialFolderOption.Create));
 
+			Looper.PrepareMainLooper();
 			MainActivity activity = Start(args.Length > 0 ? args[0] : null);
-			Page page = WaitForPage();
-			Console.WriteLine(Describe(page, activity));
+			WaitForPage(new Handler(Looper.MainLooper), page => {
+				Console.WriteLine(Describe(page, activity));
+				Looper.MainLooper.Quit();
+			});
+			Looper.Loop();
 			return 0;
 		}
 
@@ -54,23 +61,27 @@ namespace AndroidHost
 			return activity;
 		}
 
-		// The app's pages come up asynchronously: the page shown is the one that stays.
-		static Page WaitForPage()
+		// The app's pages come up asynchronously: the page shown is the one that stays. The main thread checks it every
+		// tenth of a second between the other work posted to it.
+		static void WaitForPage(Handler handler, Action<Page> settled)
 		{
 			DateTime start = DateTime.UtcNow;
 			string last = null;
 			DateTime lastChange = start;
-			while (DateTime.UtcNow - start < MaxWait) {
+			Action check = null;
+			check = () => {
 				string now = Application.Current == null ? null : Describe(Application.Current.MainPage, null);
 				if (now != last) {
 					last = now;
 					lastChange = DateTime.UtcNow;
-				} else if (DateTime.UtcNow - lastChange >= Settle) {
-					break;
 				}
-				Thread.Sleep(100);
-			}
-			return Application.Current == null ? null : Application.Current.MainPage;
+				if (DateTime.UtcNow - lastChange >= Settle || DateTime.UtcNow - start >= MaxWait) {
+					settled(Application.Current == null ? null : Application.Current.MainPage);
+					return;
+				}
+				handler.PostDelayed(check, 100);
+			};
+			check();
 		}
 
 		static string Describe(Page page, Activity activity)

@@ -1,9 +1,12 @@
 // Part of the stand-in for Xamarin.Forms.Platform.Android (no public type of its own): how the hosting activity's
 // lifecycle reaches the Xamarin.Forms app. Once the activity has started, the app's main page is shown as the
 // platform shows it: the page (a master-detail page's master and detail) appears, a page that replaces it
-// appears in its place, and so does a page pushed on the detail's navigation page. A shown page's alerts are shown
+// appears in its place, and so does a page pushed on a shown navigation page. A modal page pushed over them appears
+// and covers the page below it, which appears again when the modal page is popped. A shown page's alerts are shown
 // as alert dialogs.
 using System;
+using System.Collections.Generic;
+using System.Linq;
 using Xamarin.Forms.Internals;
 
 namespace Xamarin.Forms.Platform.Android
@@ -39,11 +42,13 @@ namespace Xamarin.Forms.Platform.Android
 				shown = application.MainPage;
 				Show(shown);
 			};
+			FollowModals();
 		}
 
 		Page shown;
+		readonly HashSet<NavigationPage> followed = new HashSet<NavigationPage>();
 
-		static void Show(Page page)
+		void Show(Page page)
 		{
 			if (page == null)
 				return;
@@ -51,32 +56,59 @@ namespace Xamarin.Forms.Platform.Android
 			((IPageController)page).SendAppearing();
 			var masterDetail = page as MasterDetailPage;
 			if (masterDetail != null) {
-				if (masterDetail.Master != null)
-					((IPageController)masterDetail.Master).SendAppearing();
-				if (masterDetail.Detail != null)
-					((IPageController)masterDetail.Detail).SendAppearing();
-				Follow(masterDetail.Detail as NavigationPage);
+				Show(masterDetail.Master);
+				Show(masterDetail.Detail);
+			}
+			var navigation = page as NavigationPage;
+			if (navigation != null && navigation.CurrentPage != null) {
+				navigation.CurrentPage.IsPlatformEnabled = true;
+				Follow(navigation);
 			}
 		}
 
-		// A page pushed on the detail's navigation page appears and the one it covers disappears; a pop does it the
-		// other way round.
-		static void Follow(NavigationPage navigation)
+		// A page pushed on a shown navigation page appears and the one it covers disappears; a pop does it the other way
+		// round.
+		void Follow(NavigationPage navigation)
 		{
-			if (navigation == null)
+			if (!followed.Add(navigation))
 				return;
 			Page top = navigation.CurrentPage;
 			EventHandler<NavigationEventArgs> changed = (sender, e) => {
 				if (navigation.CurrentPage == top)
 					return;
-				((IPageController)top)?.SendDisappearing();
+				Page covered = top;
 				top = navigation.CurrentPage;
+				if (!navigation.IsPlatformEnabled)
+					return;
+				((IPageController)covered)?.SendDisappearing();
 				top.IsPlatformEnabled = true;
 				((IPageController)top).SendAppearing();
 			};
 			navigation.Pushed += changed;
 			navigation.Popped += changed;
 			navigation.PoppedToRoot += changed;
+		}
+
+		// The page on top of the screen: the last modal page, or the main page.
+		Page Top()
+		{
+			return application.MainPage?.Navigation.ModalStack.LastOrDefault() ?? application.MainPage;
+		}
+
+		// A modal page covers the page below it; once popped it leaves the screen (its renderer goes, so it is no
+		// longer enabled) and the page below appears again.
+		void FollowModals()
+		{
+			application.ModalPushed += (sender, e) => {
+				var stack = application.MainPage.Navigation.ModalStack;
+				((IPageController)(stack.Count > 1 ? stack[stack.Count - 2] : application.MainPage)).SendDisappearing();
+				Show(e.Modal);
+			};
+			application.ModalPopped += (sender, e) => {
+				((IPageController)e.Modal).SendDisappearing();
+				e.Modal.IsPlatformEnabled = false;
+				((IPageController)Top())?.SendAppearing();
+			};
 		}
 
 		static readonly object alerts = new object();

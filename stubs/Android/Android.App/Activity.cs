@@ -1,5 +1,5 @@
 // Stand-in for Android.App.Activity (Xamarin.Android): an activity. There is no screen: the host (or a test) calls
-// the lifecycle methods itself; the base methods do nothing but keep the intent and the finished state.
+// the lifecycle methods itself, on its main thread; the base methods do nothing but keep the intent and the finished state.
 using System;
 using Android.Content;
 using Android.OS;
@@ -95,7 +95,10 @@ namespace Android.App
 
 		public void RunOnUiThread(Action action)
 		{
-			action();
+			if (Looper.MyLooper() == Looper.MainLooper)
+				action();
+			else
+				new Handler(Looper.MainLooper).Post(action);
 		}
 	}
 }
