@@ -38,13 +38,6 @@ namespace Tests
 	{
 		const string RouteSearchLink = "mapfannavi://navi.mapfan.example/?mode=routesearch&start=35.6,139.7&goal=35.681,139.767";
 
-		static Intent LauncherIntent()
-		{
-			var intent = new Intent(Intent.ActionMain);
-			intent.AddCategory(Intent.CategoryLauncher);
-			return intent;
-		}
-
 		static MFMasterDetailPage WaitForMap()
 		{
 			WaitUntil(() => Application.Current.MainPage is MFMasterDetailPage);

@@ -7,7 +7,6 @@ using LibBizSearchOnlineInfo;
 using System.Linq;
 using System.Reflection;
 using System.Resources;
-using System.Threading;
 using LanvaRex.Common.Message;
 using LanvaRex.ViewModels.Search;
 using LibGoogleAnalytics;
@@ -21,6 +20,7 @@ using LanvaRex.Common.Message.Parameter;
 using MapFan.Models.UserPreference;
 using MapFan.Pages;
 using MapFan.Pages.Search;
+using MapFan.ViewModels.Map;
 using MapFan.ViewModels.Search;
 using MapFan.Views.CustomRenderers;
 using Xamarin.Forms;
@@ -173,11 +173,11 @@ namespace Tests
 		}
 
 		/// <summary>
-		/// Taps a row as the list's renderer reports it.
+		/// Taps the row chosen from the rows the list shows, as the list's renderer reports it.
 		/// </summary>
-		static void Tap(Page page, string listName, object row)
+		static void Tap(Page page, string listName, Func<List<object>, object> choose)
 		{
-			OnMainThread(() => TapRow(ListOf(page, listName), row));
+			OnMainThread(() => TapRow(ListOf(page, listName), choose(Rows(page, listName))));
 		}
 
 		static void TapRow(ListView list, object row)
@@ -226,7 +226,7 @@ namespace Tests
 			Assert.Contains(Server.Requests, r => r.PathAndQuery.Contains("w=" + Uri.EscapeDataString("東京")));
 
 			// A result closes the search screen and is shown on the map.
-			Tap(search.RootPage, "searchListView", spots[1]);
+			Tap(search.RootPage, "searchListView", rows => rows.OfType<MFSearchResultListItemFreewordModel>().Single(row => row.Title == spots[1].Title));
 			WaitFor(() => plotted != null, "the spot goes to the map");
 			MessagingCenter.Unsubscribe<MFPropertyChangedMessage>(this, MFPropertyChangedMessage.MFMessage.PlotSearchResult.ToString());
 			var spot = Assert.Single(plotted.SearchResultSpotInfoList);
@@ -234,6 +234,57 @@ namespace Tests
 			Assert.Equal(35.681, spot.Latitude, 6);
 			Assert.Equal(139.701, spot.Longitude, 6);
 			Assert.Empty(Application.Current.MainPage.Navigation.ModalStack);
+		}
+
+		/// <summary>
+		/// The app started as the host starts it, and the map's search bar tapped: the search screen
+		/// it pushes over the map.
+		/// </summary>
+		static (MainActivity, NavigationPage) OpenSearchFromTheMap()
+		{
+			AsAfterFirstRun();
+			MFUserPreferenceModel.Instance.UseOnlineData = true;
+			MainThreadError = null;
+			// Earlier search screens' view models leave the MessagingCenter in their finalizers first.
+			GC.Collect();
+			GC.WaitForPendingFinalizers();
+			var activity = Start(LauncherIntent());
+			WaitFor(() => Application.Current.MainPage is MFMasterDetailPage && MFHistoryModel.Instance.IsInitCompleted, "the map is shown");
+			OnMainThread(() => MFMapSearchBarViewModel.Instance.SearchBarTappedCommand.Execute(null));
+			WaitFor(() => Application.Current.MainPage.Navigation.ModalStack.LastOrDefault() is NavigationPage, "the search screen is shown");
+			return (activity, (NavigationPage)Application.Current.MainPage.Navigation.ModalStack.Last());
+		}
+
+		[Fact]
+		public void TwoFreeWordSearchesInARowFromTheMapsSearchBarKeepTheAppRunning()
+		{
+			var (activity, search) = OpenSearchFromTheMap();
+
+			foreach (var spots in new[] { new[] { "東京タワー", "東京駅" }, new[] { "大阪城" } })
+			{
+				answer = r => FreeWordServer(r, spots);
+				SearchWord(search.RootPage, spots[0]);
+				WaitFor(() => Rows(search.RootPage, "searchListView").OfType<MFSearchResultListItemFreewordModel>().Select(row => row.Title).SequenceEqual(spots), "the spots are listed");
+			}
+
+			Assert.Null(MainThreadError);
+			OnMainThread(activity.PerformPause);
+		}
+
+		[Fact]
+		public void AWordWithNoHitsShowsTheSearchPagesAlertOnTheScreen()
+		{
+			var (activity, search) = OpenSearchFromTheMap();
+			answer = r => FreeWordServer(r);
+			var before = Android.App.HostScreen.Dialogs.ToList();
+
+			SearchWord(search.RootPage, "該当なし");
+
+			Android.App.AlertDialog alert = null;
+			WaitFor(() => (alert = Android.App.HostScreen.Dialogs.OfType<Android.App.AlertDialog>()
+				.LastOrDefault(d => !before.Contains(d) && d.Message == MapFan.Resources.Strings.SearchMessageResultNotFound)) != null, "the alert is shown");
+			alert.GetButton((int)Android.Content.DialogButtonType.Negative).PerformClick();
+			OnMainThread(activity.PerformPause);
 		}
 
 		static string Hierarchy(params (string name, string yomi, string pref, string city)[] items)
@@ -259,11 +310,11 @@ namespace Tests
 			var top = search.RootPage;
 			WaitFor(() => Rows(top, "searchListView").OfType<MFSearchListItemBaseModel>().Any(row => row.TappedAction == MFSearchListItemTappedAction.MoveToRegionListScreen), "the top is listed");
 
-			Tap(top, "searchListView", Rows(top, "searchListView").OfType<MFSearchListItemBaseModel>().Single(row => row.TappedAction == MFSearchListItemTappedAction.MoveToRegionListScreen));
+			Tap(top, "searchListView", rows => rows.OfType<MFSearchListItemBaseModel>().Single(row => row.TappedAction == MFSearchListItemTappedAction.MoveToRegionListScreen));
 			WaitFor(() => search.CurrentPage is MFSearchRegionListPage, "the regions are shown");
 			var regions = search.CurrentPage;
 			OnMainThread(regions.SendAppearing);
-			Tap(regions, null, Rows(regions, null)[(int)MFSearchRegionType.Kanto]);
+			Tap(regions, null, rows => rows[(int)MFSearchRegionType.Kanto]);
 
 			WaitFor(() => search.CurrentPage is MFSearchPrefListPage, "the region's prefectures are shown");
 			var prefectures = search.CurrentPage;
@@ -275,7 +326,7 @@ namespace Tests
 			// taps only a while after it first appears.
 			var prefectureList = (MFSearchViewModelBase)prefectures.FindByName<MFLayoutBase>("searchLayout").BindingContext;
 			WaitFor(() => prefectureList.ItemTappedCommand.CanExecute(null), "the prefectures take taps");
-			Tap(prefectures, null, Rows(prefectures, null).Cast<MFSearchListItemAddressListModel>().Single(row => row.UniqueId == 13));
+			Tap(prefectures, null, rows => rows.Cast<MFSearchListItemAddressListModel>().Single(row => row.UniqueId == 13));
 			WaitFor(() => search.CurrentPage is MFSearchAddressListPage, "the prefecture's cities are shown");
 			var cities = Rows(search.CurrentPage, "mainListView").Cast<MFSearchListItemAddressListModel>().ToList();
 			Assert.Equal(new[] { "東京都", "中央区", "千代田区" }, cities.Select(row => row.Title));
@@ -296,7 +347,7 @@ namespace Tests
 				search.SendAppearing();
 			});
 			WaitFor(() => Rows(search.RootPage, "searchListView").OfType<MFSearchListItemHistoryListModel>().Any(row => row.Title == "東京駅"), "the top lists the spot");
-			Tap(search.RootPage, "searchListView", Rows(search.RootPage, "searchListView").OfType<MFSearchListItemBaseModel>().Single(row => row.TappedAction == MFSearchListItemTappedAction.MoveToHistoryListScreen));
+			Tap(search.RootPage, "searchListView", rows => rows.OfType<MFSearchListItemBaseModel>().Single(row => row.TappedAction == MFSearchListItemTappedAction.MoveToHistoryListScreen));
 			WaitFor(() => search.CurrentPage is MFSearchHistoryListPage, "the history list is shown");
 			var history = search.CurrentPage;
 			WaitFor(() => Rows(history, null).OfType<MFSearchListItemHistoryListModel>().Any(row => row.Title == "東京駅"), "the history lists the spot");
@@ -305,7 +356,7 @@ namespace Tests
 			// appearing (the platform's part) lets its rows take taps.
 			OnMainThread(history.SendAppearing);
 			Press(history, MFSearchButtonType.Edit);
-			Tap(history, null, Rows(history, null).OfType<MFSearchListItemHistoryListModel>().Single(row => row.UniqueId == item.Id));
+			Tap(history, null, rows => rows.OfType<MFSearchListItemHistoryListModel>().Single(row => row.UniqueId == item.Id));
 			Press(history, MFSearchButtonType.Delete);
 			WaitFor(() => !Rows(history, null).OfType<MFSearchListItemHistoryListModel>().Any(row => row.UniqueId == item.Id), "the spot leaves the list");
 			Assert.DoesNotContain(System.Threading.Tasks.Task.Run(() => MFHistoryModel.Instance.GetSpotList()).Result, spot => spot.Id == item.Id);

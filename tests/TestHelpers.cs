@@ -7,6 +7,7 @@ using System.Linq;
 using System.Reflection;
 using System.Runtime.CompilerServices;
 using System.Threading;
+using System.Threading.Tasks;
 using Android.Content;
 using Android.OS;
 using MapFan.Droid;
@@ -77,7 +78,7 @@ namespace Tests
 		/// </summary>
 		public static void OnMainThread(Action action)
 		{
-			var task = new System.Threading.Tasks.Task(action);
+			var task = new Task(action);
 			new Handler(Looper.MainLooper).Post(() => task.RunSynchronously());
 			task.GetAwaiter().GetResult();
 		}
@@ -98,6 +99,13 @@ namespace Tests
 				activity.PerformResume();
 			});
 			return activity;
+		}
+
+		public static Intent LauncherIntent()
+		{
+			var intent = new Intent(Intent.ActionMain);
+			intent.AddCategory(Intent.CategoryLauncher);
+			return intent;
 		}
 
 		public static Intent LinkIntent(string url)

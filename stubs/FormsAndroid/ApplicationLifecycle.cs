@@ -89,12 +89,6 @@ namespace Xamarin.Forms.Platform.Android
 			navigation.PoppedToRoot += changed;
 		}
 
-		// The page on top of the screen: the last modal page, or the main page.
-		Page Top()
-		{
-			return application.MainPage?.Navigation.ModalStack.LastOrDefault() ?? application.MainPage;
-		}
-
 		// A modal page covers the page below it; once popped it leaves the screen (its renderer goes, so it is no
 		// longer enabled) and the page below appears again.
 		void FollowModals()
@@ -107,7 +101,7 @@ namespace Xamarin.Forms.Platform.Android
 			application.ModalPopped += (sender, e) => {
 				((IPageController)e.Modal).SendDisappearing();
 				e.Modal.IsPlatformEnabled = false;
-				((IPageController)Top())?.SendAppearing();
+				((IPageController)(application.MainPage.Navigation.ModalStack.LastOrDefault() ?? application.MainPage)).SendAppearing();
 			};
 		}
 
