@@ -483,20 +483,11 @@ namespace Tests
 		}
 
 		/// <summary>
-		/// The app started as the host starts it, on its map once the map is ready (its views made).
+		/// The started app's map screen.
 		/// </summary>
-		static (MainActivity, MFMapLayout) StartMap()
+		static MFMapLayout MapLayout()
 		{
-			AsAfterFirstRun();
-			// Earlier tests' apps, which no one holds any more, still answer the app's messages until they are collected.
-			GC.Collect();
-			GC.WaitForPendingFinalizers();
-			var activity = Start(new Intent(Intent.ActionMain));
-			MFMapLayout layout = null;
-			WaitUntil(() => (layout = ((MFDetailPage)(Application.Current.MainPage as MFMasterDetailPage)?.FindByName("pageDetail"))?.MapLayout) != null
-				&& Field(layout, "spotInfoView") != null);
-			Assert.NotNull(Field(layout, "spotInfoView"));
-			return (activity, layout);
+			return ((MFDetailPage)((MFMasterDetailPage)Application.Current.MainPage).FindByName("pageDetail")).MapLayout;
 		}
 
 		/// <summary>
@@ -514,7 +505,7 @@ namespace Tests
 		{
 			var view = Descendants(screen).OfType<View>().Single(v => v.GestureRecognizers.OfType<TapGestureRecognizer>().Any(r => r.Command == command));
 			Assert.True(Shown(view));
-			view.GestureRecognizers.OfType<TapGestureRecognizer>().Single().SendTapped(view);
+			OnMainThread(() => view.GestureRecognizers.OfType<TapGestureRecognizer>().Single().SendTapped(view));
 		}
 
 		/// <summary>
@@ -528,7 +519,9 @@ namespace Tests
 		[Fact]
 		public void AroundOnTheSearchBarListsTheGenresAndAGenreOpensTheAroundSearch()
 		{
-			var (activity, layout) = StartMap();
+			MainActivity activity;
+			StartOnTheMap(out activity);
+			var layout = MapLayout();
 			var around = Descendants(layout).OfType<MFMapDialogAroundView>().Single();
 			Assert.False(Shown(around));
 
@@ -540,23 +533,25 @@ namespace Tests
 				Labels(list));
 
 			// All genres: the dialog closes and the search screen comes up.
-			list.NotifyRowTapped(3, null);
+			OnMainThread(() => list.NotifyRowTapped(3, null));
 			Assert.False(Shown(around));
 			Assert.True(WaitUntil(() => Application.Current.MainPage.Navigation.ModalStack.LastOrDefault() is NavigationPage search && search.RootPage is MFSearchMainPage));
-			Application.Current.MainPage.Navigation.PopModalAsync(false);
-			activity.PerformPause();
+			OnMainThread(() => Application.Current.MainPage.Navigation.PopModalAsync(false));
+			OnMainThread(activity.PerformPause);
 		}
 
 		[Fact]
 		public void GuidanceMenuOpensWithItsItemsAndCloses()
 		{
-			var (activity, layout) = StartMap();
+			MainActivity activity;
+			StartOnTheMap(out activity);
+			var layout = MapLayout();
 			var menu = Descendants(layout).OfType<MFRouteGuideMenuView>().Single();
 			var viewModel = MFRouteGuideProcessViewModel.Instance.RouteGuideMenuViewModel;
 			Assert.False(Shown(menu));
 
 			// The menu button of the guidance's progress bar.
-			MFRouteGuideProcessViewModel.Instance.MenuImageTappedCommand.Execute(null);
+			OnMainThread(() => MFRouteGuideProcessViewModel.Instance.MenuImageTappedCommand.Execute(null));
 
 			Assert.True(Shown(menu));
 			Assert.Equal(new[] { viewModel.DoRerouteImageTappedCommand, viewModel.WalkFromHereImageTappedCommand, viewModel.VoiceImageTappedCommand, viewModel.BookmarkImageTappedCommand,
@@ -565,7 +560,7 @@ namespace Tests
 
 			Tap(menu, viewModel.CloseLabelTappedCommand);
 			Assert.False(Shown(menu));
-			activity.PerformPause();
+			OnMainThread(activity.PerformPause);
 		}
 
 		/// <summary>
@@ -575,19 +570,21 @@ namespace Tests
 		static MFSpotInfoView LongPress(MFMapLayout layout, double latitude, double longitude)
 		{
 			var map = ((AbsoluteLayout)layout.FindByName("mapAbsoluteLayout")).Children.OfType<MFXMapView>().Single();
-			object control = Field(map, "MapControl");
-			control.GetType().GetMethod("OnLongPress").Invoke(control, new object[] { new Location(longitude, latitude) });
+			// The engine reports the user's long press to the gesture listener the map view gave it.
+			OnMainThread(() => ((IOnGestureListener)Field(map, "MapControl")).OnLongPress(new Location(longitude, latitude)));
 			var spotInfo = (MFSpotInfoView)Field(layout, "spotInfoView");
 			Assert.True(WaitUntil(() => Shown(spotInfo)), "the spot info shows");
 			var label = spotInfo.FindByName<StackLayout>("spotLabelLayout");
-			label.GestureRecognizers.OfType<TapGestureRecognizer>().Single().SendTapped(label);
+			OnMainThread(() => label.GestureRecognizers.OfType<TapGestureRecognizer>().Single().SendTapped(label));
 			return spotInfo;
 		}
 
 		[Fact]
 		public void SpotInfosShareSendsTheSpotsWebMapLink()
 		{
-			var (activity, layout) = StartMap();
+			MainActivity activity;
+			StartOnTheMap(out activity);
+			var layout = MapLayout();
 			var application = new SharingApplication();
 			application.OnCreate();
 			var spotInfo = LongPress(layout, 35.681, 139.767);
@@ -598,7 +595,7 @@ namespace Tests
 			Assert.True(application.Started.TryTake(out intent, TimeSpan.FromSeconds(30)), "nothing was shared");
 			Assert.Equal(Intent.ActionSend, intent.Action);
 			Assert.Contains(Strings.UrlMapFanWebMap + "/spots/A,35.681,139.767", intent.GetStringExtra(Intent.ExtraText));
-			activity.PerformPause();
+			OnMainThread(activity.PerformPause);
 		}
 
 		[Fact]
@@ -609,7 +606,9 @@ namespace Tests
 				var bookmarks = await LibBizBookmarkTests.Ready(server);
 				MapFanRestTests.SignedIn("token-1");
 				try {
-					var (activity, layout) = StartMap();
+					MainActivity activity;
+			StartOnTheMap(out activity);
+			var layout = MapLayout();
 					var spotInfo = LongPress(layout, 35.681, 139.767);
 
 					Tap(spotInfo, MFSpotInfoViewModel.Instance.SpotInfoDetailViewModel.CommonActionBarViewModel.BookmarkImageTappedCommand);
@@ -618,7 +617,7 @@ namespace Tests
 					var bookmark = bookmarks.GetSpotList().Result.First();
 					Assert.Equal(35.681, bookmark.Latitude, 6);
 					Assert.Equal(139.767, bookmark.Longitude, 6);
-					activity.PerformPause();
+					OnMainThread(activity.PerformPause);
 				} finally {
 					MapFanRestTests.SignedIn(string.Empty);
 				}
@@ -639,7 +638,9 @@ namespace Tests
 				MapFanRestTests.SignedIn("token-1");
 				geocoding.BaseUrl = addresses.Url + "?";
 				try {
-					var (activity, layout) = StartMap();
+					MainActivity activity;
+			StartOnTheMap(out activity);
+			var layout = MapLayout();
 					var spotInfo = LongPress(layout, 35.681, 139.767);
 					Assert.True(WaitUntil(() => MFSpotInfoViewModel.Instance.SpotInfoLabelViewModel.SpotInfoLabel.Title == "東京都 千代田区丸の内一丁目"));
 					var other = Descendants(layout).OfType<MFSpotInfoDetailDialogOtherView>().Single();
@@ -650,28 +651,28 @@ namespace Tests
 					Assert.True(Shown(other));
 					Assert.Equal(new[] { Strings.SpotInfoDetailDialogOtherCellRegisterHome, Strings.SpotInfoDetailDialogOtherCellRegisterWork, Strings.SpotInfoDetailDialogOtherCellRegisterContact },
 						Labels(list));
-					list.NotifyRowTapped(0, null);
+					OnMainThread(() => list.NotifyRowTapped(0, null));
 					Assert.False(Shown(other));
 					Assert.True(WaitUntil(() => bookmarks.GetHome().Result != null), "no home");
 					Assert.Equal(35.681, bookmarks.GetHome().Result.Latitude, 6);
 
 					Tap(spotInfo, otherTapped);
-					list.NotifyRowTapped(1, null);
+					OnMainThread(() => list.NotifyRowTapped(1, null));
 					Assert.True(WaitUntil(() => bookmarks.GetWork().Result != null), "no work");
 
 					Tap(spotInfo, otherTapped);
-					list.NotifyRowTapped(2, null);
+					OnMainThread(() => list.NotifyRowTapped(2, null));
 					var contacts = DependencyService.Get<MFISearchContact>();
 					MFSearchContactSelectionClosingEventArgs chosen = null;
 					ContactSelectionClosingEventHandler closing = (sender, args) => chosen = args;
 					contacts.ClosingContactSelection += closing;
-					contacts.ShowContact();
+					OnMainThread(() => contacts.ShowContact());
 					var shown = HostScreen.Dialogs.OfType<AlertDialog>().Last();
 					Assert.Contains("東京都 千代田区丸の内一丁目", shown.Items);
-					shown.ClickItem(shown.Items.IndexOf("東京都 千代田区丸の内一丁目"));
+					OnMainThread(() => shown.ClickItem(shown.Items.IndexOf("東京都 千代田区丸の内一丁目")));
 					contacts.ClosingContactSelection -= closing;
 					Assert.Equal(new[] { "東京都 千代田区丸の内一丁目" }, chosen.AddressList);
-					activity.PerformPause();
+					OnMainThread(activity.PerformPause);
 				} finally {
 					geocoding.BaseUrl = url;
 					MapFanRestTests.SignedIn(string.Empty);
