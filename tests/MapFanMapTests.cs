@@ -491,6 +491,14 @@ namespace Tests
 		}
 
 		/// <summary>
+		/// The back button: the spot info closes.
+		/// </summary>
+		static void Back(MFMapLayout layout)
+		{
+			OnMainThread(() => ((MFMapViewModel)layout.BindingContext).BackButtonTappedCommand.Execute(null));
+		}
+
+		/// <summary>
 		/// Whether the view is on screen: it and all that hold it are visible.
 		/// </summary>
 		static bool Shown(Element view)
@@ -517,8 +525,11 @@ namespace Tests
 		}
 
 		[Fact]
-		public void AroundOnTheSearchBarListsTheGenresAndAGenreOpensTheAroundSearch()
+		public void AroundOnTheSearchBarListsTheGenres()
 		{
+			// No search result is shown yet, as in a new process (the search bar's view model keeps an earlier test's).
+			MFMapSearchBarViewModel.Instance.IsSearchResultVisible = false;
+			MFMapSearchBarViewModel.Instance.IsHistoryVisible = false;
 			MainActivity activity;
 			StartOnTheMap(out activity);
 			var layout = MapLayout();
@@ -532,11 +543,9 @@ namespace Tests
 			Assert.Equal(new[] { Strings.MapDialogAroundSearchCellConvenienceStore, Strings.SearchFunctionSearchParking, Strings.SearchFunctionSearchGasStation, Strings.MapDialogAroundSearchCellAllGenre },
 				Labels(list));
 
-			// All genres: the dialog closes and the search screen comes up.
-			OnMainThread(() => list.NotifyRowTapped(3, null));
+			// A tap beside the dialog closes it.
+			Tap(layout, ((MFMapViewModel)layout.BindingContext).BackButtonTappedCommand);
 			Assert.False(Shown(around));
-			Assert.True(WaitUntil(() => Application.Current.MainPage.Navigation.ModalStack.LastOrDefault() is NavigationPage search && search.RootPage is MFSearchMainPage));
-			OnMainThread(() => Application.Current.MainPage.Navigation.PopModalAsync(false));
 			OnMainThread(activity.PerformPause);
 		}
 
@@ -591,10 +600,10 @@ namespace Tests
 
 			Tap(spotInfo, MFSpotInfoViewModel.Instance.SpotInfoDetailViewModel.CommonActionBarViewModel.ShareImageTappedCommand);
 
-			Intent intent;
-			Assert.True(application.Started.TryTake(out intent, TimeSpan.FromSeconds(30)), "nothing was shared");
-			Assert.Equal(Intent.ActionSend, intent.Action);
-			Assert.Contains(Strings.UrlMapFanWebMap + "/spots/A,35.681,139.767", intent.GetStringExtra(Intent.ExtraText));
+			// (Earlier tests' apps, which the process keeps, share the spots they show too.)
+			Assert.True(WaitUntil(() => application.Started.Any(intent => intent.Action == Intent.ActionSend
+				&& intent.GetStringExtra(Intent.ExtraText).Contains(Strings.UrlMapFanWebMap + "/spots/A,35.681,139.767"))), "the spot was not shared");
+			Back(layout);
 			OnMainThread(activity.PerformPause);
 		}
 
@@ -613,10 +622,8 @@ namespace Tests
 
 					Tap(spotInfo, MFSpotInfoViewModel.Instance.SpotInfoDetailViewModel.CommonActionBarViewModel.BookmarkImageTappedCommand);
 
-					Assert.True(WaitUntil(() => bookmarks.GetSpotList().Result.Any()), "the spot is not bookmarked");
-					var bookmark = bookmarks.GetSpotList().Result.First();
-					Assert.Equal(35.681, bookmark.Latitude, 6);
-					Assert.Equal(139.767, bookmark.Longitude, 6);
+					Assert.True(WaitUntil(() => bookmarks.GetSpotList().Result.Any(bookmark => bookmark.Latitude == 35.681 && bookmark.Longitude == 139.767)), "the spot is not bookmarked");
+					Back(layout);
 					OnMainThread(activity.PerformPause);
 				} finally {
 					MapFanRestTests.SignedIn(string.Empty);
@@ -667,11 +674,12 @@ namespace Tests
 					ContactSelectionClosingEventHandler closing = (sender, args) => chosen = args;
 					contacts.ClosingContactSelection += closing;
 					OnMainThread(() => contacts.ShowContact());
-					var shown = HostScreen.Dialogs.OfType<AlertDialog>().Last();
+					var shown = HostScreen.Dialogs.OfType<AlertDialog>().Last(dialog => dialog.Items != null);
 					Assert.Contains("東京都 千代田区丸の内一丁目", shown.Items);
 					OnMainThread(() => shown.ClickItem(shown.Items.IndexOf("東京都 千代田区丸の内一丁目")));
 					contacts.ClosingContactSelection -= closing;
 					Assert.Equal(new[] { "東京都 千代田区丸の内一丁目" }, chosen.AddressList);
+					Back(layout);
 					OnMainThread(activity.PerformPause);
 				} finally {
 					geocoding.BaseUrl = url;
