@@ -365,6 +365,16 @@ namespace Tests
 			MFUserPreferenceModel.Instance.UseOrbis = useOrbis;
 		}
 
+		/// <summary>
+		/// The map view of the page the app shows, once there is one.
+		/// </summary>
+		static MFXMapView ShownMap()
+		{
+			var page = Xamarin.Forms.Application.Current.MainPage as MapFan.Pages.MFMasterDetailPage;
+			var layout = ((MapFan.Pages.MFDetailPage)page?.FindByName("pageDetail"))?.MapLayout;
+			return ((Xamarin.Forms.AbsoluteLayout)layout?.FindByName("mapAbsoluteLayout"))?.Children.OfType<MFXMapView>().FirstOrDefault();
+		}
+
 		[Fact]
 		public void UrlSchemeViewStartCentresTheMapOnTheLinksPointAndScale()
 		{
@@ -374,9 +384,7 @@ namespace Tests
 			// The map is centred and scaled once its view reports it is ready.
 			MFXMapView map = null;
 			WaitUntil(() => {
-				var page = Xamarin.Forms.Application.Current.MainPage as MapFan.Pages.MFMasterDetailPage;
-				var layout = ((MapFan.Pages.MFDetailPage)page?.FindByName("pageDetail"))?.MapLayout;
-				map = ((Xamarin.Forms.AbsoluteLayout)layout?.FindByName("mapAbsoluteLayout"))?.Children.OfType<MFXMapView>().FirstOrDefault();
+				map = ShownMap();
 				return map != null && Math.Abs(map.CenterLocation.Latitude - 35.6) <= 1e-6 && map.ScaleLevel == 7;
 			});
 			Assert.NotNull(map);
@@ -386,6 +394,138 @@ namespace Tests
 			// The link is acted on once.
 			Assert.Equal("", MFUserPreferenceModel.Instance.URLSchemeData);
 			activity.PerformPause();
+		}
+
+		/// <summary>
+		/// Starts the app from the launcher and waits for its map to load: the activity, the menu and the map.
+		/// </summary>
+		static (Android.App.Activity, MapFan.ViewModels.Menu.MFMenuViewModel, MFXMapView) StartOnTheMap()
+		{
+			AsAfterFirstRun();
+			var activity = Start(new Android.Content.Intent(Android.Content.Intent.ActionMain));
+			// The route search works on the map once it has loaded.
+			MFXMapView map = null;
+			Assert.True(WaitUntil(() => (map = ShownMap()) != null && Field(MFRouteSearchPointSettingsViewModel.Instance, "mapView") == map));
+			var master = (MapFan.Pages.MFMasterPage)((MapFan.Pages.MFMasterDetailPage)Xamarin.Forms.Application.Current.MainPage).Master;
+			return (activity, (MapFan.ViewModels.Menu.MFMenuViewModel)((Xamarin.Forms.View)master.FindByName("menuLayout")).BindingContext, map);
+		}
+
+		static void Select(MapFan.ViewModels.Menu.MFMenuViewModel menu, MapFan.Models.Menu.MFMenu item)
+		{
+			menu.SelectedMenuItem = menu.MenuItems.First(menuItem => menuItem.Menu == item);
+		}
+
+		/// <summary>
+		/// Starts a route search and waits for the result screen to show the first route's figures.
+		/// </summary>
+		static MFRouteSearchResultViewModel ResultOf(Action search)
+		{
+			var result = MFRouteSearchResultViewModel.Instance;
+			bool shown = false;
+			System.ComponentModel.PropertyChangedEventHandler distanceShown = (sender, args) => shown |= args.PropertyName == nameof(result.Distance) && result.Distance != "";
+			result.PropertyChanged += distanceShown;
+			search();
+			Assert.True(WaitUntil(() => shown));
+			result.PropertyChanged -= distanceShown;
+			return result;
+		}
+
+		/// <summary>
+		/// Searches routes from the menu: Tokyo Station, via Shinjuku, to Yokohama, each point set at the map's centre.
+		/// </summary>
+		static (Android.App.Activity, MFRouteSearchResultViewModel) SearchTokyoViaShinjukuToYokohama()
+		{
+			var (activity, menu, map) = StartOnTheMap();
+			var settings = MFRouteSearchPointSettingsViewModel.Instance;
+			Select(menu, MapFan.Models.Menu.MFMenu.RouteSearch);
+			// The points of an earlier search stay; going back from the point settings clears them.
+			settings.BackClicked.Execute(null);
+			Select(menu, MapFan.Models.Menu.MFMenu.RouteSearch);
+			Assert.True(settings.IsRoutePointSettingsVisible);
+			settings.AddViaClicked.Execute(null);
+			var points = new[] { new MFXLocation(35.6812, 139.7671), new MFXLocation(35.6909, 139.7003), new MFXLocation(35.4658, 139.6223) };
+			for (int i = 0; i < points.Length; i++) {
+				map.CenterLocation = points[i];
+				var cell = settings.RouteSearchPointList[i];
+				settings.PointTappedCommand.Execute(cell);
+				settings.DialogRouteSearchPointSettingsItemTappedCommand.Execute(settings.DialogRouteSearchPointSettingsItemList
+					.First(item => item.Type == MFRouteSearchPointSettingsDialogItemModel.MFRouteSearchPointSettingsType.MapCenter));
+				Assert.True(WaitUntil(() => cell.SpotInfo != null));
+			}
+			return (activity, ResultOf(() => settings.DoRouteSearchClicked.Execute(null)));
+		}
+
+		[Fact]
+		public void RouteSearchFromTheMenuShowsTheStraightRouteThroughItsPoints()
+		{
+			var (activity, result) = SearchTokyoViaShinjukuToYokohama();
+
+			// 6.1 km to Shinjuku and 26.0 km on to Yokohama (straight, it would be 27.3 km), no toll.
+			Assert.Equal("32.1 km", result.Distance);
+			Assert.Equal(MapFan.Utility.MFUtility.convertYen(0), result.Toll);
+			Assert.NotEqual("", result.Time);
+			activity.PerformPause();
+		}
+
+		[Fact]
+		public void GuidanceFromTheRouteResultPassesTheViaPointAndReachesTheGoal()
+		{
+			var (activity, result) = SearchTokyoViaShinjukuToYokohama();
+			var board = MapFan.ViewModels.RouteGuide.MFRouteGuideViewModel.Instance;
+			var shown = new List<(MFGuidePointType, string)>();
+			System.ComponentModel.PropertyChangedEventHandler record = (sender, args) => {
+				if (args.PropertyName == nameof(board.Distance))
+					lock (shown) shown.Add((board.PointType, board.Distance));
+			};
+			board.PropertyChanged += record;
+			try {
+				// The user starts guidance and agrees to the note before it.
+				result.StartRouteGuideClicked.Execute(null);
+				Assert.True(WaitUntil(() => result.IsRouteGuideConfirmDialogVisible));
+				result.ConfirmDialogAgreeClickedCommand.Execute(null);
+
+				var layout = ((MapFan.Pages.MFDetailPage)((MapFan.Pages.MFMasterDetailPage)Xamarin.Forms.Application.Current.MainPage).FindByName("pageDetail")).MapLayout;
+				Assert.True(WaitUntil(() => ((Xamarin.Forms.View)Field(layout, "routeGuideReachDestView"))?.IsVisible == true));
+			} finally {
+				board.PropertyChanged -= record;
+			}
+			// The board counts down to Shinjuku, shows it reached, then counts down to Yokohama.
+			lock (shown) {
+				Assert.Equal(new[] { (MFGuidePointType.Via1, "2.9 km"), (MFGuidePointType.Via1, "0 m"), (MFGuidePointType.Goal, "22.8 km") }, shown.Take(3));
+				Assert.All(shown.Skip(3), point => Assert.Equal(MFGuidePointType.Goal, point.Item1));
+			}
+			activity.PerformPause();
+		}
+
+		[Fact]
+		public async System.Threading.Tasks.Task GoHomeFromTheMenuSearchesTheRouteToTheHomeBookmark()
+		{
+			// A member signed in on an earlier run keeps a home bookmark in Yokohama.
+			LibBizBookmark.MFBookmarkManager bookmarks;
+			using (var server = new TestServer(r => {
+				var item = Newtonsoft.Json.Linq.JObject.Parse(r.Body);
+				item["id"] = "home";
+				item["createdAt"] = item["updatedAt"] = "2024-05-01T10:00:00.000+00:00";
+				return TestServer.Text(201, "application/json", item.ToString());
+			})) {
+				bookmarks = await LibBizBookmarkTests.Ready(server);
+				Assert.True((await bookmarks.InsertHome("token-1", new LibBizBookmark.MFBookmarkHomeOrWork { Latitude = 35.4658, Longitude = 139.6223, Address = "横浜" })).IsSuccess);
+			}
+			SignedIn("token-1");
+			try {
+				var (activity, menu, map) = StartOnTheMap();
+
+				ResultOf(() => Select(menu, MapFan.Models.Menu.MFMenu.GoHome));
+
+				// The route found runs from where the user is to home.
+				var route = MFRouteSearchModel.GetInstance().GetNavigationTarget(RouteType.NormalRouteTag).RouteSearchResult.GetRouteSections();
+				var home = route.Last().GetLocations().Last();
+				Assert.Equal((35.4658, 139.6223), (home.Latitude, home.Longitude));
+				activity.PerformPause();
+			} finally {
+				SignedIn(string.Empty);
+				await bookmarks.EraseAllDbData();
+			}
 		}
 	}
 }

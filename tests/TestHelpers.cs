@@ -58,6 +58,16 @@ namespace Tests
 			return activity;
 		}
 
+		/// <summary>
+		/// The member manager reads the sign-in a former run stored, as it does when the app starts.
+		/// </summary>
+		public static void SignedIn(string accessToken)
+		{
+			MFUserPreferenceModel.Instance.MfidAccessToken = accessToken;
+			typeof(MapFan.Models.Billing.MFMemberManagerModel).GetMethod("LoadPreference", BindingFlags.Instance | BindingFlags.NonPublic)
+				.Invoke(MapFan.Models.Billing.MFMemberManagerModel.Shared(), null);
+		}
+
 		public static Intent LinkIntent(string url)
 		{
 			return new Intent(Intent.ActionView, Android.Net.Uri.Parse(url));

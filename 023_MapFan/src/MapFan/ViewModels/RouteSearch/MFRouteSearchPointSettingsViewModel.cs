@@ -294,6 +294,7 @@ namespace MapFan.ViewModels.RouteSearch
             DialogRoadTypeSelectOkClicked = new Command(ClickRoadTypeSelectOk);
             DialogRoadTypeSelectCancelClicked = new Command(ClickRoadTypeSelectCancel);
 
+            ClearUrlSchemeParameter();
             ResetPointList();
         }
 
