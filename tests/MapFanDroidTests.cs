@@ -22,8 +22,6 @@ using MapFan.Models.UserPreference;
 using MapFan.Pages;
 using MapFan.Pages.Help;
 using MapFan.ViewModels.Help;
-using LibMapFanSdk.Map;
-using JP.Garbevia.Mapfan.Smartdk.Android.Utility;
 using Xamarin.Forms;
 using Application = Xamarin.Forms.Application;
 using Xunit;
@@ -39,21 +37,6 @@ namespace Tests
 	public class MapFanDroidTests
 	{
 		const string RouteSearchLink = "mapfannavi://navi.mapfan.example/?mode=routesearch&start=35.6,139.7&goal=35.681,139.767";
-
-		static Intent LauncherIntent()
-		{
-			var intent = new Intent(Intent.ActionMain);
-			intent.AddCategory(Intent.CategoryLauncher);
-			return intent;
-		}
-
-		static MFMasterDetailPage WaitForMap()
-		{
-			WaitUntil(() => Application.Current.MainPage is MFMasterDetailPage);
-			var page = Assert.IsType<MFMasterDetailPage>(Application.Current.MainPage);
-			Assert.NotNull(page.FindByName<MFDetailPage>("pageDetail").MapLayout);
-			return page;
-		}
 
 		[Fact]
 		public void LauncherStartReachesTheMasterDetailPageWithTheMap()
@@ -99,6 +82,7 @@ namespace Tests
 			Assert.Equal(139.767, goal.Longitude, 6);
 			// The link is acted on once.
 			Assert.Equal("", MFUserPreferenceModel.Instance.URLSchemeData);
+			BackFromTheRouteSearchResult();
 			activity.PerformPause();
 		}
 
@@ -217,17 +201,8 @@ namespace Tests
 			Assert.False(networkUtil.IsConnected);
 		}
 
-		/// <summary>
-		/// The user taps that item of the master page's menu.
-		/// </summary>
-		static void TapMenu(MFMasterDetailPage page, MFMenu menu)
-		{
-			var list = (ListView)((StackLayout)page.Master.FindByName<MFLayoutBase>("menuLayout").Content).Children[0];
-			list.SelectedItem = list.ItemsSource.Cast<MFMenuItemBaseModel>().Single(item => item.Menu == menu);
-		}
-
 		// The help list is built once the SDK has loaded the map data (Orbis) info, which it answers to the manager
-		// the list made; without that info the map data entry is left out.
+		// the list made; the SDK has no Orbis file here, so the map data entry is left out.
 		[Fact]
 		public void HelpFromTheMenuListsItsItemsOnceTheMapDataInfoIsLoaded()
 		{
@@ -239,9 +214,7 @@ namespace Tests
 
 			Assert.True(WaitUntil(() => page.Detail.Navigation.NavigationStack.Last() is MFHelpPage));
 			var help = (MFHelpViewModel)page.Detail.Navigation.NavigationStack.Last().FindByName<MFLayoutBase>("layout").BindingContext;
-			Assert.Null(help.ItemList);
-			var orbis = (MFXOrbisManager)Field(Field(help, "dataSourceModel"), "orbisManager");
-			orbis.OnCompleteOrbisLoad(OnOrbisListenerOrbisLoadResult.FailedFileNotExist, null);
+			Assert.True(WaitUntil(() => help.ItemList != null));
 			Assert.Equal(new[] { MFHelpListItemType.GeneralQa, MFHelpListItemType.Inquiry, MFHelpListItemType.OpenSourceLicense },
 				help.ItemList.Select(item => item.ItemType));
 			page.Detail.Navigation.PopToRootAsync(false);

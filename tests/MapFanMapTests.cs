@@ -83,15 +83,38 @@ namespace Tests
 			Assert.Equal(35.681, spot.GetRouteSearchLocations().latitude);
 		}
 
+		/// <summary>
+		/// On the app started from the launcher, sets the route search's points as the given call does; the search they
+		/// start is shown and the user goes back to the map. Each point's address is asked of the reverse geocoding server
+		/// when the user uses online data (here one on this machine knowing none).
+		/// </summary>
+		static void SetRoutePoints(Action<MFRouteSearchPointSettingsViewModel> setPoints)
+		{
+			MapFan.Droid.MainActivity activity;
+			StartOnTheMap(out activity);
+			var geocoding = MFAddressReverseGeoCodingModel.Instance;
+			string url = geocoding.BaseUrl;
+			using (var server = new TestServer(request => TestServer.Text(404, "text/plain", ""))) {
+				geocoding.BaseUrl = server.Url + "?";
+				try {
+					ResultOf(() => setPoints(MFRouteSearchPointSettingsViewModel.Instance));
+				} finally {
+					geocoding.BaseUrl = url;
+				}
+			}
+			BackFromTheRouteSearchResult();
+			activity.PerformPause();
+		}
+
 		[Fact]
 		public void RouteSearchWithAGivenConditionSetsStartViaPointsAndGoalInOrder()
 		{
 			var settings = MFRouteSearchPointSettingsViewModel.Instance;
 
-			settings.RouteSearchSpecifiedCondition(new LibMapFanSdk.RouteSearch.MFXRouteSearchParameter(),
+			SetRoutePoints(s => s.RouteSearchSpecifiedCondition(new LibMapFanSdk.RouteSearch.MFXRouteSearchParameter(),
 				MFRouteSearchModel.MFRouteSearchRouteType.WalkRouteTag,
 				new MFXLocation(35.0, 139.0), new MFXLocation(35.9, 139.9),
-				new List<MFXLocation> { new MFXLocation(35.3, 139.3), null, new MFXLocation(35.6, 139.6) });
+				new List<MFXLocation> { new MFXLocation(35.3, 139.3), null, new MFXLocation(35.6, 139.6) }));
 
 			Assert.Equal(new[]
 				{
@@ -110,8 +133,8 @@ namespace Tests
 			var settings = MFRouteSearchPointSettingsViewModel.Instance;
 			var vias = Enumerable.Range(1, 6).Select(i => new MFXLocation(35.0 + i / 10.0, 139.0)).ToList();
 
-			settings.RouteSearchSpecifiedCondition(null, MFRouteSearchModel.MFRouteSearchRouteType.Unknown,
-				new MFXLocation(35.0, 139.0), new MFXLocation(36.0, 139.0), vias);
+			SetRoutePoints(s => s.RouteSearchSpecifiedCondition(null, MFRouteSearchModel.MFRouteSearchRouteType.Unknown,
+				new MFXLocation(35.0, 139.0), new MFXLocation(36.0, 139.0), vias));
 
 			Assert.Equal(MFRouteSearchModel.MaxViaPointCount + 2, settings.RouteSearchPointList.Count);
 			Assert.Equal(MFRouteSearchModel.MFRouteSearchPointType.ViaPoint5, settings.RouteSearchPointList[5].PointType);
@@ -121,8 +144,8 @@ namespace Tests
 		}
 
 		/// <summary>
-		/// The SDK's route search condition as the app fills it in. The SDK stand-in keeps nothing,
-		/// so this one keeps what the setters are given.
+		/// The SDK's route search condition as the app fills it in, kept by name where the test reads it.
+		/// It hands the engine none of its points, so the engine refuses the search and no guidance starts.
 		/// </summary>
 		sealed class KeptCondition : RouteSearchParameter
 		{
@@ -174,12 +197,13 @@ namespace Tests
 
 		/// <summary>
 		/// Starts guidance on a route of the search result, as its page does: the route search model builds
-		/// that route's condition and hands it to the engine (which answers nothing here).
+		/// that route's condition and hands it to the engine, whose refusal ends the preparation.
 		/// </summary>
 		static void PrepareGuide(MFRouteSearchModel model, RouteType type)
 		{
 			MFGuideModel.GetInstance().NavigationTarget.RouteTag = type;
 			model.PreparingRouteGuide();
+			Assert.True(WaitUntil(() => !(bool)Field(model, "isPreparingRouteGuide")));
 		}
 
 		/// <summary>
@@ -366,13 +390,60 @@ namespace Tests
 		}
 
 		/// <summary>
-		/// The map view of the page the app shows, once there is one.
+		/// The app started from the launcher as after its first run, once its map view is up.
 		/// </summary>
-		static MFXMapView ShownMap()
+		static MFXMapView StartOnTheMap(out MapFan.Droid.MainActivity activity)
 		{
-			var page = Xamarin.Forms.Application.Current.MainPage as MapFan.Pages.MFMasterDetailPage;
-			var layout = ((MapFan.Pages.MFDetailPage)page?.FindByName("pageDetail"))?.MapLayout;
-			return ((Xamarin.Forms.AbsoluteLayout)layout?.FindByName("mapAbsoluteLayout"))?.Children.OfType<MFXMapView>().FirstOrDefault();
+			AsAfterFirstRun();
+			activity = Start(LauncherIntent());
+			MFXMapView map = null;
+			Assert.True(WaitUntil(() => {
+				var page = Xamarin.Forms.Application.Current.MainPage as MapFan.Pages.MFMasterDetailPage;
+				var layout = ((MapFan.Pages.MFDetailPage)page?.FindByName("pageDetail"))?.MapLayout;
+				map = ((Xamarin.Forms.AbsoluteLayout)layout?.FindByName("mapAbsoluteLayout"))?.Children.OfType<MFXMapView>().FirstOrDefault();
+				return map != null && (bool)Field(layout.BindingContext, "isFinishMapViewFinishLoading");
+			}));
+			return map;
+		}
+
+		[Fact]
+		public void TheNextStartOpensTheMapAtTheScaleTheLastOneLeft()
+		{
+			MapFan.Droid.MainActivity activity;
+			var map = StartOnTheMap(out activity);
+			double started = map.ScaleLevel;
+
+			// The user zooms in with the map's scale button, and leaves the app.
+			MapFan.ViewModels.Map.MFMapChangeScaleViewModel.Instance.ChangeScalePlusTappedCommand.Execute(null);
+			double zoomed = map.ScaleLevel;
+			Assert.NotEqual(started, zoomed);
+			activity.PerformPause();
+			Assert.Equal(zoomed, MFUserPreferenceModel.Instance.LatestScale);
+
+			map = StartOnTheMap(out activity);
+			Assert.Equal(zoomed, map.ScaleLevel);
+			activity.PerformPause();
+		}
+
+		[Fact]
+		public void ALongPressOnTheMapOpensTheSpotInfoWithItsMapCode()
+		{
+			bool online = MFUserPreferenceModel.Instance.UseOnlineData;
+			MFUserPreferenceModel.Instance.UseOnlineData = false;
+			MapFan.Droid.MainActivity activity;
+			var map = StartOnTheMap(out activity);
+			try {
+				// The engine reports the user's long press to the gesture listener the map view gave it.
+				((IOnGestureListener)Field(map, "MapControl")).OnLongPress(new Location(139.767, 35.681));
+
+				var spotInfo = MapFan.ViewModels.SpotInfo.MFSpotInfoViewModel.Instance;
+				Assert.Equal(SpotType.Temp, spotInfo.SpotInfoLabelViewModel.SpotInfoLabel.Type);
+				var mapCode = Assert.Single(spotInfo.SpotInfoDetailViewModel.SpotInfoDetailList, item => item.SpotInfo == MFSpotInfo.Mapcode);
+				Assert.Matches(@"^\d+\*\d\d$", mapCode.Label);
+			} finally {
+				activity.PerformPause();
+				MFUserPreferenceModel.Instance.UseOnlineData = online;
+			}
 		}
 
 		[Fact]
@@ -384,7 +455,9 @@ namespace Tests
 			// The map is centred and scaled once its view reports it is ready.
 			MFXMapView map = null;
 			WaitUntil(() => {
-				map = ShownMap();
+				var page = Xamarin.Forms.Application.Current.MainPage as MapFan.Pages.MFMasterDetailPage;
+				var layout = ((MapFan.Pages.MFDetailPage)page?.FindByName("pageDetail"))?.MapLayout;
+				map = ((Xamarin.Forms.AbsoluteLayout)layout?.FindByName("mapAbsoluteLayout"))?.Children.OfType<MFXMapView>().FirstOrDefault();
 				return map != null && Math.Abs(map.CenterLocation.Latitude - 35.6) <= 1e-6 && map.ScaleLevel == 7;
 			});
 			Assert.NotNull(map);
@@ -394,25 +467,6 @@ namespace Tests
 			// The link is acted on once.
 			Assert.Equal("", MFUserPreferenceModel.Instance.URLSchemeData);
 			activity.PerformPause();
-		}
-
-		/// <summary>
-		/// Starts the app from the launcher and waits for its map to load: the activity, the menu and the map.
-		/// </summary>
-		static (Android.App.Activity, MapFan.ViewModels.Menu.MFMenuViewModel, MFXMapView) StartOnTheMap()
-		{
-			AsAfterFirstRun();
-			var activity = Start(new Android.Content.Intent(Android.Content.Intent.ActionMain));
-			// The route search works on the map once it has loaded.
-			MFXMapView map = null;
-			Assert.True(WaitUntil(() => (map = ShownMap()) != null && Field(MFRouteSearchPointSettingsViewModel.Instance, "mapView") == map));
-			var master = (MapFan.Pages.MFMasterPage)((MapFan.Pages.MFMasterDetailPage)Xamarin.Forms.Application.Current.MainPage).Master;
-			return (activity, (MapFan.ViewModels.Menu.MFMenuViewModel)((Xamarin.Forms.View)master.FindByName("menuLayout")).BindingContext, map);
-		}
-
-		static void Select(MapFan.ViewModels.Menu.MFMenuViewModel menu, MapFan.Models.Menu.MFMenu item)
-		{
-			menu.SelectedMenuItem = menu.MenuItems.First(menuItem => menuItem.Menu == item);
 		}
 
 		/// <summary>
@@ -433,14 +487,14 @@ namespace Tests
 		/// <summary>
 		/// Searches routes from the menu: Tokyo Station, via Shinjuku, to Yokohama, each point set at the map's centre.
 		/// </summary>
-		static (Android.App.Activity, MFRouteSearchResultViewModel) SearchTokyoViaShinjukuToYokohama()
+		static MFRouteSearchResultViewModel SearchTokyoViaShinjukuToYokohama(out MapFan.Droid.MainActivity activity)
 		{
-			var (activity, menu, map) = StartOnTheMap();
+			var map = StartOnTheMap(out activity);
 			var settings = MFRouteSearchPointSettingsViewModel.Instance;
-			Select(menu, MapFan.Models.Menu.MFMenu.RouteSearch);
+			TapMenu(WaitForMap(), MapFan.Models.Menu.MFMenu.RouteSearch);
 			// The points of an earlier search stay; going back from the point settings clears them.
 			settings.BackClicked.Execute(null);
-			Select(menu, MapFan.Models.Menu.MFMenu.RouteSearch);
+			TapMenu(WaitForMap(), MapFan.Models.Menu.MFMenu.RouteSearch);
 			Assert.True(settings.IsRoutePointSettingsVisible);
 			settings.AddViaClicked.Execute(null);
 			var points = new[] { new MFXLocation(35.6812, 139.7671), new MFXLocation(35.6909, 139.7003), new MFXLocation(35.4658, 139.6223) };
@@ -452,25 +506,28 @@ namespace Tests
 					.First(item => item.Type == MFRouteSearchPointSettingsDialogItemModel.MFRouteSearchPointSettingsType.MapCenter));
 				Assert.True(WaitUntil(() => cell.SpotInfo != null));
 			}
-			return (activity, ResultOf(() => settings.DoRouteSearchClicked.Execute(null)));
+			return ResultOf(() => settings.DoRouteSearchClicked.Execute(null));
 		}
 
 		[Fact]
 		public void RouteSearchFromTheMenuShowsTheStraightRouteThroughItsPoints()
 		{
-			var (activity, result) = SearchTokyoViaShinjukuToYokohama();
+			MapFan.Droid.MainActivity activity;
+			var result = SearchTokyoViaShinjukuToYokohama(out activity);
 
 			// 6.1 km to Shinjuku and 26.0 km on to Yokohama (straight, it would be 27.3 km), no toll.
 			Assert.Equal("32.1 km", result.Distance);
 			Assert.Equal(MapFan.Utility.MFUtility.convertYen(0), result.Toll);
 			Assert.NotEqual("", result.Time);
+			BackFromTheRouteSearchResult();
 			activity.PerformPause();
 		}
 
 		[Fact]
 		public void GuidanceFromTheRouteResultPassesTheViaPointAndReachesTheGoal()
 		{
-			var (activity, result) = SearchTokyoViaShinjukuToYokohama();
+			MapFan.Droid.MainActivity activity;
+			var result = SearchTokyoViaShinjukuToYokohama(out activity);
 			var board = MapFan.ViewModels.RouteGuide.MFRouteGuideViewModel.Instance;
 			var shown = new List<(MFGuidePointType, string)>();
 			System.ComponentModel.PropertyChangedEventHandler record = (sender, args) => {
@@ -484,8 +541,9 @@ namespace Tests
 				Assert.True(WaitUntil(() => result.IsRouteGuideConfirmDialogVisible));
 				result.ConfirmDialogAgreeClickedCommand.Execute(null);
 
-				var layout = ((MapFan.Pages.MFDetailPage)((MapFan.Pages.MFMasterDetailPage)Xamarin.Forms.Application.Current.MainPage).FindByName("pageDetail")).MapLayout;
+				var layout = ((MapFan.Pages.MFDetailPage)WaitForMap().FindByName("pageDetail")).MapLayout;
 				Assert.True(WaitUntil(() => ((Xamarin.Forms.View)Field(layout, "routeGuideReachDestView"))?.IsVisible == true));
+				MapFan.ViewModels.RouteGuide.MFRouteGuideReachDestViewModel.Instance.FinishGuideLabelTappedCommand.Execute(null);
 			} finally {
 				board.PropertyChanged -= record;
 			}
@@ -513,14 +571,16 @@ namespace Tests
 			}
 			SignedIn("token-1");
 			try {
-				var (activity, menu, map) = StartOnTheMap();
+				MapFan.Droid.MainActivity activity;
+				StartOnTheMap(out activity);
 
-				ResultOf(() => Select(menu, MapFan.Models.Menu.MFMenu.GoHome));
+				ResultOf(() => TapMenu(WaitForMap(), MapFan.Models.Menu.MFMenu.GoHome));
 
 				// The route found runs from where the user is to home.
 				var route = MFRouteSearchModel.GetInstance().GetNavigationTarget(RouteType.NormalRouteTag).RouteSearchResult.GetRouteSections();
 				var home = route.Last().GetLocations().Last();
 				Assert.Equal((35.4658, 139.6223), (home.Latitude, home.Longitude));
+				BackFromTheRouteSearchResult();
 				activity.PerformPause();
 			} finally {
 				SignedIn(string.Empty);

@@ -9,9 +9,13 @@ using System.Reflection;
 using System.Resources;
 using System.Threading;
 using Android.Content;
+using MapFan.Base;
 using MapFan.Droid;
+using MapFan.Models.Menu;
 using MapFan.Models.UserPreference;
+using MapFan.Pages;
 using Xamarin.Forms;
+using Xunit;
 
 namespace Tests
 {
@@ -56,6 +60,42 @@ namespace Tests
 			activity.PerformStart();
 			activity.PerformResume();
 			return activity;
+		}
+
+		public static Intent LauncherIntent()
+		{
+			var intent = new Intent(Intent.ActionMain);
+			intent.AddCategory(Intent.CategoryLauncher);
+			return intent;
+		}
+
+		public static MFMasterDetailPage WaitForMap()
+		{
+			WaitUntil(() => Application.Current.MainPage is MFMasterDetailPage);
+			var page = Assert.IsType<MFMasterDetailPage>(Application.Current.MainPage);
+			Assert.NotNull(page.FindByName<MFDetailPage>("pageDetail").MapLayout);
+			return page;
+		}
+
+		/// <summary>
+		/// The user taps that item of the master page's menu.
+		/// </summary>
+		public static void TapMenu(MFMasterDetailPage page, MFMenu menu)
+		{
+			var list = (ListView)((StackLayout)page.Master.FindByName<MFLayoutBase>("menuLayout").Content).Children[0];
+			list.SelectedItem = list.ItemsSource.Cast<MFMenuItemBaseModel>().Single(item => item.Menu == menu);
+		}
+
+		/// <summary>
+		/// Once the route search engine has answered for every route, the user goes back from the route search result to
+		/// the map.
+		/// </summary>
+		public static void BackFromTheRouteSearchResult()
+		{
+			var result = MapFan.ViewModels.RouteSearch.MFRouteSearchResultViewModel.Instance;
+			var model = MapFan.Models.RouteSearch.MFRouteSearchModel.GetInstance();
+			Assert.True(WaitUntil(() => result.IsRouteSearchResultVisible && (int)Field(model, "RouteNumber") < 0 && !(bool)Field(model, "isOneRouteSearch")));
+			result.BackClicked.Execute(null);
 		}
 
 		/// <summary>
