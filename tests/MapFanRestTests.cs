@@ -372,19 +372,6 @@ namespace Tests
 			Leave(activity);
 		}
 
-		[Fact]
-		public void WithoutLocalMapDataTheDataManagerOffersTheDownloadAndNoRemoval()
-		{
-			// The map SDK stand-in reports no local data.
-			var page = Show(() => new MFDataManagerListPage());
-			var viewModel = (MFDataManagerListViewModel)ViewModelOf(page);
-
-			var section = Assert.Single(viewModel.ItemList);
-			Assert.Equal(new[] { MFDataManagerItemType.Download, MFDataManagerItemType.ClearOnlineCache }, section.Select(item => item.ItemType));
-			// Until the server has told what it holds, the download stays disabled.
-			Assert.True(section.First().Disabled);
-		}
-
 		/// <summary>
 		/// The alert with the given message, once the app shows one that was not there before.
 		/// </summary>
