@@ -1,11 +1,14 @@
 // Java side of jp.garbevia.mapfan.smartdk.android.route.RouteSearch (the route SDK's Java class, bound by 001; reached
 // through the JNI stand-in, see Android.Runtime.JNIEnv): the route search engine. There is no road data here. A search
-// answers its listener a moment after the call, as the engine does: OK with the straight route through the
+// answers its listener a moment after the call, on the calling thread (the app's main thread; a thread with no
+// synchronization context gets it on a worker thread), as the engine does: OK with the straight route through the
 // condition's points (see RouteResult), NO_START_LINK or NO_END_LINK when the start or the goal is missing, or
 // SEARCH_CANCEL with no route when cancel came first. The engine runs one search at a time: a new one takes the place
 // of one not yet answered, which then answers nothing. The road type near a point is an ordinary road (NORMAL). The
 // last route found is the one guidance follows (see Guide).
+using System;
 using System.Collections.Generic;
+using System.Threading;
 using System.Threading.Tasks;
 using JP.Garbevia.Mapfan.Smartdk.Android.Map;
 using IRouteSearchListener = JP.Garbevia.Mapfan.Smartdk.Android.Route.IRouteSearchListener;
@@ -52,7 +55,7 @@ namespace jp.garbevia.mapfan.smartdk.android.route
 			{
 				running = search;
 			}
-			Task.Delay(AnswerDelay).ContinueWith(task => {
+			Later(() => {
 				lock (this)
 				{
 					if (running != search)
@@ -83,8 +86,22 @@ namespace jp.garbevia.mapfan.smartdk.android.route
 
 		public void searchNearLinkRoadType(Location location, int radius, int angle, IRouteSearchListener listener)
 		{
-			Task.Delay(AnswerDelay).ContinueWith(task => listener.OnNearLinkRoadTypeResult(Binding.RouteSearch.RoadTypeResult.RoadtypeResultSuccess,
+			Later(() => listener.OnNearLinkRoadTypeResult(Binding.RouteSearch.RoadTypeResult.RoadtypeResultSuccess,
 				Binding.RouteSearch.PointRoadType.Normal, location));
+		}
+
+		/// <summary>
+		/// Runs an answer a moment from now on the calling thread, or on a worker thread if that has no synchronization context.
+		/// </summary>
+		static void Later(Action answer)
+		{
+			var caller = SynchronizationContext.Current;
+			Task.Delay(AnswerDelay).ContinueWith(task => {
+				if (caller != null)
+					caller.Post(state => answer(), null);
+				else
+					answer();
+			});
 		}
 	}
 }
