@@ -7,7 +7,6 @@ using System.Web;
 using LibBizSearchOnline;
 using LibBizSearchOnlineInfo;
 using System.Linq;
-using System.Threading;
 using LanvaRex.Common.Message;
 using LanvaRex.ViewModels.Search;
 using LibGoogleAnalytics;
@@ -22,6 +21,7 @@ using LanvaRex.Common.Message.Parameter;
 using MapFan.Models.UserPreference;
 using MapFan.Pages;
 using MapFan.Pages.Search;
+using MapFan.ViewModels.Map;
 using MapFan.ViewModels.Search;
 using MapFan.Views.CustomRenderers;
 using Xamarin.Forms;
@@ -88,36 +88,9 @@ namespace Tests
 			return TestServer.Text(404, "text/plain", "");
 		}
 
-		/// <summary>
-		/// The app's main thread: work the app posts back to it (the continuations of its
-		/// searches) runs here, on the test's thread, while the test waits.
-		/// </summary>
-		sealed class MainThread : SynchronizationContext
-		{
-			readonly BlockingCollection<(SendOrPostCallback callback, object state)> posted = new BlockingCollection<(SendOrPostCallback, object)>();
-
-			public override void Post(SendOrPostCallback callback, object state)
-			{
-				posted.Add((callback, state));
-			}
-
-			public void RunPosted(int milliseconds)
-			{
-				if (posted.TryTake(out var work, milliseconds))
-				{
-					work.callback(work.state);
-				}
-			}
-		}
-
-		static readonly MainThread Main = new MainThread();
-
 		static void WaitFor(Func<bool> condition, string what)
 		{
-			var end = DateTime.UtcNow.AddSeconds(10);
-			while (!condition() && DateTime.UtcNow < end)
-				Main.RunPosted(50);
-			Assert.True(condition(), what);
+			Assert.True(WaitUntil(condition), what);
 		}
 
 		/// <summary>
@@ -126,7 +99,6 @@ namespace Tests
 		/// </summary>
 		static NavigationPage OpenSearch()
 		{
-			SynchronizationContext.SetSynchronizationContext(Main);
 			MFUserPreferenceModel.Instance.UseOnlineData = true;
 			// The Android head's DependencyService implementations come with its activity.
 			Forms.Init(new MainActivity(), null);
@@ -138,13 +110,17 @@ namespace Tests
 			// MessagingCenter is not thread safe: they are let run before the next screen subscribes.
 			GC.Collect();
 			GC.WaitForPendingFinalizers();
-			var map = new ContentPage();
-			Application.Current = new Application() { MainPage = map };
-			var search = new NavigationPage(new MFSearchMainPage());
-			((MFSearchMainPage)search.RootPage).ChangeTopScreen(MFSearchMainScreenType.AllTop);
-			map.Navigation.PushModalAsync(search, false).Wait();
-			// The screen comes up: the platform's part, which the pages' view models wait for.
-			search.SendAppearing();
+			NavigationPage search = null;
+			OnMainThread(() =>
+			{
+				var map = new ContentPage();
+				Application.Current = new Application() { MainPage = map };
+				search = new NavigationPage(new MFSearchMainPage());
+				((MFSearchMainPage)search.RootPage).ChangeTopScreen(MFSearchMainScreenType.AllTop);
+				map.Navigation.PushModalAsync(search, false).Wait();
+				// The screen comes up: the platform's part, which the pages' view models wait for.
+				search.SendAppearing();
+			});
 			return search;
 		}
 
@@ -167,11 +143,15 @@ namespace Tests
 		}
 
 		/// <summary>
-		/// Taps a row as the list's renderer reports it.
+		/// Taps the row chosen from the rows the list shows, as the list's renderer reports it.
 		/// </summary>
-		static void Tap(Page page, string listName, object row)
+		static void Tap(Page page, string listName, Func<List<object>, object> choose)
 		{
-			var list = ListOf(page, listName);
+			OnMainThread(() => TapRow(ListOf(page, listName), choose(Rows(page, listName))));
+		}
+
+		static void TapRow(ListView list, object row)
+		{
 			if (list.IsGroupingEnabled)
 			{
 				int groupIndex = 0;
@@ -192,8 +172,11 @@ namespace Tests
 		static void SearchWord(Page page, string keyword)
 		{
 			var entry = page.FindByName<MFSearchEntry>("searchEntry");
-			entry.Text = keyword;
-			((IEntryController)entry).SendCompleted();
+			OnMainThread(() =>
+			{
+				entry.Text = keyword;
+				((IEntryController)entry).SendCompleted();
+			});
 		}
 
 		[Fact]
@@ -213,7 +196,7 @@ namespace Tests
 			Assert.Contains(Server.Requests, r => r.PathAndQuery.Contains("w=" + Uri.EscapeDataString("東京")));
 
 			// A result closes the search screen and is shown on the map.
-			Tap(search.RootPage, "searchListView", spots[1]);
+			Tap(search.RootPage, "searchListView", rows => rows.OfType<MFSearchResultListItemFreewordModel>().Single(row => row.Title == spots[1].Title));
 			WaitFor(() => plotted != null, "the spot goes to the map");
 			MessagingCenter.Unsubscribe<MFPropertyChangedMessage>(this, MFPropertyChangedMessage.MFMessage.PlotSearchResult.ToString());
 			var spot = Assert.Single(plotted.SearchResultSpotInfoList);
@@ -221,6 +204,57 @@ namespace Tests
 			Assert.Equal(35.681, spot.Latitude, 6);
 			Assert.Equal(139.701, spot.Longitude, 6);
 			Assert.Empty(Application.Current.MainPage.Navigation.ModalStack);
+		}
+
+		/// <summary>
+		/// The app started as the host starts it, and the map's search bar tapped: the search screen
+		/// it pushes over the map.
+		/// </summary>
+		static (MainActivity, NavigationPage) OpenSearchFromTheMap()
+		{
+			AsAfterFirstRun();
+			MFUserPreferenceModel.Instance.UseOnlineData = true;
+			MainThreadError = null;
+			// Earlier search screens' view models leave the MessagingCenter in their finalizers first.
+			GC.Collect();
+			GC.WaitForPendingFinalizers();
+			var activity = Start(LauncherIntent());
+			WaitFor(() => Application.Current.MainPage is MFMasterDetailPage && MFHistoryModel.Instance.IsInitCompleted, "the map is shown");
+			OnMainThread(() => MFMapSearchBarViewModel.Instance.SearchBarTappedCommand.Execute(null));
+			WaitFor(() => Application.Current.MainPage.Navigation.ModalStack.LastOrDefault() is NavigationPage, "the search screen is shown");
+			return (activity, (NavigationPage)Application.Current.MainPage.Navigation.ModalStack.Last());
+		}
+
+		[Fact]
+		public void TwoFreeWordSearchesInARowFromTheMapsSearchBarKeepTheAppRunning()
+		{
+			var (activity, search) = OpenSearchFromTheMap();
+
+			foreach (var spots in new[] { new[] { "東京タワー", "東京駅" }, new[] { "大阪城" } })
+			{
+				answer = r => FreeWordServer(r, spots);
+				SearchWord(search.RootPage, spots[0]);
+				WaitFor(() => Rows(search.RootPage, "searchListView").OfType<MFSearchResultListItemFreewordModel>().Select(row => row.Title).SequenceEqual(spots), "the spots are listed");
+			}
+
+			Assert.Null(MainThreadError);
+			OnMainThread(activity.PerformPause);
+		}
+
+		[Fact]
+		public void AWordWithNoHitsShowsTheSearchPagesAlertOnTheScreen()
+		{
+			var (activity, search) = OpenSearchFromTheMap();
+			answer = r => FreeWordServer(r);
+			var before = Android.App.HostScreen.Dialogs.ToList();
+
+			SearchWord(search.RootPage, "該当なし");
+
+			Android.App.AlertDialog alert = null;
+			WaitFor(() => (alert = Android.App.HostScreen.Dialogs.OfType<Android.App.AlertDialog>()
+				.LastOrDefault(d => !before.Contains(d) && d.Message == MapFan.Resources.Strings.SearchMessageResultNotFound)) != null, "the alert is shown");
+			alert.GetButton((int)Android.Content.DialogButtonType.Negative).PerformClick();
+			OnMainThread(activity.PerformPause);
 		}
 
 		[Fact]
@@ -271,15 +305,15 @@ namespace Tests
 			var top = search.RootPage;
 			WaitFor(() => Rows(top, "searchListView").OfType<MFSearchListItemBaseModel>().Any(row => row.TappedAction == MFSearchListItemTappedAction.MoveToRegionListScreen), "the top is listed");
 
-			Tap(top, "searchListView", Rows(top, "searchListView").OfType<MFSearchListItemBaseModel>().Single(row => row.TappedAction == MFSearchListItemTappedAction.MoveToRegionListScreen));
+			Tap(top, "searchListView", rows => rows.OfType<MFSearchListItemBaseModel>().Single(row => row.TappedAction == MFSearchListItemTappedAction.MoveToRegionListScreen));
 			WaitFor(() => search.CurrentPage is MFSearchRegionListPage, "the regions are shown");
 			var regions = search.CurrentPage;
-			regions.SendAppearing();
-			Tap(regions, null, Rows(regions, null)[(int)MFSearchRegionType.Kanto]);
+			OnMainThread(regions.SendAppearing);
+			Tap(regions, null, rows => rows[(int)MFSearchRegionType.Kanto]);
 
 			WaitFor(() => search.CurrentPage is MFSearchPrefListPage, "the region's prefectures are shown");
 			var prefectures = search.CurrentPage;
-			prefectures.SendAppearing();
+			OnMainThread(prefectures.SendAppearing);
 			Assert.Equal(new[] { 8, 9, 10, 11, 12, 13, 14 }, Rows(prefectures, null).Cast<MFSearchListItemAddressListModel>().Select(row => row.UniqueId));
 			Assert.Contains(Server.Requests, r => r.PathAndQuery.StartsWith("/lst/") && r.PathAndQuery.Contains("sno=0&"));
 
@@ -287,7 +321,7 @@ namespace Tests
 			// taps only a while after it first appears.
 			var prefectureList = (MFSearchViewModelBase)prefectures.FindByName<MFLayoutBase>("searchLayout").BindingContext;
 			WaitFor(() => prefectureList.ItemTappedCommand.CanExecute(null), "the prefectures take taps");
-			Tap(prefectures, null, Rows(prefectures, null).Cast<MFSearchListItemAddressListModel>().Single(row => row.UniqueId == 13));
+			Tap(prefectures, null, rows => rows.Cast<MFSearchListItemAddressListModel>().Single(row => row.UniqueId == 13));
 			WaitFor(() => search.CurrentPage is MFSearchAddressListPage, "the prefecture's cities are shown");
 			var cities = Rows(search.CurrentPage, "mainListView").Cast<MFSearchListItemAddressListModel>().ToList();
 			Assert.Equal(new[] { "東京都", "中央区", "千代田区" }, cities.Select(row => row.Title));
@@ -302,19 +336,22 @@ namespace Tests
 			Assert.True(System.Threading.Tasks.Task.Run(() => MFHistoryModel.Instance.InsertSpot(item)).Result);
 
 			// The top screen lists the latest history and links to the whole list.
-			search.SendDisappearing();
-			search.SendAppearing();
+			OnMainThread(() =>
+			{
+				search.SendDisappearing();
+				search.SendAppearing();
+			});
 			WaitFor(() => Rows(search.RootPage, "searchListView").OfType<MFSearchListItemHistoryListModel>().Any(row => row.Title == "東京駅"), "the top lists the spot");
-			Tap(search.RootPage, "searchListView", Rows(search.RootPage, "searchListView").OfType<MFSearchListItemBaseModel>().Single(row => row.TappedAction == MFSearchListItemTappedAction.MoveToHistoryListScreen));
+			Tap(search.RootPage, "searchListView", rows => rows.OfType<MFSearchListItemBaseModel>().Single(row => row.TappedAction == MFSearchListItemTappedAction.MoveToHistoryListScreen));
 			WaitFor(() => search.CurrentPage is MFSearchHistoryListPage, "the history list is shown");
 			var history = search.CurrentPage;
 			WaitFor(() => Rows(history, null).OfType<MFSearchListItemHistoryListModel>().Any(row => row.Title == "東京駅"), "the history lists the spot");
 
 			// Edit, check the spot, delete: the row leaves the list and the storage. The page's
 			// appearing (the platform's part) lets its rows take taps.
-			history.SendAppearing();
+			OnMainThread(history.SendAppearing);
 			Press(history, MFSearchButtonType.Edit);
-			Tap(history, null, Rows(history, null).OfType<MFSearchListItemHistoryListModel>().Single(row => row.UniqueId == item.Id));
+			Tap(history, null, rows => rows.OfType<MFSearchListItemHistoryListModel>().Single(row => row.UniqueId == item.Id));
 			Press(history, MFSearchButtonType.Delete);
 			WaitFor(() => !Rows(history, null).OfType<MFSearchListItemHistoryListModel>().Any(row => row.UniqueId == item.Id), "the spot leaves the list");
 			Assert.DoesNotContain(System.Threading.Tasks.Task.Run(() => MFHistoryModel.Instance.GetSpotList()).Result, spot => spot.Id == item.Id);
@@ -347,8 +384,11 @@ namespace Tests
 			WaitFor(() => info.ParkingList?.Count == 2, "the parking list is loaded");
 
 			// The around search's parking brands: all brands first, then each brand of the list.
-			((MFSearchMainPage)search.RootPage).ChangeTopScreen(MFSearchMainScreenType.AroundTop);
-			search.PushAsync(new MFSearchParkingBrandListPage(), false).Wait();
+			OnMainThread(() =>
+			{
+				((MFSearchMainPage)search.RootPage).ChangeTopScreen(MFSearchMainScreenType.AroundTop);
+				search.PushAsync(new MFSearchParkingBrandListPage(), false);
+			});
 			var brands = Rows(search.CurrentPage, null).Cast<MFSearchListItemParkingBrandListModel>().ToList();
 
 			Assert.Equal(new[] { -1, 101, 102 }, brands.Select(row => row.UniqueId));
@@ -399,14 +439,13 @@ namespace Tests
 			info.CheckUpdate();
 			WaitFor(() => info.LargeGenreList?.Any(genre => genre.code == "200") == true, "the genre list is loaded");
 			var page = search.RootPage;
-			((MFSearchMainPage)page).ChangeTopScreen(MFSearchMainScreenType.AroundTop);
-			Tap(page, "searchListView", Rows(page, "searchListView").OfType<MFSearchListItemBaseModel>().Single(row => row.UniqueId == 200));
-			var convenienceStores = Rows(page, "searchListView").OfType<MFSearchListItemBaseModel>().Single(row => row.UniqueId == 201);
+			OnMainThread(() => ((MFSearchMainPage)page).ChangeTopScreen(MFSearchMainScreenType.AroundTop));
+			Tap(page, "searchListView", rows => rows.OfType<MFSearchListItemBaseModel>().Single(row => row.UniqueId == 200));
 			MFPlotSearchResultParameter plotted = null;
 			MessagingCenter.Subscribe<MFPropertyChangedMessage>(this, MFPropertyChangedMessage.MFMessage.PlotSearchResult.ToString(),
 				message => plotted = (MFPlotSearchResultParameter)message.Parameter);
 
-			Tap(page, "searchListView", convenienceStores);
+			Tap(page, "searchListView", rows => rows.OfType<MFSearchListItemBaseModel>().Single(row => row.UniqueId == 201));
 
 			WaitFor(() => plotted != null, "the spots go to the map");
 			MessagingCenter.Unsubscribe<MFPropertyChangedMessage>(this, MFPropertyChangedMessage.MFMessage.PlotSearchResult.ToString());
@@ -490,7 +529,7 @@ namespace Tests
 		{
 			var button = Descendants(page).OfType<ImageButton>()
 				.Single(b => type.Equals(b.CommandParameter));
-			((IButtonController)button).SendClicked();
+			OnMainThread(() => ((IButtonController)button).SendClicked());
 		}
 	}
 }
