@@ -97,13 +97,13 @@ namespace Tests
 			using (var server = new TestServer(request => TestServer.Text(404, "text/plain", ""))) {
 				geocoding.BaseUrl = server.Url + "?";
 				try {
-					ResultOf(() => setPoints(MFRouteSearchPointSettingsViewModel.Instance));
+					ResultOf(() => OnMainThread(() => setPoints(MFRouteSearchPointSettingsViewModel.Instance)));
 				} finally {
 					geocoding.BaseUrl = url;
 				}
 			}
 			BackFromTheRouteSearchResult();
-			activity.PerformPause();
+			OnMainThread(activity.PerformPause);
 		}
 
 		[Fact]
@@ -491,22 +491,27 @@ namespace Tests
 		{
 			var map = StartOnTheMap(out activity);
 			var settings = MFRouteSearchPointSettingsViewModel.Instance;
-			TapMenu(WaitForMap(), MapFan.Models.Menu.MFMenu.RouteSearch);
-			// The points of an earlier search stay; going back from the point settings clears them.
-			settings.BackClicked.Execute(null);
-			TapMenu(WaitForMap(), MapFan.Models.Menu.MFMenu.RouteSearch);
+			var page = WaitForMap();
+			OnMainThread(() => {
+				TapMenu(page, MapFan.Models.Menu.MFMenu.RouteSearch);
+				// The points of an earlier search stay; going back from the point settings clears them.
+				settings.BackClicked.Execute(null);
+				TapMenu(page, MapFan.Models.Menu.MFMenu.RouteSearch);
+				settings.AddViaClicked.Execute(null);
+			});
 			Assert.True(settings.IsRoutePointSettingsVisible);
-			settings.AddViaClicked.Execute(null);
 			var points = new[] { new MFXLocation(35.6812, 139.7671), new MFXLocation(35.6909, 139.7003), new MFXLocation(35.4658, 139.6223) };
 			for (int i = 0; i < points.Length; i++) {
-				map.CenterLocation = points[i];
 				var cell = settings.RouteSearchPointList[i];
-				settings.PointTappedCommand.Execute(cell);
-				settings.DialogRouteSearchPointSettingsItemTappedCommand.Execute(settings.DialogRouteSearchPointSettingsItemList
-					.First(item => item.Type == MFRouteSearchPointSettingsDialogItemModel.MFRouteSearchPointSettingsType.MapCenter));
+				OnMainThread(() => {
+					map.CenterLocation = points[i];
+					settings.PointTappedCommand.Execute(cell);
+					settings.DialogRouteSearchPointSettingsItemTappedCommand.Execute(settings.DialogRouteSearchPointSettingsItemList
+						.First(item => item.Type == MFRouteSearchPointSettingsDialogItemModel.MFRouteSearchPointSettingsType.MapCenter));
+				});
 				Assert.True(WaitUntil(() => cell.SpotInfo != null));
 			}
-			return ResultOf(() => settings.DoRouteSearchClicked.Execute(null));
+			return ResultOf(() => OnMainThread(() => settings.DoRouteSearchClicked.Execute(null)));
 		}
 
 		[Fact]
@@ -520,7 +525,7 @@ namespace Tests
 			Assert.Equal(MapFan.Utility.MFUtility.convertYen(0), result.Toll);
 			Assert.NotEqual("", result.Time);
 			BackFromTheRouteSearchResult();
-			activity.PerformPause();
+			OnMainThread(activity.PerformPause);
 		}
 
 		[Fact]
@@ -537,13 +542,13 @@ namespace Tests
 			board.PropertyChanged += record;
 			try {
 				// The user starts guidance and agrees to the note before it.
-				result.StartRouteGuideClicked.Execute(null);
+				OnMainThread(() => result.StartRouteGuideClicked.Execute(null));
 				Assert.True(WaitUntil(() => result.IsRouteGuideConfirmDialogVisible));
-				result.ConfirmDialogAgreeClickedCommand.Execute(null);
+				OnMainThread(() => result.ConfirmDialogAgreeClickedCommand.Execute(null));
 
 				var layout = ((MapFan.Pages.MFDetailPage)WaitForMap().FindByName("pageDetail")).MapLayout;
 				Assert.True(WaitUntil(() => ((Xamarin.Forms.View)Field(layout, "routeGuideReachDestView"))?.IsVisible == true));
-				MapFan.ViewModels.RouteGuide.MFRouteGuideReachDestViewModel.Instance.FinishGuideLabelTappedCommand.Execute(null);
+				OnMainThread(() => MapFan.ViewModels.RouteGuide.MFRouteGuideReachDestViewModel.Instance.FinishGuideLabelTappedCommand.Execute(null));
 			} finally {
 				board.PropertyChanged -= record;
 			}
@@ -552,7 +557,7 @@ namespace Tests
 				Assert.Equal(new[] { (MFGuidePointType.Via1, "2.9 km"), (MFGuidePointType.Via1, "0 m"), (MFGuidePointType.Goal, "22.8 km") }, shown.Take(3));
 				Assert.All(shown.Skip(3), point => Assert.Equal(MFGuidePointType.Goal, point.Item1));
 			}
-			activity.PerformPause();
+			OnMainThread(activity.PerformPause);
 		}
 
 		[Fact]
@@ -574,14 +579,15 @@ namespace Tests
 				MapFan.Droid.MainActivity activity;
 				StartOnTheMap(out activity);
 
-				ResultOf(() => TapMenu(WaitForMap(), MapFan.Models.Menu.MFMenu.GoHome));
+				var page = WaitForMap();
+				ResultOf(() => OnMainThread(() => TapMenu(page, MapFan.Models.Menu.MFMenu.GoHome)));
 
 				// The route found runs from where the user is to home.
 				var route = MFRouteSearchModel.GetInstance().GetNavigationTarget(RouteType.NormalRouteTag).RouteSearchResult.GetRouteSections();
 				var home = route.Last().GetLocations().Last();
 				Assert.Equal((35.4658, 139.6223), (home.Latitude, home.Longitude));
 				BackFromTheRouteSearchResult();
-				activity.PerformPause();
+				OnMainThread(activity.PerformPause);
 			} finally {
 				SignedIn(string.Empty);
 				await bookmarks.EraseAllDbData();

@@ -152,15 +152,6 @@ namespace Tests
 		}
 
 		/// <summary>
-		/// The member manager reads the sign-in a former run stored, as it does when the app starts.
-		/// </summary>
-		static void SignedIn(string accessToken)
-		{
-			MFUserPreferenceModel.Instance.MfidAccessToken = accessToken;
-			typeof(MFMemberManagerModel).GetMethod("LoadPreference", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(MFMemberManagerModel.Shared(), null);
-		}
-
-		/// <summary>
 		/// Answers the page's next alert as the user would.
 		/// </summary>
 		static List<string> AnswerAlerts(object subscriber, bool accept)

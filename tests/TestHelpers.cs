@@ -140,7 +140,7 @@ namespace Tests
 			var result = MapFan.ViewModels.RouteSearch.MFRouteSearchResultViewModel.Instance;
 			var model = MapFan.Models.RouteSearch.MFRouteSearchModel.GetInstance();
 			Assert.True(WaitUntil(() => result.IsRouteSearchResultVisible && (int)Field(model, "RouteNumber") < 0 && !(bool)Field(model, "isOneRouteSearch")));
-			result.BackClicked.Execute(null);
+			OnMainThread(() => result.BackClicked.Execute(null));
 		}
 
 		/// <summary>

@@ -2,12 +2,11 @@
 // through the JNI stand-in, see Android.Runtime.JNIEnv): route guidance on the last route found (see RouteSearch).
 // Its guide points are the route's points: the start (0), the via points and the goal. There are no locations or road
 // data here, so guidance moves along the route at a steady pace: startGuide tells its listeners START_GUIDE, then
-// every quarter of a second UPDATE_GUIDE_INFO a tenth of the route further on (stopping at each via point, with the
-// VIA voice), and REACH_DEST with its voice at the goal. stopGuide and finishGuide end the updates. A guide point has
-// no direction (UNKNOWN), crossing, sign, lane, facility or toll.
+// every quarter of a second, on the thread that started it (see RouteSearch), UPDATE_GUIDE_INFO a tenth of the route
+// further on (stopping at each via point, with the VIA voice), and REACH_DEST with its voice at the goal. stopGuide and
+// finishGuide end the updates. A guide point has no direction (UNKNOWN), crossing, sign, lane, facility or toll.
 using System;
 using System.Collections.Generic;
-using System.Threading.Tasks;
 using JP.Garbevia.Mapfan.Smartdk.Android.Map;
 using Binding = JP.Garbevia.Mapfan.Smartdk.Android.Route;
 
@@ -133,7 +132,7 @@ namespace jp.garbevia.mapfan.smartdk.android.route
 
 		void Schedule(int of)
 		{
-			Task.Delay(UpdateInterval).ContinueWith(task => Update(of));
+			RouteSearch.Later(UpdateInterval, () => Update(of));
 		}
 
 		/// <summary>

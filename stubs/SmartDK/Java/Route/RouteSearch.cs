@@ -55,7 +55,7 @@ namespace jp.garbevia.mapfan.smartdk.android.route
 			{
 				running = search;
 			}
-			Later(() => {
+			Later(AnswerDelay, () => {
 				lock (this)
 				{
 					if (running != search)
@@ -86,17 +86,18 @@ namespace jp.garbevia.mapfan.smartdk.android.route
 
 		public void searchNearLinkRoadType(Location location, int radius, int angle, IRouteSearchListener listener)
 		{
-			Later(() => listener.OnNearLinkRoadTypeResult(Binding.RouteSearch.RoadTypeResult.RoadtypeResultSuccess,
+			Later(AnswerDelay, () => listener.OnNearLinkRoadTypeResult(Binding.RouteSearch.RoadTypeResult.RoadtypeResultSuccess,
 				Binding.RouteSearch.PointRoadType.Normal, location));
 		}
 
 		/// <summary>
-		/// Runs an answer a moment from now on the calling thread, or on a worker thread if that has no synchronization context.
+		/// Runs an answer after a delay (ms) on the calling thread, or on a worker thread if that has no synchronization
+		/// context.
 		/// </summary>
-		static void Later(Action answer)
+		internal static void Later(int delay, Action answer)
 		{
 			var caller = SynchronizationContext.Current;
-			Task.Delay(AnswerDelay).ContinueWith(task => {
+			Task.Delay(delay).ContinueWith(task => {
 				if (caller != null)
 					caller.Post(state => answer(), null);
 				else
