@@ -82,6 +82,7 @@ namespace Tests
 			Assert.Equal(139.767, goal.Longitude, 6);
 			// The link is acted on once.
 			Assert.Equal("", MFUserPreferenceModel.Instance.URLSchemeData);
+			BackFromTheRouteSearchResult();
 			activity.PerformPause();
 		}
 

@@ -102,22 +102,26 @@ namespace Tests
 		}
 
 		/// <summary>
-		/// Sets the route search's points as the given call does and waits till it has its goal: each point's address
-		/// is asked of the reverse geocoding server when the user uses online data (here one on this machine knowing none).
+		/// On the app started from the launcher, sets the route search's points as the given call does; the search they
+		/// start is shown and the user goes back to the map. Each point's address is asked of the reverse geocoding server
+		/// when the user uses online data (here one on this machine knowing none).
 		/// </summary>
 		static void SetRoutePoints(Action<MFRouteSearchPointSettingsViewModel> setPoints)
 		{
+			MapFan.Droid.MainActivity activity;
+			StartOnTheMap(out activity);
 			var geocoding = MFAddressReverseGeoCodingModel.Instance;
 			string url = geocoding.BaseUrl;
 			using (var server = new TestServer(request => TestServer.Text(404, "text/plain", ""))) {
 				geocoding.BaseUrl = server.Url + "?";
 				try {
-					setPoints(MFRouteSearchPointSettingsViewModel.Instance);
-					Assert.True(WaitUntil(() => MFRouteSearchPointSettingsViewModel.Instance.RouteSearchPointList.Last().SpotInfo != null));
+					ResultOf(() => OnMainThread(() => setPoints(MFRouteSearchPointSettingsViewModel.Instance)));
 				} finally {
 					geocoding.BaseUrl = url;
 				}
 			}
+			BackFromTheRouteSearchResult();
+			OnMainThread(activity.PerformPause);
 		}
 
 		[Fact]
@@ -158,8 +162,8 @@ namespace Tests
 		}
 
 		/// <summary>
-		/// The SDK's route search condition as the app fills it in. The SDK's own keeps its settings but
-		/// not its points, so this one keeps both, by name, where the test reads them.
+		/// The SDK's route search condition as the app fills it in, kept by name where the test reads it.
+		/// It hands the engine none of its points, so the engine refuses the search and no guidance starts.
 		/// </summary>
 		sealed class KeptCondition : RouteSearchParameter
 		{
@@ -211,12 +215,13 @@ namespace Tests
 
 		/// <summary>
 		/// Starts guidance on a route of the search result, as its page does: the route search model builds
-		/// that route's condition and hands it to the engine (which answers nothing here).
+		/// that route's condition and hands it to the engine, whose refusal ends the preparation.
 		/// </summary>
 		static void PrepareGuide(MFRouteSearchModel model, RouteType type)
 		{
 			MFGuideModel.GetInstance().NavigationTarget.RouteTag = type;
 			model.PreparingRouteGuide();
+			Assert.True(WaitUntil(() => !(bool)Field(model, "isPreparingRouteGuide")));
 		}
 
 		/// <summary>
@@ -483,6 +488,131 @@ namespace Tests
 		}
 
 		/// <summary>
+		/// Starts a route search and waits for the result screen to show the first route's figures.
+		/// </summary>
+		static MFRouteSearchResultViewModel ResultOf(Action search)
+		{
+			var result = MFRouteSearchResultViewModel.Instance;
+			bool shown = false;
+			System.ComponentModel.PropertyChangedEventHandler distanceShown = (sender, args) => shown |= args.PropertyName == nameof(result.Distance) && result.Distance != "";
+			result.PropertyChanged += distanceShown;
+			search();
+			Assert.True(WaitUntil(() => shown));
+			result.PropertyChanged -= distanceShown;
+			return result;
+		}
+
+		/// <summary>
+		/// Searches routes from the menu: Tokyo Station, via Shinjuku, to Yokohama, each point set at the map's centre.
+		/// </summary>
+		static MFRouteSearchResultViewModel SearchTokyoViaShinjukuToYokohama(out MapFan.Droid.MainActivity activity)
+		{
+			var map = StartOnTheMap(out activity);
+			var settings = MFRouteSearchPointSettingsViewModel.Instance;
+			var page = WaitForMap();
+			OnMainThread(() => {
+				TapMenu(page, MapFan.Models.Menu.MFMenu.RouteSearch);
+				// The points of an earlier search stay; going back from the point settings clears them.
+				settings.BackClicked.Execute(null);
+				TapMenu(page, MapFan.Models.Menu.MFMenu.RouteSearch);
+				settings.AddViaClicked.Execute(null);
+			});
+			Assert.True(settings.IsRoutePointSettingsVisible);
+			var points = new[] { new MFXLocation(35.6812, 139.7671), new MFXLocation(35.6909, 139.7003), new MFXLocation(35.4658, 139.6223) };
+			for (int i = 0; i < points.Length; i++) {
+				var cell = settings.RouteSearchPointList[i];
+				OnMainThread(() => {
+					map.CenterLocation = points[i];
+					settings.PointTappedCommand.Execute(cell);
+					settings.DialogRouteSearchPointSettingsItemTappedCommand.Execute(settings.DialogRouteSearchPointSettingsItemList
+						.First(item => item.Type == MFRouteSearchPointSettingsDialogItemModel.MFRouteSearchPointSettingsType.MapCenter));
+				});
+				Assert.True(WaitUntil(() => cell.SpotInfo != null));
+			}
+			return ResultOf(() => OnMainThread(() => settings.DoRouteSearchClicked.Execute(null)));
+		}
+
+		[Fact]
+		public void RouteSearchFromTheMenuShowsTheStraightRouteThroughItsPoints()
+		{
+			MapFan.Droid.MainActivity activity;
+			var result = SearchTokyoViaShinjukuToYokohama(out activity);
+
+			// 6.1 km to Shinjuku and 26.0 km on to Yokohama (straight, it would be 27.3 km), no toll.
+			Assert.Equal("32.1 km", result.Distance);
+			Assert.Equal(MapFan.Utility.MFUtility.convertYen(0), result.Toll);
+			Assert.NotEqual("", result.Time);
+			BackFromTheRouteSearchResult();
+			OnMainThread(activity.PerformPause);
+		}
+
+		[Fact]
+		public void GuidanceFromTheRouteResultPassesTheViaPointAndReachesTheGoal()
+		{
+			MapFan.Droid.MainActivity activity;
+			var result = SearchTokyoViaShinjukuToYokohama(out activity);
+			var board = MapFan.ViewModels.RouteGuide.MFRouteGuideViewModel.Instance;
+			var shown = new List<(MFGuidePointType, string)>();
+			System.ComponentModel.PropertyChangedEventHandler record = (sender, args) => {
+				if (args.PropertyName == nameof(board.Distance))
+					lock (shown) shown.Add((board.PointType, board.Distance));
+			};
+			board.PropertyChanged += record;
+			try {
+				// The user starts guidance and agrees to the note before it.
+				OnMainThread(() => result.StartRouteGuideClicked.Execute(null));
+				Assert.True(WaitUntil(() => result.IsRouteGuideConfirmDialogVisible));
+				OnMainThread(() => result.ConfirmDialogAgreeClickedCommand.Execute(null));
+
+				var layout = ((MapFan.Pages.MFDetailPage)WaitForMap().FindByName("pageDetail")).MapLayout;
+				Assert.True(WaitUntil(() => ((Xamarin.Forms.View)Field(layout, "routeGuideReachDestView"))?.IsVisible == true));
+				OnMainThread(() => MapFan.ViewModels.RouteGuide.MFRouteGuideReachDestViewModel.Instance.FinishGuideLabelTappedCommand.Execute(null));
+			} finally {
+				board.PropertyChanged -= record;
+			}
+			// The board counts down to Shinjuku, shows it reached, then counts down to Yokohama.
+			lock (shown) {
+				Assert.Equal(new[] { (MFGuidePointType.Via1, "2.9 km"), (MFGuidePointType.Via1, "0 m"), (MFGuidePointType.Goal, "22.8 km") }, shown.Take(3));
+				Assert.All(shown.Skip(3), point => Assert.Equal(MFGuidePointType.Goal, point.Item1));
+			}
+			OnMainThread(activity.PerformPause);
+		}
+
+		[Fact]
+		public async System.Threading.Tasks.Task GoHomeFromTheMenuSearchesTheRouteToTheHomeBookmark()
+		{
+			// A member signed in on an earlier run keeps a home bookmark in Yokohama.
+			LibBizBookmark.MFBookmarkManager bookmarks;
+			using (var server = new TestServer(r => {
+				var item = Newtonsoft.Json.Linq.JObject.Parse(r.Body);
+				item["id"] = "home";
+				item["createdAt"] = item["updatedAt"] = "2024-05-01T10:00:00.000+00:00";
+				return TestServer.Text(201, "application/json", item.ToString());
+			})) {
+				bookmarks = await LibBizBookmarkTests.Ready(server);
+				Assert.True((await bookmarks.InsertHome("token-1", new LibBizBookmark.MFBookmarkHomeOrWork { Latitude = 35.4658, Longitude = 139.6223, Address = "横浜" })).IsSuccess);
+			}
+			SignedIn("token-1");
+			try {
+				MapFan.Droid.MainActivity activity;
+				StartOnTheMap(out activity);
+
+				var page = WaitForMap();
+				ResultOf(() => OnMainThread(() => TapMenu(page, MapFan.Models.Menu.MFMenu.GoHome)));
+
+				// The route found runs from where the user is to home.
+				var route = MFRouteSearchModel.GetInstance().GetNavigationTarget(RouteType.NormalRouteTag).RouteSearchResult.GetRouteSections();
+				var home = route.Last().GetLocations().Last();
+				Assert.Equal((35.4658, 139.6223), (home.Latitude, home.Longitude));
+				BackFromTheRouteSearchResult();
+				OnMainThread(activity.PerformPause);
+			} finally {
+				SignedIn(string.Empty);
+				await bookmarks.EraseAllDbData();
+			}
+		}
+
+		/// <summary>
 		/// The started app's map screen.
 		/// </summary>
 		static MFMapLayout MapLayout()
@@ -503,7 +633,7 @@ namespace Tests
 		/// </summary>
 		static bool Shown(Element view)
 		{
-			return !(view is VisualElement visual) || visual.IsVisible && (view.Parent == null || Shown(view.Parent));
+			return view is VisualElement visual && visual.IsVisible && (!(view.Parent is VisualElement) || Shown(view.Parent));
 		}
 
 		/// <summary>
@@ -550,25 +680,33 @@ namespace Tests
 		}
 
 		[Fact]
-		public void GuidanceMenuOpensWithItsItemsAndCloses()
+		public void GuidanceMenusFinishEndsTheGuidance()
 		{
 			MainActivity activity;
-			StartOnTheMap(out activity);
+			var result = SearchTokyoViaShinjukuToYokohama(out activity);
+			OnMainThread(() => result.StartRouteGuideClicked.Execute(null));
+			Assert.True(WaitUntil(() => result.IsRouteGuideConfirmDialogVisible));
+			OnMainThread(() => result.ConfirmDialogAgreeClickedCommand.Execute(null));
 			var layout = MapLayout();
 			var menu = Descendants(layout).OfType<MFRouteGuideMenuView>().Single();
 			var viewModel = MFRouteGuideProcessViewModel.Instance.RouteGuideMenuViewModel;
+			Assert.True(WaitUntil(() => Field(layout, "routeGuideProcessView") is View progress && Shown(progress)));
 			Assert.False(Shown(menu));
 
-			// The menu button of the guidance's progress bar.
-			OnMainThread(() => MFRouteGuideProcessViewModel.Instance.MenuImageTappedCommand.Execute(null));
+			// The menu button of the guidance's progress bar, a while before the goal.
+			Tap(layout, MFRouteGuideProcessViewModel.Instance.MenuImageTappedCommand);
 
 			Assert.True(Shown(menu));
 			Assert.Equal(new[] { viewModel.DoRerouteImageTappedCommand, viewModel.WalkFromHereImageTappedCommand, viewModel.VoiceImageTappedCommand, viewModel.BookmarkImageTappedCommand,
 					viewModel.AddBookmarkImageTappedCommand, viewModel.ShareImageTappedCommand, viewModel.SettingImageTappedCommand, viewModel.FinishGuideLabelTappedCommand, viewModel.CloseLabelTappedCommand },
 				Descendants(menu).OfType<View>().SelectMany(view => view.GestureRecognizers.OfType<TapGestureRecognizer>()).Select(tap => tap.Command));
+			Tap(menu, viewModel.FinishGuideLabelTappedCommand);
 
-			Tap(menu, viewModel.CloseLabelTappedCommand);
+			// Guidance ends before the goal and its target is let go; the map comes back without it.
 			Assert.False(Shown(menu));
+			Assert.True(WaitUntil(() => !MFGuideModel.GetInstance().IsGuiding));
+			Assert.Null(MFGuideModel.GetInstance().NavigationTarget.GoalSpot);
+			Assert.False(((MFMapViewModel)layout.BindingContext).Status.HasFlag(MFMapViewModel.MFMapStatus.RouteGuideReachDest));
 			OnMainThread(activity.PerformPause);
 		}
 
@@ -613,11 +751,11 @@ namespace Tests
 			using (var server = new TestServer(new MapFanRestTests.BookmarkServer().Answer))
 			{
 				var bookmarks = await LibBizBookmarkTests.Ready(server);
-				MapFanRestTests.SignedIn("token-1");
+				SignedIn("token-1");
 				try {
 					MainActivity activity;
-			StartOnTheMap(out activity);
-			var layout = MapLayout();
+					StartOnTheMap(out activity);
+					var layout = MapLayout();
 					var spotInfo = LongPress(layout, 35.681, 139.767);
 
 					Tap(spotInfo, MFSpotInfoViewModel.Instance.SpotInfoDetailViewModel.CommonActionBarViewModel.BookmarkImageTappedCommand);
@@ -626,7 +764,7 @@ namespace Tests
 					Back(layout);
 					OnMainThread(activity.PerformPause);
 				} finally {
-					MapFanRestTests.SignedIn(string.Empty);
+					SignedIn(string.Empty);
 				}
 			}
 		}
@@ -642,12 +780,12 @@ namespace Tests
 			using (var addresses = new TestServer(request => TestServer.Text(200, "application/json", "{\"retstatus\":0,\"prefname\":\"東京都\",\"addrname\":\"千代田区丸の内一丁目\"}")))
 			{
 				var bookmarks = await LibBizBookmarkTests.Ready(server);
-				MapFanRestTests.SignedIn("token-1");
+				SignedIn("token-1");
 				geocoding.BaseUrl = addresses.Url + "?";
 				try {
 					MainActivity activity;
-			StartOnTheMap(out activity);
-			var layout = MapLayout();
+					StartOnTheMap(out activity);
+					var layout = MapLayout();
 					var spotInfo = LongPress(layout, 35.681, 139.767);
 					Assert.True(WaitUntil(() => MFSpotInfoViewModel.Instance.SpotInfoLabelViewModel.SpotInfoLabel.Title == "東京都 千代田区丸の内一丁目"));
 					var other = Descendants(layout).OfType<MFSpotInfoDetailDialogOtherView>().Single();
@@ -683,7 +821,7 @@ namespace Tests
 					OnMainThread(activity.PerformPause);
 				} finally {
 					geocoding.BaseUrl = url;
-					MapFanRestTests.SignedIn(string.Empty);
+					SignedIn(string.Empty);
 				}
 			}
 		}

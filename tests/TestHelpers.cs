@@ -131,6 +131,28 @@ namespace Tests
 			list.SelectedItem = list.ItemsSource.Cast<MFMenuItemBaseModel>().Single(item => item.Menu == menu);
 		}
 
+		/// <summary>
+		/// Once the route search engine has answered for every route, the user goes back from the route search result to
+		/// the map.
+		/// </summary>
+		public static void BackFromTheRouteSearchResult()
+		{
+			var result = MapFan.ViewModels.RouteSearch.MFRouteSearchResultViewModel.Instance;
+			var model = MapFan.Models.RouteSearch.MFRouteSearchModel.GetInstance();
+			Assert.True(WaitUntil(() => result.IsRouteSearchResultVisible && (int)Field(model, "RouteNumber") < 0 && !(bool)Field(model, "isOneRouteSearch")));
+			OnMainThread(() => result.BackClicked.Execute(null));
+		}
+
+		/// <summary>
+		/// The member manager reads the sign-in a former run stored, as it does when the app starts.
+		/// </summary>
+		public static void SignedIn(string accessToken)
+		{
+			MFUserPreferenceModel.Instance.MfidAccessToken = accessToken;
+			typeof(MapFan.Models.Billing.MFMemberManagerModel).GetMethod("LoadPreference", BindingFlags.Instance | BindingFlags.NonPublic)
+				.Invoke(MapFan.Models.Billing.MFMemberManagerModel.Shared(), null);
+		}
+
 		public static Intent LinkIntent(string url)
 		{
 			return new Intent(Intent.ActionView, Android.Net.Uri.Parse(url));
