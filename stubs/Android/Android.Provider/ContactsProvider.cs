@@ -56,8 +56,9 @@ namespace Android.Provider
 					string mimetype = (string)row.Attribute(ContactsContract.Data.InterfaceConsts.Mimetype);
 					if (mimetype == ContactsContract.CommonDataKinds.StructuredName.ContentItemType)
 					{
+						// Made of the given name (data2) and the family name (data3).
 						string displayName = (string)row.Attribute(ContactsContract.Data.InterfaceConsts.Data1)
-							?? string.Join(" ", new[] { (string)row.Attribute("data2") /* given name */, (string)row.Attribute(ContactsContract.Data.InterfaceConsts.Data3) }.Where(name => !string.IsNullOrEmpty(name)));
+							?? string.Join(" ", new[] { "data2", ContactsContract.Data.InterfaceConsts.Data3 }.Select(column => (string)row.Attribute(column)).Where(name => !string.IsNullOrEmpty(name)));
 						row.SetAttributeValue(ContactsContract.Data.InterfaceConsts.Data1, displayName);
 						contacts.Elements("raw_contacts")
 							.Single(rawContact => (string)rawContact.Attribute("_id") == (string)row.Attribute(ContactsContract.Data.InterfaceConsts.RawContactId))
