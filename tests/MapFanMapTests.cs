@@ -760,7 +760,7 @@ namespace Tests
 
 					Tap(spotInfo, MFSpotInfoViewModel.Instance.SpotInfoDetailViewModel.CommonActionBarViewModel.BookmarkImageTappedCommand);
 
-					Assert.True(WaitUntil(() => bookmarks.GetSpotList().Result.Any(bookmark => bookmark.Latitude == 35.681 && bookmark.Longitude == 139.767)), "the spot is not bookmarked");
+					Assert.True(WaitUntil(() => Task.Run(() => bookmarks.GetSpotList()).Result.Any(bookmark => bookmark.Latitude == 35.681 && bookmark.Longitude == 139.767)), "the spot is not bookmarked");
 					Back(layout);
 					OnMainThread(activity.PerformPause);
 				} finally {
@@ -798,12 +798,12 @@ namespace Tests
 						Labels(list));
 					OnMainThread(() => list.NotifyRowTapped(0, null));
 					Assert.False(Shown(other));
-					Assert.True(WaitUntil(() => bookmarks.GetHome().Result != null), "no home");
+					Assert.True(WaitUntil(() => Task.Run(() => bookmarks.GetHome()).Result != null), "no home");
 					Assert.Equal(35.681, bookmarks.GetHome().Result.Latitude, 6);
 
 					Tap(spotInfo, otherTapped);
 					OnMainThread(() => list.NotifyRowTapped(1, null));
-					Assert.True(WaitUntil(() => bookmarks.GetWork().Result != null), "no work");
+					Assert.True(WaitUntil(() => Task.Run(() => bookmarks.GetWork()).Result != null), "no work");
 
 					Tap(spotInfo, otherTapped);
 					OnMainThread(() => list.NotifyRowTapped(2, null));

@@ -121,7 +121,26 @@ namespace Tests
 				// The screen comes up: the platform's part, which the pages' view models wait for.
 				search.SendAppearing();
 			});
+			WaitForTheTop(search.RootPage);
 			return search;
+		}
+
+		/// <summary>
+		/// The search screen loads its top list (the latest history) as its top screen is chosen and again as it
+		/// appears: a word searched before both loads have answered gets its results replaced by the top list. As a
+		/// user does, the tests wait for the screen to show its top list, and for the history to answer on the main
+		/// thread after the loads the screen asked for.
+		/// </summary>
+		static void WaitForTheTop(Page page)
+		{
+			WaitFor(() => Rows(page, "searchListView").OfType<MFSearchListItemBaseModel>().Any(row => row.TappedAction == MFSearchListItemTappedAction.MoveToHistoryListScreen), "the top is listed");
+			var answered = new TaskCompletionSource();
+			OnMainThread(async () =>
+			{
+				await MFHistoryModel.Instance.GetSummaryList();
+				answered.SetResult();
+			});
+			Assert.True(answered.Task.Wait(TimeSpan.FromSeconds(10)), "the history answers");
 		}
 
 		/// <summary>
@@ -222,7 +241,9 @@ namespace Tests
 			WaitFor(() => Application.Current.MainPage is MFMasterDetailPage && MFHistoryModel.Instance.IsInitCompleted, "the map is shown");
 			OnMainThread(() => MFMapSearchBarViewModel.Instance.SearchBarTappedCommand.Execute(null));
 			WaitFor(() => Application.Current.MainPage.Navigation.ModalStack.LastOrDefault() is NavigationPage, "the search screen is shown");
-			return (activity, (NavigationPage)Application.Current.MainPage.Navigation.ModalStack.Last());
+			var search = (NavigationPage)Application.Current.MainPage.Navigation.ModalStack.Last();
+			WaitForTheTop(search.RootPage);
+			return (activity, search);
 		}
 
 		[Fact]

@@ -29,13 +29,19 @@ namespace Tests
 	static class TestHelpers
 	{
 		/// <summary>
-		/// Waits up to ten seconds for the condition; tells whether it holds.
+		/// Waits up to ten seconds for the condition; tells whether it holds. The condition is looked at on the main
+		/// thread, between the pieces of work posted to it, since what it reads (pages, their lists) changes there.
 		/// </summary>
 		public static bool WaitUntil(Func<bool> condition)
 		{
-			for (int i = 0; i < 200 && !condition(); i++)
+			bool holds = false;
+			OnMainThread(() => holds = condition());
+			for (int i = 0; i < 200 && !holds; i++)
+			{
 				Thread.Sleep(50);
-			return condition();
+				OnMainThread(() => holds = condition());
+			}
+			return holds;
 		}
 
 		/// <summary>

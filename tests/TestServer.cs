@@ -67,6 +67,8 @@ namespace Tests
 					Authorization = context.Request.Headers["Authorization"],
 				};
 				var answer = handler(request);
+				// Recorded before it is answered: the code that asked may look at the requests as soon as it has its answer.
+				Requests.Add(request);
 				context.Response.StatusCode = answer.status;
 				if (answer.contentType != null)
 				{
@@ -74,7 +76,6 @@ namespace Tests
 				}
 				context.Response.OutputStream.Write(answer.body, 0, answer.body.Length);
 				context.Response.Close();
-				Requests.Add(request);
 			}
 		}
 

@@ -149,16 +149,16 @@ namespace JP.Garbevia.Mapfan.Smartdk.Android.Map
 
 		bool activated;
 
-		// On a device the engine reports its view up once, a while after the fragment's view is created, never within
-		// the call that sets the listener (its caller goes on to subscribe to what the listener forwards). Here it is
-		// reported once, half a second after the first listener is set, off the caller's thread.
+		// On a device the engine reports its view up once, on the main thread, a while after the fragment's view is
+		// created, never within the call that sets the listener (its caller goes on to subscribe to what the listener
+		// forwards). Here it is posted to the main thread once, half a second after the first listener is set.
 		public virtual void SetMapListener(IOnMapListener listener)
 		{
 			mapListener = listener;
 			if (listener == null || activated)
 				return;
 			activated = true;
-			System.Threading.Tasks.Task.Delay(500).ContinueWith(t => listener.OnActivateView());
+			new global::Android.OS.Handler(global::Android.OS.Looper.MainLooper).PostDelayed(listener.OnActivateView, 500);
 		}
 
 		public virtual void SetGestureListener(IOnGestureListener listener)
