@@ -203,7 +203,8 @@ namespace Tests
 
 			public override string GetString(string name, CultureInfo culture)
 			{
-				return urls.TryGetValue(name, out var url) ? url : original.GetString(name, culture);
+				// The web services' stand-in may be running on this machine; the tests' app finds no server where it listens.
+				return urls.TryGetValue(name, out var url) ? url : original.GetString(name, culture)?.Replace("http://127.0.0.1:8780/", "http://127.0.0.1:9/");
 			}
 
 			public override string GetString(string name)

@@ -23,6 +23,7 @@ namespace Tests
 			Environment.SetEnvironmentVariable("HOME", DataFolder);
 			// The Personal folder is HOME/Documents here, as the data folder is on Android.
 			Directory.CreateDirectory(Environment.GetFolderPath(Environment.SpecialFolder.Personal, Environment.SpecialFolderOption.Create));
+			TestHelpers.PointUrlsAt(new System.Collections.Generic.Dictionary<string, string>());
 		}
 	}
 }
