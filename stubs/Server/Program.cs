@@ -115,7 +115,8 @@ namespace Server
 			}
 			if (r.Path.StartsWith("/s/") && shortLinks.ContainsKey(r.Path.Substring(3)))
 			{
-				return new Reply { Status = 301, Location = shortLinks[r.Path.Substring(3)] };
+				// The long link as a header value: characters outside ASCII percent-encoded.
+				return new Reply { Status = 301, Location = new Uri(shortLinks[r.Path.Substring(3)]).AbsoluteUri };
 			}
 			if (r.Path.StartsWith("/map/fan/auth/api/"))
 			{
