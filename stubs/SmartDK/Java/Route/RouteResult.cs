@@ -3,7 +3,6 @@
 // in straight lines from the start through the via points to the goal, one section per leg on an ordinary road; its
 // distance (m) is the sum of the legs' great-circle lengths, its time (s) that distance at the search's ordinary-road
 // speed, and it has no toll.
-using System;
 using System.Collections.Generic;
 using JP.Garbevia.Mapfan.Smartdk.Android.Map;
 using Road = JP.Garbevia.Mapfan.Smartdk.Android.Route.Road;
@@ -13,11 +12,6 @@ namespace jp.garbevia.mapfan.smartdk.android.route
 {
 	public class RouteResult
 	{
-		/// <summary>
-		/// The earth's mean radius (m).
-		/// </summary>
-		const double EarthRadius = 6371000;
-
 		/// <summary>
 		/// The route's points in order (start, via points, goal) and the distance along the route to each (m).
 		/// </summary>
@@ -32,7 +26,7 @@ namespace jp.garbevia.mapfan.smartdk.android.route
 			Distances = new double[points.Count];
 			for (int i = 1; i < points.Count; i++)
 			{
-				Distances[i] = Distances[i - 1] + Between(points[i - 1], points[i]);
+				Distances[i] = Distances[i - 1] + new utility.Utility().getDistance(points[i - 1], points[i]);
 				sections.Add(new RouteSection(new List<Location> { points[i - 1], points[i] }, Road.Type.OtherNormal));
 			}
 			metresPerSecond = speed * 1000 / 3600;
@@ -64,18 +58,6 @@ namespace jp.garbevia.mapfan.smartdk.android.route
 		internal double TimeOf(double distance)
 		{
 			return distance / metresPerSecond;
-		}
-
-		/// <summary>
-		/// The great-circle distance between two points (m).
-		/// </summary>
-		static double Between(Location from, Location to)
-		{
-			double latitude1 = from.Latitude * Math.PI / 180, latitude2 = to.Latitude * Math.PI / 180;
-			double sinLatitude = Math.Sin((latitude2 - latitude1) / 2);
-			double sinLongitude = Math.Sin((to.Longitude - from.Longitude) * Math.PI / 360);
-			double a = sinLatitude * sinLatitude + Math.Cos(latitude1) * Math.Cos(latitude2) * sinLongitude * sinLongitude;
-			return 2 * EarthRadius * Math.Asin(Math.Min(1, Math.Sqrt(a)));
 		}
 	}
 }
