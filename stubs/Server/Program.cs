@@ -69,17 +69,26 @@ namespace Server
 					reply = Text(500, "text/plain", e.Message);
 				}
 				Console.WriteLine(request.Method + " " + HttpUtility.UrlDecode(context.Request.Url.PathAndQuery) + " -> " + reply.Status);
-				context.Response.StatusCode = reply.Status;
-				if (reply.Location != null)
+				try
 				{
-					context.Response.RedirectLocation = reply.Location;
+					context.Response.StatusCode = reply.Status;
+					if (reply.Location != null)
+					{
+						context.Response.RedirectLocation = reply.Location;
+					}
+					if (reply.ContentType != null)
+					{
+						context.Response.ContentType = reply.ContentType;
+						context.Response.OutputStream.Write(reply.Body, 0, reply.Body.Length);
+					}
+					context.Response.Close();
 				}
-				if (reply.ContentType != null)
+				catch (HttpListenerException e)
 				{
-					context.Response.ContentType = reply.ContentType;
-					context.Response.OutputStream.Write(reply.Body, 0, reply.Body.Length);
+					// The client went away before its reply was written: that reply ends, the next request is answered.
+					Console.WriteLine("  not delivered: " + e.Message);
+					context.Response.Abort();
 				}
-				context.Response.Close();
 			}
 		}
 
