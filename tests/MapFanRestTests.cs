@@ -369,6 +369,35 @@ namespace Tests
 			Leave(activity);
 		}
 
+		[Fact]
+		public void TheOrdinaryRoadSpeedSetWithItsSliderIsStoredAndShown()
+		{
+			var preference = MFUserPreferenceModel.Instance;
+			int old = preference.GeneralSpeed;
+			preference.GeneralSpeed = (int)MFSettingsGeneralSpeed.Speed40;
+			var settings = SettingsFromTheMenu(out var activity);
+			// The route search settings, opened from their row.
+			OnMainThread(() => settings.ItemTappedCommand.Execute(settings.SettingsItemList.SelectMany(group => group).OfType<MFSettingsItemTransitionModel>()
+				.Single(item => item.CurrentTypeValue == MFSettingsGroupHeaderType.RouteSearch)));
+			var navigation = WaitForMap().Detail.Navigation;
+			WaitFor(() => ((MFSettingsViewModel)ViewModelOf(navigation.NavigationStack.Last())).DisplayType == MFSettingsDisplayType.RouteSearch);
+
+			// The ordinary road's row as the route search settings' list shows it, and its slider moved to the start.
+			ViewCell cell = null;
+			OnMainThread(() =>
+			{
+				var rows = ((ITemplatedItemsView<Cell>)Descendants(navigation.NavigationStack.Last()).OfType<Xamarin.Forms.ListView>().First()).TemplatedItems;
+				cell = Enumerable.Range(0, rows.Count).SelectMany(i => rows.GetGroup(i)).OfType<ViewCell>()
+					.Single(c => (c.BindingContext as MFSettingsItemSliderModel)?.DisplayItemType == typeof(MFSettingsGeneralSpeed));
+				Descendants(cell).OfType<Slider>().Single().Value = 0;
+			});
+
+			Assert.Equal((int)MFSettingsGeneralSpeed.Speed20, preference.GeneralSpeed);
+			Assert.Contains(Descendants(cell).OfType<Label>(), label => label.Text == MapFan.Resources.Strings.SettingsSpeedValue20);
+			preference.GeneralSpeed = old;
+			Leave(activity);
+		}
+
 		/// <summary>
 		/// The alert with the given message, once the app shows one that was not there before.
 		/// </summary>
