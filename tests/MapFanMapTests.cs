@@ -37,6 +37,7 @@ using MapFan.ViewModels.RouteSearch;
 using MapFan.ViewModels.SpotInfo;
 using MapFan.Views.Map;
 using MapFan.Views.RouteGuide;
+using MapFan.Views.RouteSearch;
 using MapFan.Views.SpotInfo;
 using Xamarin.Forms;
 using Xunit;
@@ -560,13 +561,11 @@ namespace Tests
 			board.PropertyChanged += record;
 			try {
 				// The user starts guidance and agrees to the note before it.
-				OnMainThread(() => result.StartRouteGuideClicked.Execute(null));
-				Assert.True(WaitUntil(() => result.IsRouteGuideConfirmDialogVisible));
-				OnMainThread(() => result.ConfirmDialogAgreeClickedCommand.Execute(null));
+				StartGuidance(result, Strings.CommonPartsOK);
 
-				var layout = ((MapFan.Pages.MFDetailPage)WaitForMap().FindByName("pageDetail")).MapLayout;
+				var layout = MapLayout();
 				Assert.True(WaitUntil(() => ((Xamarin.Forms.View)Field(layout, "routeGuideReachDestView"))?.IsVisible == true));
-				OnMainThread(() => MapFan.ViewModels.RouteGuide.MFRouteGuideReachDestViewModel.Instance.FinishGuideLabelTappedCommand.Execute(null));
+				TapLabel((View)Field(layout, "routeGuideReachDestView"), Strings.RouteGuideFinish);
 			} finally {
 				board.PropertyChanged -= record;
 			}
@@ -654,6 +653,29 @@ namespace Tests
 			return list.TemplatedItems.Cast<ViewCell>().Select(cell => Descendants(cell.View).OfType<Label>().Single().Text);
 		}
 
+		/// <summary>
+		/// Taps the label of the screen that reads the text.
+		/// </summary>
+		static void TapLabel(Element screen, string text)
+		{
+			var label = Descendants(screen).OfType<Label>().Single(l => l.Text == text);
+			Assert.True(Shown(label));
+			OnMainThread(() => label.GestureRecognizers.OfType<TapGestureRecognizer>().Single().SendTapped(label));
+		}
+
+		/// <summary>
+		/// On the route search result the user starts guidance and taps the button of the confirmation that reads the text.
+		/// </summary>
+		static MFRouteGuideConfirmDialogView StartGuidance(MFRouteSearchResultViewModel result, string button)
+		{
+			var layout = MapLayout();
+			var dialog = Descendants(layout).OfType<MFRouteGuideConfirmDialogView>().Single();
+			Tap(layout, result.StartRouteGuideClicked);
+			Assert.True(WaitUntil(() => Shown(dialog)));
+			OnMainThread(((IButtonController)Descendants(dialog).OfType<Button>().Single(b => b.Text == button)).SendClicked);
+			return dialog;
+		}
+
 		[Fact]
 		public void AroundOnTheSearchBarListsTheGenres()
 		{
@@ -684,9 +706,7 @@ namespace Tests
 		{
 			MainActivity activity;
 			var result = SearchTokyoViaShinjukuToYokohama(out activity);
-			OnMainThread(() => result.StartRouteGuideClicked.Execute(null));
-			Assert.True(WaitUntil(() => result.IsRouteGuideConfirmDialogVisible));
-			OnMainThread(() => result.ConfirmDialogAgreeClickedCommand.Execute(null));
+			StartGuidance(result, Strings.CommonPartsOK);
 			var layout = MapLayout();
 			var menu = Descendants(layout).OfType<MFRouteGuideMenuView>().Single();
 			var viewModel = MFRouteGuideProcessViewModel.Instance.RouteGuideMenuViewModel;
@@ -700,13 +720,28 @@ namespace Tests
 			Assert.Equal(new[] { viewModel.DoRerouteImageTappedCommand, viewModel.WalkFromHereImageTappedCommand, viewModel.VoiceImageTappedCommand, viewModel.BookmarkImageTappedCommand,
 					viewModel.AddBookmarkImageTappedCommand, viewModel.ShareImageTappedCommand, viewModel.SettingImageTappedCommand, viewModel.FinishGuideLabelTappedCommand, viewModel.CloseLabelTappedCommand },
 				Descendants(menu).OfType<View>().SelectMany(view => view.GestureRecognizers.OfType<TapGestureRecognizer>()).Select(tap => tap.Command));
-			Tap(menu, viewModel.FinishGuideLabelTappedCommand);
+			TapLabel(menu, Strings.RouteGuideFinish);
 
 			// Guidance ends before the goal and its target is let go; the map comes back without it.
 			Assert.False(Shown(menu));
 			Assert.True(WaitUntil(() => !MFGuideModel.GetInstance().IsGuiding));
 			Assert.Null(MFGuideModel.GetInstance().NavigationTarget.GoalSpot);
 			Assert.False(((MFMapViewModel)layout.BindingContext).Status.HasFlag(MFMapViewModel.MFMapStatus.RouteGuideReachDest));
+			OnMainThread(activity.PerformPause);
+		}
+
+		[Fact]
+		public void CancelInTheGuidanceConfirmationStartsNoGuidance()
+		{
+			MainActivity activity;
+			var result = SearchTokyoViaShinjukuToYokohama(out activity);
+			var dialog = StartGuidance(result, Strings.CommonPartsCancel);
+
+			// The confirmation closes; the route search result stays, with no guidance.
+			Assert.False(Shown(dialog));
+			Assert.True(result.IsRouteSearchResultVisible);
+			Assert.False(MFGuideModel.GetInstance().IsGuiding);
+			BackFromTheRouteSearchResult();
 			OnMainThread(activity.PerformPause);
 		}
 

@@ -1717,6 +1717,12 @@ namespace MapFan.Resources {
             }
         }
         
+        internal static string RouteGuideFinish {
+            get {
+                return ResourceManager.GetString("RouteGuideFinish", resourceCulture);
+            }
+        }
+        
         internal static string RouteGuideOutOfRoute {
             get {
                 return ResourceManager.GetString("RouteGuideOutOfRoute", resourceCulture);
