@@ -262,6 +262,61 @@ namespace Tests
 			}
 		}
 
+		/// <summary>
+		/// The home cells that the screen's lists show.
+		/// </summary>
+		static List<ViewCell> HomeCells(Page page)
+		{
+			return Descendants(page).OfType<Xamarin.Forms.ListView>()
+				.SelectMany(list => list.IsGroupingEnabled ? Enumerable.Range(0, list.TemplatedItems.Count).SelectMany(group => ((ITemplatedItemsList<Cell>)list.TemplatedItems).GetGroup(group)) : (IEnumerable<Cell>)list.TemplatedItems)
+				.OfType<ViewCell>().Where(cell => cell.BindingContext is MFBookmarkHomeCellModel).ToList();
+		}
+
+		static string Address(ViewCell home)
+		{
+			return Descendants(home.View).OfType<Label>().Last().Text;
+		}
+
+		[Fact]
+		public async Task HomeClearedOnTheBookmarkScreenIsShownOnceAsNotRegistered()
+		{
+			using (var server = new TestServer(new BookmarkServer().Answer))
+			{
+				var manager = await LibBizBookmarkTests.Ready(server);
+				Assert.True((await manager.InsertHome("token-1", new MFBookmarkHomeOrWork { Latitude = 35.4658, Longitude = 139.6223, Address = "横浜" })).IsSuccess);
+				SignedIn("token-1");
+				try
+				{
+					AsAfterFirstRun();
+					var activity = Start(LauncherIntent());
+					var map = WaitForMap();
+					OnMainThread(() => TapMenu(map, MFMenu.Bookmark));
+					var navigation = map.Detail.Navigation;
+					WaitFor(() => navigation.NavigationStack.Last() is MFBookmarkPage);
+					var page = (MFBookmarkPage)navigation.NavigationStack.Last();
+					var viewModel = (MFBookmarkViewModel)page.ViewModel;
+					View clear = null;
+					WaitFor(() => !viewModel.ShowIndicator && HomeCells(page).Count == 1
+						&& (clear = Descendants(HomeCells(page)[0].View).OfType<Xamarin.Forms.Image>().Last()).IsVisible);
+					Assert.Equal("横浜", Address(HomeCells(page)[0]));
+
+					// The home cell's clear button clears home; the one home cell follows.
+					OnMainThread(() => clear.GestureRecognizers.OfType<TapGestureRecognizer>().Single().SendTapped(clear));
+					WaitFor(() => !viewModel.ShowIndicator && HomeCells(page).Any(home => Address(home) == MapFan.Resources.Strings.BookmarkCellItemNotResistered));
+					Assert.Equal(MapFan.Resources.Strings.BookmarkCellItemNotResistered, Address(Assert.Single(HomeCells(page))));
+					Assert.Null(await manager.GetHome());
+
+					OnMainThread(() => viewModel.BackButtonTappedCommand.Execute(null));
+					WaitFor(() => !(navigation.NavigationStack.Last() is MFBookmarkPage));
+					OnMainThread(activity.PerformPause);
+				}
+				finally
+				{
+					SignedIn(string.Empty);
+				}
+			}
+		}
+
 		[Fact]
 		public void ASwitchTurnedOnTheSettingsPageIsStoredInThePreferences()
 		{
