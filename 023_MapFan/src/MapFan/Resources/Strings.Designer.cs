@@ -1717,6 +1717,12 @@ namespace MapFan.Resources {
             }
         }
         
+        internal static string RouteGuideDontAskFuture {
+            get {
+                return ResourceManager.GetString("RouteGuideDontAskFuture", resourceCulture);
+            }
+        }
+        
         internal static string RouteGuideFinish {
             get {
                 return ResourceManager.GetString("RouteGuideFinish", resourceCulture);
