@@ -37,6 +37,7 @@ using MapFan.ViewModels.RouteSearch;
 using MapFan.ViewModels.SpotInfo;
 using MapFan.Views.Map;
 using MapFan.Views.RouteGuide;
+using MapFan.Views.RouteSearch;
 using MapFan.Views.SpotInfo;
 using Xamarin.Forms;
 using Xunit;
@@ -503,6 +504,23 @@ namespace Tests
 		}
 
 		/// <summary>
+		/// The user taps the point's row of the route point list, then that row of the point dialog it opens.
+		/// </summary>
+		static void SetPoint(MFRouteSearchPointViewCellModel point, MFRouteSearchPointSettingsDialogItemModel.MFRouteSearchPointSettingsType row)
+		{
+			var layout = MapLayout();
+			OnMainThread(() => {
+				var rows = Descendants((View)Field(layout, "routeSearchPointSettingsView")).OfType<ListView>().Single().TemplatedItems.Cast<ViewCell>();
+				var tapped = rows.Single(cell => cell.BindingContext == point).View;
+				tapped.GestureRecognizers.OfType<TapGestureRecognizer>().Single().SendTapped(tapped);
+			});
+			var dialog = Descendants(layout).OfType<MFRouteSearchPointSettingsDialogView>().Single();
+			Assert.True(WaitUntil(() => Shown(dialog)));
+			OnMainThread(() => Descendants(dialog).OfType<ListView>().Single()
+				.NotifyRowTapped(MFRouteSearchPointSettingsViewModel.Instance.DialogRouteSearchPointSettingsItemList.FindIndex(item => item.Type == row), null));
+		}
+
+		/// <summary>
 		/// Searches routes from the menu: Tokyo Station, via Shinjuku, to Yokohama, each point set at the map's centre.
 		/// </summary>
 		static MFRouteSearchResultViewModel SearchTokyoViaShinjukuToYokohama(out MapFan.Droid.MainActivity activity)
@@ -521,12 +539,8 @@ namespace Tests
 			var points = new[] { new MFXLocation(35.6812, 139.7671), new MFXLocation(35.6909, 139.7003), new MFXLocation(35.4658, 139.6223) };
 			for (int i = 0; i < points.Length; i++) {
 				var cell = settings.RouteSearchPointList[i];
-				OnMainThread(() => {
-					map.CenterLocation = points[i];
-					settings.PointTappedCommand.Execute(cell);
-					settings.DialogRouteSearchPointSettingsItemTappedCommand.Execute(settings.DialogRouteSearchPointSettingsItemList
-						.First(item => item.Type == MFRouteSearchPointSettingsDialogItemModel.MFRouteSearchPointSettingsType.MapCenter));
-				});
+				OnMainThread(() => map.CenterLocation = points[i]);
+				SetPoint(cell, MFRouteSearchPointSettingsDialogItemModel.MFRouteSearchPointSettingsType.MapCenter);
 				Assert.True(WaitUntil(() => cell.SpotInfo != null));
 			}
 			return ResultOf(() => OnMainThread(() => settings.DoRouteSearchClicked.Execute(null)));
@@ -610,6 +624,55 @@ namespace Tests
 				SignedIn(string.Empty);
 				await bookmarks.EraseAllDbData();
 			}
+		}
+
+		[Fact]
+		public void TheRoadTypeDialogsTollRoadStartsTheRouteAtTheSpotsTollRoadPoint()
+		{
+			// The search server's spot lies by a general road and a toll road, with a route point on each.
+			MapFanSearchTests.answer = r => !r.PathAndQuery.Contains("rsc=IpcWebSpotAll&") ? MapFanSearchTests.FreeWordServer(r, "東京IC")
+				: TestServer.Text(200, "text/xml", MapFanSearchTests.Kml("<ExtendedData><sl:hit>1</sl:hit></ExtendedData><Placemark><name>東京IC</name><Point><coordinates>139.63,35.62,0</coordinates></Point><sl:route_point>"
+					+ "<sl:function_seq><sl:pst_attcode>A</sl:pst_attcode><sl:priority>1</sl:priority><sl:lon>139.631</sl:lon><sl:lat>35.621</sl:lat></sl:function_seq>"
+					+ "<sl:function_seq><sl:pst_attcode>I</sl:pst_attcode><sl:priority>2</sl:priority><sl:lon>139.632</sl:lon><sl:lat>35.622</sl:lat></sl:function_seq></sl:route_point></Placemark>"));
+			MFUserPreferenceModel.Instance.UseOnlineData = true;
+			MainActivity activity;
+			var map = StartOnTheMap(out activity);
+			var settings = MFRouteSearchPointSettingsViewModel.Instance;
+			var page = WaitForMap();
+			OnMainThread(() => {
+				TapMenu(page, MapFan.Models.Menu.MFMenu.RouteSearch);
+				settings.BackClicked.Execute(null);
+				TapMenu(page, MapFan.Models.Menu.MFMenu.RouteSearch);
+			});
+
+			// The start is the spot found by the point dialog's search, the goal the map's centre.
+			SetPoint(settings.RouteSearchPointList[0], MFRouteSearchPointSettingsDialogItemModel.MFRouteSearchPointSettingsType.Search);
+			Assert.True(WaitUntil(() => page.Navigation.ModalStack.LastOrDefault() is NavigationPage));
+			var search = ((NavigationPage)page.Navigation.ModalStack.Last()).RootPage;
+			MapFanSearchTests.WaitForTheTop(search);
+			MapFanSearchTests.SearchWord(search, "東京IC");
+			Assert.True(WaitUntil(() => MapFanSearchTests.Rows(search, "searchListView").OfType<MFSearchResultListItemFreewordModel>().Any()));
+			MapFanSearchTests.Tap(search, "searchListView", rows => rows.OfType<MFSearchResultListItemFreewordModel>().Single());
+			Assert.True(WaitUntil(() => settings.RouteSearchPointList[0].SpotInfo != null));
+			OnMainThread(() => map.CenterLocation = new MFXLocation(35.4658, 139.6223));
+			SetPoint(settings.RouteSearchPointList.Last(), MFRouteSearchPointSettingsDialogItemModel.MFRouteSearchPointSettingsType.MapCenter);
+			Assert.True(WaitUntil(() => settings.RouteSearchPointList.Last().SpotInfo != null));
+
+			// The search asks which road the start is on; the user chooses the toll road.
+			var layout = MapLayout();
+			Tap(layout, settings.DoRouteSearchClicked);
+			var dialog = Descendants(layout).OfType<MFRoadTypeSelectDialogView>().Single();
+			Assert.True(WaitUntil(() => Shown(dialog)));
+			ViewCell row = null;
+			OnMainThread(() => row = (ViewCell)Descendants(dialog).OfType<ListView>().Single().TemplatedItems.Single());
+			Assert.Equal("東京IC", Descendants(row.View).OfType<Label>().Last().Text);
+			OnMainThread(Descendants(row.View).OfType<Button>().Single(b => b.Command == ((MFRoadTypeSelectDialogItemModel)row.BindingContext).TollWayButtonClicked).SendClicked);
+			ResultOf(() => OnMainThread(Descendants(dialog).OfType<Button>().Single(b => b.Command == settings.DialogRoadTypeSelectOkClicked).SendClicked));
+
+			var start = MFRouteSearchModel.GetInstance().GetNavigationTarget(RouteType.NormalRouteTag).RouteSearchResult.GetRouteSections()[0].GetLocations()[0];
+			Assert.Equal((35.622, 139.632), (start.Latitude, start.Longitude));
+			BackFromTheRouteSearchResult();
+			OnMainThread(activity.PerformPause);
 		}
 
 		/// <summary>

@@ -42,7 +42,7 @@ namespace Tests
 		/// <summary>
 		/// What the search server answers; each test sets its own.
 		/// </summary>
-		static Func<TestServer.Received, (int, string, byte[])> answer = r => TestServer.Text(404, "text/plain", "");
+		internal static Func<TestServer.Received, (int, string, byte[])> answer = r => TestServer.Text(404, "text/plain", "");
 
 		static readonly TestServer Server = new TestServer(r => answer(r));
 
@@ -58,7 +58,7 @@ namespace Tests
 			});
 		}
 
-		static string Kml(string body)
+		internal static string Kml(string body)
 		{
 			return "<?xml version=\"1.0\" encoding=\"UTF-8\"?>\n"
 				+ "<kml xmlns=\"http://www.opengis.net/kml/2.2\" xmlns:sl=\"http://test.invalid/sl\"><Document>" + body + "</Document></kml>";
@@ -67,7 +67,7 @@ namespace Tests
 		/// <summary>
 		/// The free-word server: several resources ask for hit counts, one resource for its spots.
 		/// </summary>
-		static (int, string, byte[]) FreeWordServer(TestServer.Received r, params string[] spots)
+		internal static (int, string, byte[]) FreeWordServer(TestServer.Received r, params string[] spots)
 		{
 			if (r.PathAndQuery.Contains("rsc=IpcWebSpotAll&"))
 			{
@@ -131,7 +131,7 @@ namespace Tests
 		/// user does, the tests wait for the screen to show its top list, and for the history to answer on the main
 		/// thread after the loads the screen asked for.
 		/// </summary>
-		static void WaitForTheTop(Page page)
+		internal static void WaitForTheTop(Page page)
 		{
 			WaitFor(() => Rows(page, "searchListView").OfType<MFSearchListItemBaseModel>().Any(row => row.TappedAction == MFSearchListItemTappedAction.MoveToHistoryListScreen), "the top is listed");
 			var answered = new TaskCompletionSource();
@@ -154,7 +154,7 @@ namespace Tests
 		/// <summary>
 		/// The rows a list shows, the rows of its groups when it is grouped.
 		/// </summary>
-		static List<object> Rows(Page page, string listName)
+		internal static List<object> Rows(Page page, string listName)
 		{
 			var list = ListOf(page, listName);
 			var source = (IEnumerable)list.ItemsSource ?? new object[0];
@@ -164,7 +164,7 @@ namespace Tests
 		/// <summary>
 		/// Taps the row chosen from the rows the list shows, as the list's renderer reports it.
 		/// </summary>
-		static void Tap(Page page, string listName, Func<List<object>, object> choose)
+		internal static void Tap(Page page, string listName, Func<List<object>, object> choose)
 		{
 			OnMainThread(() => TapRow(ListOf(page, listName), choose(Rows(page, listName))));
 		}
@@ -188,7 +188,7 @@ namespace Tests
 			list.NotifyRowTapped(((IList)list.ItemsSource).IndexOf(row), null);
 		}
 
-		static void SearchWord(Page page, string keyword)
+		internal static void SearchWord(Page page, string keyword)
 		{
 			var entry = page.FindByName<MFSearchEntry>("searchEntry");
 			OnMainThread(() =>

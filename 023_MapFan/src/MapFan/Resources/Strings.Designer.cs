@@ -1717,6 +1717,18 @@ namespace MapFan.Resources {
             }
         }
         
+        internal static string RoadTypeSelectGeneral {
+            get {
+                return ResourceManager.GetString("RoadTypeSelectGeneral", resourceCulture);
+            }
+        }
+        
+        internal static string RoadTypeSelectTollWay {
+            get {
+                return ResourceManager.GetString("RoadTypeSelectTollWay", resourceCulture);
+            }
+        }
+        
         internal static string RouteGuideOutOfRoute {
             get {
                 return ResourceManager.GetString("RouteGuideOutOfRoute", resourceCulture);
