@@ -521,20 +521,27 @@ namespace Tests
 		}
 
 		/// <summary>
+		/// Opens the route point list from the menu, with no points set.
+		/// </summary>
+		static void OpenTheRouteSearchFromTheMenu(MFMasterDetailPage page)
+		{
+			OnMainThread(() => {
+				TapMenu(page, MapFan.Models.Menu.MFMenu.RouteSearch);
+				// The points of an earlier search stay; going back from the point settings clears them.
+				MFRouteSearchPointSettingsViewModel.Instance.BackClicked.Execute(null);
+				TapMenu(page, MapFan.Models.Menu.MFMenu.RouteSearch);
+			});
+		}
+
+		/// <summary>
 		/// Searches routes from the menu: Tokyo Station, via Shinjuku, to Yokohama, each point set at the map's centre.
 		/// </summary>
 		static MFRouteSearchResultViewModel SearchTokyoViaShinjukuToYokohama(out MapFan.Droid.MainActivity activity)
 		{
 			var map = StartOnTheMap(out activity);
 			var settings = MFRouteSearchPointSettingsViewModel.Instance;
-			var page = WaitForMap();
-			OnMainThread(() => {
-				TapMenu(page, MapFan.Models.Menu.MFMenu.RouteSearch);
-				// The points of an earlier search stay; going back from the point settings clears them.
-				settings.BackClicked.Execute(null);
-				TapMenu(page, MapFan.Models.Menu.MFMenu.RouteSearch);
-				settings.AddViaClicked.Execute(null);
-			});
+			OpenTheRouteSearchFromTheMenu(WaitForMap());
+			OnMainThread(() => settings.AddViaClicked.Execute(null));
 			Assert.True(settings.IsRoutePointSettingsVisible);
 			var points = new[] { new MFXLocation(35.6812, 139.7671), new MFXLocation(35.6909, 139.7003), new MFXLocation(35.4658, 139.6223) };
 			for (int i = 0; i < points.Length; i++) {
@@ -637,11 +644,7 @@ namespace Tests
 			var map = StartOnTheMap(out activity);
 			var settings = MFRouteSearchPointSettingsViewModel.Instance;
 			var page = WaitForMap();
-			OnMainThread(() => {
-				TapMenu(page, MapFan.Models.Menu.MFMenu.RouteSearch);
-				settings.BackClicked.Execute(null);
-				TapMenu(page, MapFan.Models.Menu.MFMenu.RouteSearch);
-			});
+			OpenTheRouteSearchFromTheMenu(page);
 
 			// The start is the spot found by the point dialog's search, the goal the map's centre.
 			SetPoint(settings.RouteSearchPointList[0], MFRouteSearchPointSettingsDialogItemModel.MFRouteSearchPointSettingsType.Search);
