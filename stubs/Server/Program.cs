@@ -320,7 +320,9 @@ namespace Server
 					Field("yomi", spot.Yomi), Field("tel", spot.Tel), Field("svtime", spot.Hours),
 					Field("prefcode", city.PrefCode), Field("citycode", city.CityCode), Field("prefname", city.PrefName),
 					Field("cityname", city.Name), Field("address", AddressOf(spot)), Field("zipcode", spot.Zip),
-					new XElement(Sl + "genre_info", GenreSequence(1, large, null), own == large ? null : GenreSequence(2, own, large))));
+					new XElement(Sl + "genre_info", GenreSequence(1, large, null), own == large ? null : GenreSequence(2, own, large)),
+					spot.RoutePoints == null ? null : new XElement(Sl + "route_point", spot.RoutePoints.Select(point => new XElement(Sl + "function_seq",
+						Field("pst_attcode", point.Code), Field("priority", point.Priority), Field("lon", point.At[1]), Field("lat", point.At[0]))))));
 		}
 
 		static XElement GenreSequence(int tree, Genre genre, Genre parent)
@@ -827,9 +829,11 @@ namespace Server
 	sealed record City(string Code, string Name, string Yomi, double[] At, List<Town> Towns);
 	sealed record Town(string Name, string Yomi, string Zip, double[] At, List<double[]> Chome);
 	// A gas station has a brand, prices (regular, high octane) and their date, self service and all-day opening; a
-	// parking lot a brand and its vacancy (0 free, 1 crowded, 2 full).
+	// parking lot a brand and its vacancy (0 free, 1 crowded, 2 full). An interchange has route points: where a route
+	// meets it on a general road (attribute code A-G, P, Q) or on a toll road (I-O, R), by priority.
 	sealed record Spot(int Seq, int Genre, int Chain, string Brand, string Name, string Yomi, string City, string Addr, string Zip, double[] At,
-		string Tel, string Hours, string Comment, int[] Fee, string FeeDate, bool Self, bool AllDay, int Vacancy);
+		string Tel, string Hours, string Comment, int[] Fee, string FeeDate, bool Self, bool AllDay, int Vacancy, List<RoutePoint> RoutePoints);
+	sealed record RoutePoint(string Code, int Priority, double[] At);
 	sealed record News(int Id, string Date, string Title, int Level, string Body);
 	sealed record Product(string Id, string Name);
 }
