@@ -229,6 +229,18 @@ namespace Tests
 				Assert.Equal(MFBookmarkValidationResult.ContentName.ZipCode, longZip.ValidationResultContent);
 				Assert.Equal(MFBookmarkValidationResult.Status.LengthCheckError, longZip.ValidationResultStatus);
 
+				var letterPref = Spot("pref not a number");
+				letterPref.PrefCode = "1a";
+				var badPref = await manager.InsertSpot(Token, letterPref);
+				Assert.False(badPref.IsSuccess);
+				Assert.Equal(MFBookmarkValidationResult.ContentName.PrefCode, badPref.ValidationResultContent);
+				Assert.Equal(MFBookmarkValidationResult.Status.FormatCheckError, badPref.ValidationResultStatus);
+
+				var letterType = await manager.InsertFolder(Token, new MFBookmarkFolderItem { Name = "type not a number", Type = "x" });
+				Assert.False(letterType.IsSuccess);
+				Assert.Equal(MFBookmarkValidationResult.ContentName.Type, letterType.ValidationResultContent);
+				Assert.Equal(MFBookmarkValidationResult.Status.RangeCheckError, letterType.ValidationResultStatus);
+
 				var route = WalkRoute("one point");
 				route.RoutePoints.RemoveAt(1);
 				var onePoint = await manager.InsertRoute(Token, route);

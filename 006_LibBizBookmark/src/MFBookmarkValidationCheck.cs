@@ -706,7 +706,12 @@ namespace LibBizBookmark
                 }
 
                 // 値の範囲チェック 1-47
-                int IntPrefCode = Convert.ToInt32(prefCode, 10);
+                int IntPrefCode;
+                try {
+                    IntPrefCode = Convert.ToInt32(prefCode, 10);
+                } catch (FormatException) {
+                    return ErrorResult(id, contentName, MFBookmarkValidationResult.Status.FormatCheckError);
+                }
                 tempResult = CheckRangeNumeric(id, contentName, IntPrefCode, 1d, 47d);
                 if (tempResult.Code == MFBookmarkCommon.ErrorCode.ValidationError) {
                     return tempResult;
@@ -1755,7 +1760,15 @@ namespace LibBizBookmark
         {
             // The text is parsed as base-10 digits before the Enum.IsDefined test, so "1" and "01"
             // both map to the value 1.
-            int convertedContentItem = Convert.ToInt32(contentItem, 10);  //string to int
+            int convertedContentItem;
+            try
+            {
+                convertedContentItem = Convert.ToInt32(contentItem, 10);  //string to int
+            }
+            catch (FormatException)
+            {
+                return ErrorResult(id, contentName, MFBookmarkValidationResult.Status.RangeCheckError);
+            }
             return CheckRangeEnum<T>(id, contentName, convertedContentItem);
         }
     }
