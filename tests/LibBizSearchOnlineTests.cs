@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Globalization;
 using System.Threading.Tasks;
 using LibBizSearchOnline;
 using Xunit;
@@ -36,6 +37,33 @@ namespace Tests
 				Assert.Equal(new[] { "Station East", "Station West" }, new[] { result.Items[0].Name, result.Items[1].Name });
 				Assert.Equal(139.5, result.Items[0].Longitude);
 				Assert.Equal(35.25, result.Items[0].Latitude);
+			}
+		}
+
+		[Fact]
+		public async Task SpotCoordinatesAreReadAlikeInACommaDecimalCulture()
+		{
+			var culture = CultureInfo.CurrentCulture;
+			CultureInfo.CurrentCulture = new CultureInfo("de-DE");
+			try
+			{
+				using (var server = new TestServer(r => TestServer.Text(200, "application/xml", SpotKml)))
+				{
+					var search = new MFAllSearchOnline
+					{
+						ServerUrl = server.Url + "search/?",
+						Phrase = "station",
+						DataResourceTypes = new List<MFDataResourceType> { MFDataResourceType.IpcWebSpotAll },
+					};
+					Assert.Equal(MFSearchResultCode.Success, await search.Search());
+					var result = (MFSpotSearchOnlineResult)search.SearchResult;
+					Assert.Equal(139.5, result.Items[0].Longitude);
+					Assert.Equal(35.25, result.Items[0].Latitude);
+				}
+			}
+			finally
+			{
+				CultureInfo.CurrentCulture = culture;
 			}
 		}
 

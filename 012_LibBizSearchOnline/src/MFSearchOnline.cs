@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.IO;
 using System.Threading.Tasks;
 using System.Xml;
@@ -140,10 +141,10 @@ namespace LibBizSearchOnline
                                     // latitude 35.6; any altitude is ignored.
                                     if (keyValuePair != null && keyValuePair.Length >= 2)
                                     {
-                                        // Double.Parse uses the current culture, so a
-                                        // comma-decimal culture would misread these values.
-                                        addressResultItem.Longitude = Double.Parse(keyValuePair[0]);
-                                        addressResultItem.Latitude = Double.Parse(keyValuePair[1]);
+                                        // Double.Parse uses the invariant culture, so a
+                                        // comma-decimal culture does not misread these values.
+                                        addressResultItem.Longitude = Double.Parse(keyValuePair[0], CultureInfo.InvariantCulture);
+                                        addressResultItem.Latitude = Double.Parse(keyValuePair[1], CultureInfo.InvariantCulture);
                                     }
                                 }
                                 else if (reader.IsStartElement("sl:record_seq"))
@@ -253,8 +254,8 @@ namespace LibBizSearchOnline
                                     string[] keyValuePair = ReadContentAsString(reader).Split(',');
                                     if (keyValuePair != null && keyValuePair.Length >= 2)
                                     {
-                                        spotResultItem.Longitude = Double.Parse(keyValuePair[0]);
-                                        spotResultItem.Latitude = Double.Parse(keyValuePair[1]);
+                                        spotResultItem.Longitude = Double.Parse(keyValuePair[0], CultureInfo.InvariantCulture);
+                                        spotResultItem.Latitude = Double.Parse(keyValuePair[1], CultureInfo.InvariantCulture);
                                     }
                                 }
                                 else if (reader.IsStartElement("sl:record_seq"))
@@ -785,8 +786,7 @@ namespace LibBizSearchOnline
         /// <returns>数値。</returns>
         protected double ReadContentAsDouble(XmlReader reader)
         {
-            // Parsed with XmlReader's culture-invariant rules, unlike Double.Parse used for
-            // coordinates.
+            // Parsed with XmlReader's culture-invariant rules, like the coordinates.
             reader.Read();
             return reader.ReadContentAsDouble();
         }
