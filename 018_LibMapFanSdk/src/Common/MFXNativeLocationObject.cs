@@ -40,6 +40,7 @@ namespace LibMapFanSdk.Common
 				var nativeLocation = (Location)nativeObject;
 				Acccuracy = nativeLocation.Accuracy;
 				Location = new MFXLocation (nativeLocation.Latitude, nativeLocation.Longitude);
+				NativeObject = nativeLocation;
 			}
 		}
 	}
