@@ -165,5 +165,35 @@ namespace Tests
 			Assert.False(Directory.Exists(Path.Combine(CardRoot, "SEARCH")));
 			Assert.DoesNotContain(progress, p => p.Status == MFXMoveLocalDataStatus.Waiting);
 		}
+
+		[Fact]
+		public async Task ACancelledDownloadLeavesNoDataToResume()
+		{
+			var download = Download();
+			var finished = new TaskCompletionSource<FinishDownloadEventArgs>(TaskCreationOptions.RunContinuationsAsynchronously);
+			var queried = new TaskCompletionSource<FinishQueryEventArgs>(TaskCreationOptions.RunContinuationsAsynchronously);
+			DownloadEventHandler onProgress = (sender, args) => download.StopDownload(true);
+			FinishDownloadHandler onFinish = (sender, args) => finished.TrySetResult(args);
+			FinishQueryHandler onQuery = (sender, args) => queried.TrySetResult(args);
+			download.ChangeDownloadProgress += onProgress;
+			download.FinishDownload += onFinish;
+			download.FinishQuery += onQuery;
+			try
+			{
+				download.StartDownload();
+				Assert.True(await Task.WhenAny(finished.Task, Task.Delay(TimeSpan.FromSeconds(30))) == finished.Task, "the download never reported its end");
+				Assert.Equal(MFXDownloadErrorCode.Cancelled, finished.Task.Result.ErrorCode);
+
+				download.Query();
+				Assert.True(await Task.WhenAny(queried.Task, Task.Delay(TimeSpan.FromSeconds(30))) == queried.Task, "the query never answered");
+				Assert.Equal(MFXDownloadQueryResult.DownloadIsPossible, queried.Task.Result.QueryResult);
+			}
+			finally
+			{
+				download.ChangeDownloadProgress -= onProgress;
+				download.FinishDownload -= onFinish;
+				download.FinishQuery -= onQuery;
+			}
+		}
 	}
 }

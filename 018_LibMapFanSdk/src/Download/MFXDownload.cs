@@ -194,7 +194,7 @@ namespace LibMapFanSdk.Download
 		public void StopDownload (bool removeDownloadData)
 		{
 			if (this.Downloader != null) {
-				Downloader.StopDownload (false);
+				Downloader.StopDownload (removeDownloadData);
 			}
 		}
 
