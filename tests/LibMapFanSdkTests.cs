@@ -167,6 +167,36 @@ namespace Tests
 		}
 
 		[Fact]
+		public async Task AMoveCancelledWhileTheInfoFilesAreCopiedLeavesTheNextMoveUncancelled()
+		{
+			Download();
+			var files = WriteLocalData(InternalRoot);
+			Write(InternalRoot, "datainfo.def", new byte[64 * 1048576]);
+			bool cancelled = false;
+			MoveDataHandler cancel = (sender, args) => {
+				if (args.Status == MFXMoveLocalDataStatus.Copy && !cancelled) {
+					cancelled = true;
+					MFXDownload.Instance.CancelMoveData();
+				}
+			};
+			MFXDownload.Instance.MoveData += cancel;
+			try
+			{
+				var (first, _) = await Move(d => d.StartMoveData(MFXDownloadSaveFolderType.InternalStorage, MFXDownloadSaveFolderType.SdCard));
+				Assert.Equal(MFXDataMoveResultCode.Cancel, first.ResultCode);
+			}
+			finally
+			{
+				MFXDownload.Instance.MoveData -= cancel;
+			}
+
+			var (finish, _) = await Move(d => d.StartMoveData(MFXDownloadSaveFolderType.InternalStorage, MFXDownloadSaveFolderType.SdCard));
+
+			Assert.Equal(MFXDataMoveResultCode.Success, finish.ResultCode);
+			Assert.Equal(files["MAP/0/map0000.dat"], File.ReadAllBytes(Path.Combine(CardRoot, "MAP/0/map0000.dat")));
+		}
+
+		[Fact]
 		public async Task ACancelledDownloadLeavesNoDataToResume()
 		{
 			var download = Download();

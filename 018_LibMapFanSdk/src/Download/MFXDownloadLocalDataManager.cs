@@ -313,6 +313,7 @@ namespace LibMapFanSdk.Download
 
 				if (ecode != MFXDataMoveResultCode.Success) {
 					this.PostFinishMoveData (fromSaveFolder, toSaveFolder, ecode);
+					this.IsCancelMoveData = false;
 					return;
 				}
 			}
