@@ -802,6 +802,8 @@ namespace LibMapFanSdk.Map
                 return MFXMapViewStyle.StandardSimple;
             if (mapStyle == JP.Garbevia.Mapfan.Smartdk.Android.Map.MapFragment.MapStyle.MapStyleMidnightSimple)
                 return MFXMapViewStyle.MidnightSimple;
+            if (mapStyle == JP.Garbevia.Mapfan.Smartdk.Android.Map.MapFragment.MapStyle.MapStyleGraymap)
+                return MFXMapViewStyle.GrayMap;
             if (mapStyle == JP.Garbevia.Mapfan.Smartdk.Android.Map.MapFragment.MapStyle.MapStyleNaviStandard)
                 return MFXMapViewStyle.NaviStandard;
             if (mapStyle == JP.Garbevia.Mapfan.Smartdk.Android.Map.MapFragment.MapStyle.MapStyleNaviMidnight)
