@@ -41,6 +41,10 @@ namespace LibMapFanSdk.RouteGuide
         /// </summary>
         public static MFXGuide GetInstance()
         {
+            if (instance == null)
+            {
+                instance = new MFXGuide();
+            }
             return instance;
         }
 
@@ -51,8 +55,8 @@ namespace LibMapFanSdk.RouteGuide
         /// </summary>
         public void DestroyInstance()
         {
-            // After this runs, both statics are null and are never rebuilt, so GetInstance returns
-            // null for the rest of the process and every getter falls back to its default value.
+            // After this runs, both statics are null until the next GetInstance call rebuilds them,
+            // and meanwhile every getter falls back to its default value.
             nativeInstance?.DestroyInstance();
             nativeInstance = null;
             instance = null;
