@@ -16,8 +16,8 @@ namespace LibMapFanSdk.RouteSearch
 	{
         private RouteSearchParameter Instance;
         /// <summary>
-        /// Pattern used only when reading the start date back, so that DateTime.Parse gets a fixed
-        /// layout.
+        /// Pattern used when passing the start date to the SDK and reading it back, so that both
+        /// sides get a fixed layout.
         /// </summary>
         private readonly string DateFormat = "yyyy-MM-dd HH:mm:ss";
 
@@ -152,11 +152,11 @@ namespace LibMapFanSdk.RouteSearch
         }
 
         /// <summary>
-        /// DateTime.ToString uses the current culture, and that string is handed to the Java Date
-        /// string constructor, so whether it parses depends on the device culture.
+        /// The date is written in the fixed DateFormat layout with the invariant culture and parsed
+        /// back with the same pattern, so the result does not depend on the device culture.
         /// </summary>
         public bool SetStartingDate(DateTime startDate) {
-            Date temp = new Date(startDate.ToString());
+            Date temp = new SimpleDateFormat(DateFormat, Locale.Us).Parse(startDate.ToString(DateFormat, System.Globalization.CultureInfo.InvariantCulture));
             return Instance.SetStartingDate(temp);
         }
 
