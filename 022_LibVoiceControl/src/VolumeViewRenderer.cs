@@ -89,8 +89,12 @@ namespace LibVoiceControl
         // デストラクタ代わり
         protected override void Dispose(bool disposing)
         {
-            // Unregisters the receiver on every dispose. It was registered in the constructor.
-            activity.UnregisterReceiver(receiver);
+            // Unregisters the receiver on the first dispose only. It was registered in the constructor.
+            if (receiver != null)
+            {
+                activity.UnregisterReceiver(receiver);
+                receiver = null;
+            }
 
             base.Dispose(disposing);
         }
