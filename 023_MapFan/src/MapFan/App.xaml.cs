@@ -434,6 +434,7 @@ namespace MapFan
                 //復帰した場合にDLが自動的に走らないと気持ち悪い
                 MainPage = firstPage;
                 // The completion handler is attached before starting, so a result can't be missed.
+                manager.DownloadFinished -= DownloadResourceFinished;
                 manager.DownloadFinished += DownloadResourceFinished;
                 DownloadResource();
             }
