@@ -389,6 +389,39 @@ namespace Tests
 			Assert.All(queue, sound => Assert.Equal("raw", sound.Item1));
 			control.Stop(true);
 		}
+
+		[Fact]
+		public void OrbisVoicesPlayOneAfterAnotherAndThenTheGuidanceQueuedBehindThem()
+		{
+			var preference = MFUserPreferenceModel.Instance;
+			bool mute = preference.Mute;
+			int orbis = preference.Orbis;
+			preference.Mute = true;
+			preference.Orbis = 0;
+			var voiceControl = LibVoiceControl.MFVoiceControlManager.Instance;
+			bool ducking = voiceControl.EnableDucking, muteOnMannerMode = voiceControl.EnableMuteOnMannerMode;
+			var control = new MFNaviVoiceControl();
+			var audio = (LibAudio.MFAudioManager)Field(control, "audioManager");
+			Func<IEnumerable<string>> sounds = () => ((List<Tuple<string, string>>)Field(audio, "audioQueueArray")).Select(sound => sound.Item2);
+
+			// A speed camera's two warnings, and the reroute phrase queued behind them.
+			control.PlayVoiceIfNeeded(new MFXRequireOrbisVoiceArgs { OrbisVoiceList = new List<MFXOrbisVoiceType> { MFXOrbisVoiceType.Alarm1Highway, MFXOrbisVoiceType.AlarmMouseTrapHighway } });
+			control.PlayRerouteVoiceIfNeeded(false);
+
+			// Each sound ends as the player reports its completion.
+			Assert.Equal(new[] { "orbis_common_2.mp3" }, sounds());
+			audio.OnCompletion(null);
+			Assert.Equal(new[] { "guide_jpn_008.mp3" }, sounds());
+			audio.OnCompletion(null);
+			Assert.Equal(new[] { "guide_jpn_048.mp3" }, sounds());
+			Assert.IsType<MFRerouteVoiceList>(Assert.Single((List<object>)Field(control, "voiceQueueArray")));
+
+			control.Stop(true);
+			voiceControl.EnableDucking = ducking;
+			voiceControl.EnableMuteOnMannerMode = muteOnMannerMode;
+			preference.Mute = mute;
+			preference.Orbis = orbis;
+		}
 	
 		[Fact]
 		public void TurningOrbisOffInTheSettingsHidesTheMapsOrbisLayer()

@@ -98,6 +98,11 @@ namespace MapFan.Models.NaviVoice
 		/// </summary>
 		List<object> voiceQueueArray = null;
 
+		/// <summary>
+		/// 再生待ちのオービス音声種別
+		/// </summary>
+		List<MFXOrbisVoiceType> restOrbisVoiceTypes = null;
+
 		bool finishedSampleVoice = false;
 
 		/// <summary>
@@ -213,6 +218,7 @@ namespace MapFan.Models.NaviVoice
 			// Clearing the queue makes the next request start playback immediately instead of
 			// being appended.
 			this.voiceQueueArray = null;
+			this.restOrbisVoiceTypes = null;
 			if (finishDucking)
 			{
 				MFVoiceControlManager.Instance.FinishDucking();
@@ -478,19 +484,37 @@ namespace MapFan.Models.NaviVoice
 					if (MFUserPreferenceModel.Instance.Orbis == 0)
 					{
 						this.SetEnableDucking(true);
-						// Each orbis voice type starts its own playback and subscribes its own
-						// completion handler, so several types in one event overlap and each
-						// completion advances the queue.
+						// The orbis voice types of one event are played one after another; the
+						// queue advances only after the last one completes.
+						this.restOrbisVoiceTypes = new List<MFXOrbisVoiceType>();
 						foreach (MFXOrbisVoiceType voiceType in args.OrbisVoiceList)
 						{
-							this.PlayOrbisVoice(voiceType);
+							this.restOrbisVoiceTypes.Add(voiceType);
 						}
+						this.PlayNextOrbisVoiceIfNeeded();
 						return;
 					}
 				}
 			}
 			this.voiceQueueArray = null;
 			MFVoiceControlManager.Instance.FinishDucking();
+		}
+
+		/// <summary>
+		/// 再生待ちのオービス音声があれば次を再生する
+		/// </summary>
+		/// <returns>true:再生した、false:再生待ちなし</returns>
+		private bool PlayNextOrbisVoiceIfNeeded()
+		{
+			if (this.restOrbisVoiceTypes == null || this.restOrbisVoiceTypes.Count == 0)
+			{
+				this.restOrbisVoiceTypes = null;
+				return false;
+			}
+			MFXOrbisVoiceType voiceType = this.restOrbisVoiceTypes[0];
+			this.restOrbisVoiceTypes.RemoveAt(0);
+			this.PlayOrbisVoice(voiceType);
+			return true;
 		}
 
 		/// <summary>
@@ -589,10 +613,14 @@ namespace MapFan.Models.NaviVoice
 			// here would resume stopped playback.
 			if (!e.IsRemovedQueueForced)
 			{
-				this.PlayRestVoiceQueue();
+				if (!this.PlayNextOrbisVoiceIfNeeded())
+				{
+					this.PlayRestVoiceQueue();
+				}
 			}
 			else
 			{
+				this.restOrbisVoiceTypes = null;
 				this.voiceQueueArray = null;
 			}
 		}
@@ -677,10 +705,14 @@ namespace MapFan.Models.NaviVoice
 			this.speakTextListAfterPom = null;
 			if (!e.IsRemovedQueueForced)
 			{
-				this.PlayRestVoiceQueue();
+				if (!this.PlayNextOrbisVoiceIfNeeded())
+				{
+					this.PlayRestVoiceQueue();
+				}
 			}
 			else
 			{
+				this.restOrbisVoiceTypes = null;
 				this.voiceQueueArray = null;
 			}
 		}
