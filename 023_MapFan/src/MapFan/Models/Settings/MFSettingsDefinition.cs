@@ -424,6 +424,12 @@ namespace MapFan.Models.Settings
 			else if (typeof(MFSettingsNormalType) == EnumType) {
 				enumValue = (MFSettingsNormalType)ordinal;
 			}
+			else if (typeof(MFSettingsButtonAutoFadeIn) == EnumType) {
+				enumValue = (MFSettingsButtonAutoFadeIn)ordinal;
+			}
+			else if (typeof(MFSettingsDemoLocation) == EnumType) {
+				enumValue = (MFSettingsDemoLocation)ordinal;
+			}
 			else {
 				// Any type not matched above falls through to MFSettingsDataModelType, including
 				// unrelated enums and null. The result then has a different type from the one
