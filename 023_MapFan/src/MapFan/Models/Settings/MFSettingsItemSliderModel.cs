@@ -110,7 +110,7 @@ namespace MapFan.Models.Settings
                 return 0;
             }
 
-            return (int)((originValue * (sliderMaximumValue / totalCount)) + (sliderMaximumValue / totalCount / 2d));
+            return (int)(((originValue - enumMinimumValue) * (sliderMaximumValue / totalCount)) + (sliderMaximumValue / totalCount / 2d));
         }
 
         private System.Enum EnumFromCurrentValue(int currentValue)
