@@ -246,6 +246,31 @@ namespace Tests
 			Assert.Equal("東京駅の地図  http://127.0.0.1/s/1 #mapfan", intent.GetStringExtra(Intent.ExtraText));
 		}
 
+		// A walking route from a spot whose address is not known: its point in the link has an empty address.
+		[Fact]
+		public void SharingARouteFromASpotWithoutAnAddressSendsTheShortLinkOfItsWebMapLink()
+		{
+			Xamarin.Forms.Forms.Init(new MainActivity(), null);
+			var application = new SharingApplication();
+			application.OnCreate();
+			var target = new MapFan.Models.RouteSearch.MFNavigationTarget() {
+				StartSpot = new MFSpotInfoModel(new MFLocation(139.7, 35.69), null),
+				GoalSpot = new MFSpotInfoModel(new MFLocation(139.767, 35.681), "東京都 千代田区") { Title = "東京駅" },
+				RouteTag = MapFan.Models.RouteSearch.MFRouteSearchModel.MFRouteSearchRouteType.WalkRouteTag,
+				RouteSearchParameter = new LibMapFanSdk.RouteSearch.MFXRouteSearchParameter() };
+			using (var server = new TestServer(r => TestServer.Text(200, "application/json", "{\"status_code\":200,\"data\":{\"url\":\"http://127.0.0.1/s/2\"}}")))
+			{
+				PointUrlsAt(new Dictionary<string, string> { { "UrlBitly", server.Url + "shorten" } });
+
+				MFShareModel.Instance.ShareRoute(target);
+
+				Assert.True(application.Started.TryTake(out var intent, TimeSpan.FromSeconds(30)), "nothing was shared");
+				var query = HttpUtility.ParseQueryString(new Uri(new Uri(server.Url), server.Next().PathAndQuery).Query);
+				Assert.StartsWith(MapFan.Resources.Strings.UrlMapFanWebMap + "/points/35.69,139.7,/35.681,139.767,東京都%20千代田区/types/walk/settings/", query["longUrl"]);
+				Assert.Equal(Intent.ActionSend, intent.Action);
+			}
+		}
+
 		[Fact]
 		public void AppNameAndVersionComeFromTheAppsResourcesAndManifest()
 		{

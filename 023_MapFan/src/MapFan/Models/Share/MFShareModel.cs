@@ -198,28 +198,27 @@ namespace MapFan.Models.Share
         }
 
         /// <summary>
-        /// Each point is written as /lat,lon,address with an optional ",code". The Address of the
-        /// start, goal and every via spot must be non-null, because Replace is called on it
-        /// directly.
+        /// Each point is written as /lat,lon,address with an optional ",code". A null Address of
+        /// the start, goal or any via spot is written as an empty address.
         /// </summary>
         private string RoutePointsUrl(MFNavigationTarget targetInfo) {
             var url = UrlStringDomain + UrlStringPoints;
             url += UrlStringSeparator + LocationString(targetInfo.StartSpot.Latitude, targetInfo.StartSpot.Longitude);
-            url += "," + targetInfo.StartSpot.Address.Replace(" ", "%20");
+            url += "," + (targetInfo.StartSpot.Address ?? "").Replace(" ", "%20");
             if(!string.IsNullOrEmpty(targetInfo.StartSpot.ObfuscatedSpotCode)) {
                 url += "," + targetInfo.StartSpot.ObfuscatedSpotCode;
             }
             if(targetInfo.ViaSpotList != null) {
                 foreach(var spot in targetInfo.ViaSpotList) {
                     url += UrlStringSeparator + LocationString(spot.Latitude, spot.Longitude);
-                    url += "," + spot.Address.Replace(" ", "%20");
+                    url += "," + (spot.Address ?? "").Replace(" ", "%20");
                     if(!string.IsNullOrEmpty(spot.ObfuscatedSpotCode)) {
                         url += "," + spot.ObfuscatedSpotCode;
                     }
                 }
             }
             url += UrlStringSeparator + LocationString(targetInfo.GoalSpot.Latitude, targetInfo.GoalSpot.Longitude);
-            url += "," + targetInfo.GoalSpot.Address.Replace(" ", "%20");
+            url += "," + (targetInfo.GoalSpot.Address ?? "").Replace(" ", "%20");
             if(!string.IsNullOrEmpty(targetInfo.GoalSpot.ObfuscatedSpotCode)) {
                 url += "," + targetInfo.GoalSpot.ObfuscatedSpotCode;
             }
