@@ -102,6 +102,17 @@ namespace Tests
 			Assert.Equal(35.681, spot.GetRouteSearchLocations().latitude);
 		}
 
+		[Fact]
+		public void ABookmarkTheMapKeepsAfterItsDetailSearchStaysInItsFolder()
+		{
+			var spot = new MFSpotInfoModel(new MFLocation(139.767, 35.681), "東京都千代田区丸の内1丁目") { Type = SpotType.Bookmark, SpotId = "s1", FolderId = "f1" };
+
+			// After the detail search the map keeps, and shows, a copy of the spot.
+			var kept = MFGeometryModel.Instance.ReplaceSpotInfo("bookmark-s1", spot);
+
+			Assert.Equal("f1", MapFan.Models.Bookmark.MFBookmarkSpotModel.Instance.ConvertSpotInfoToBookmarkSpotItem(kept).FolderId);
+		}
+
 		/// <summary>
 		/// On the app started from the launcher, sets the route search's points as the given call does; the search they
 		/// start is shown and the user goes back to the map. Each point's address is asked of the reverse geocoding server

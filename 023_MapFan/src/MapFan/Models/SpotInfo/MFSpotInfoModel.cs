@@ -332,6 +332,7 @@ namespace MapFan.Models.SpotInfo
         public MFSpotInfoModel(MFSpotInfoModel model){
             Type = model.Type;
             SpotId = model.SpotId;
+            FolderId = model.FolderId;
             Title = model.Title;
             TitleYomi = model.TitleYomi;
             Latitude = model.Latitude;
