@@ -458,21 +458,25 @@ namespace MapFan.ViewModels.Billing
 			// This is a one-shot subscription, so it unsubscribes first and later completions do
 			// not refresh again.
 			MFMemberManagerModel.Shared().UpdateStatusCompleted -= UpdateStatusCompletedForRefresh;
-			if (args.IsSuccess == true)
-			{
-				MFLibLog.Instance.LogWrite(MFLibLog.LogLevel.Debug, "Succeeded");
-				RefreshMemberStatus();
-				RefreshLoginStatus();
-				RefreshProductStatus();
-			}
-			else
-			{
-				MFLibLog.Instance.LogWrite(MFLibLog.LogLevel.Debug, "Failed");
-				RefreshMemberStatusFailed();
-				RefreshLoginStatusFailed();
-				RefreshProductStatusFailed();
-			}
-			isConfirmingAccountInfo = false;
+			// Completion may be raised off the UI thread, and the refresh changes bound state.
+			Device.BeginInvokeOnMainThread(() =>
+				{
+					if (args.IsSuccess == true)
+					{
+						MFLibLog.Instance.LogWrite(MFLibLog.LogLevel.Debug, "Succeeded");
+						RefreshMemberStatus();
+						RefreshLoginStatus();
+						RefreshProductStatus();
+					}
+					else
+					{
+						MFLibLog.Instance.LogWrite(MFLibLog.LogLevel.Debug, "Failed");
+						RefreshMemberStatusFailed();
+						RefreshLoginStatusFailed();
+						RefreshProductStatusFailed();
+					}
+					isConfirmingAccountInfo = false;
+				});
 			MFLibLog.Instance.LogWrite(MFLibLog.LogLevel.Debug, string.Format(
 				"MemberStatusOfMFID={0}", MFMemberManagerModel.Shared().MemberStatusOfMFID.ToString()));
 			MFLibLog.Instance.LogWrite(MFLibLog.LogLevel.Debug, string.Format(
