@@ -240,10 +240,9 @@ namespace MapFan.ViewModels.Bookmark
             // counts change meanwhile.
             CheckImportBookmarkMaxInsertCount(spotCount, routeCount, folderCount).ContinueWith(x =>
             {
-                // This continuation has no scheduler argument, so it can run off the UI thread;
-                // only the error alert is marshalled with BeginInvokeOnMainThread, while
-                // ShowIndicator and the dialog properties are set from whatever thread finishes
-                // the task.
+                // This continuation runs on the caller's synchronization context (the UI thread),
+                // so ShowIndicator and the dialog properties are set on the main thread; the error
+                // alert is also posted with BeginInvokeOnMainThread.
                 ShowIndicator = false;
                 // x.Result rethrows if the limit check faulted (for example a failed bookmark list
                 // read), and the exception then stays inside this continuation task, so neither
@@ -256,7 +255,7 @@ namespace MapFan.ViewModels.Bookmark
                 {
                     Device.BeginInvokeOnMainThread(() => { DisplayErrorMessage(x.Result); });
                 }
-            });
+            }, TaskScheduler.FromCurrentSynchronizationContext());
         }
 
         /// <summary>
