@@ -318,6 +318,42 @@ namespace Tests
 		}
 
 		[Fact]
+		public async Task TheBookmarkListsReloadedOnTheBookmarkScreenChangeOnTheMainThread()
+		{
+			using (var server = new TestServer(new BookmarkServer().Answer))
+			{
+				await LibBizBookmarkTests.Ready(server);
+				SignedIn("token-1");
+				try
+				{
+					var page = Show(() => new MFBookmarkPage());
+					var viewModel = (MFBookmarkViewModel)page.ViewModel;
+					WaitFor(() => (bool)Field(viewModel, "canExecuteCommand") && !viewModel.ShowIndicator);
+
+					// The user taps reload; what the screen binds (the lists, the indicator) changes on the main thread only.
+					var offMainThread = new List<string>();
+					viewModel.PropertyChanged += (sender, e) =>
+					{
+						if (Android.OS.Looper.MyLooper() != Android.OS.Looper.MainLooper)
+						{
+							lock (offMainThread)
+							{
+								offMainThread.Add(e.PropertyName);
+							}
+						}
+					};
+					OnMainThread(() => viewModel.ReloadButtonTappedCommand.Execute(null));
+					WaitFor(() => !viewModel.ShowIndicator);
+					Assert.Empty(offMainThread);
+				}
+				finally
+				{
+					SignedIn(string.Empty);
+				}
+			}
+		}
+
+		[Fact]
 		public void ASwitchTurnedOnTheSettingsPageIsStoredInThePreferences()
 		{
 			var preference = MFUserPreferenceModel.Instance;

@@ -359,7 +359,7 @@ namespace MapFan.ViewModels.Bookmark
 				ShowIndicator = true;
 				await ViewBookmarkList().ContinueWith(task =>
 			   {
-				   ShowIndicator = false;
+				   Device.BeginInvokeOnMainThread(() => ShowIndicator = false);
 			   });
 			}
 
@@ -1348,7 +1348,7 @@ namespace MapFan.ViewModels.Bookmark
 			{
 				await ViewBookmarkList().ContinueWith(taskView =>
 				{
-					ShowIndicator = false;
+					Device.BeginInvokeOnMainThread(() => ShowIndicator = false);
 				});
 			}
 			else
@@ -1367,7 +1367,8 @@ namespace MapFan.ViewModels.Bookmark
 			{
 				if (x.IsCompleted)
 				{
-					SpotList = x.Result;
+					var resultSpotList = x.Result;
+					Device.BeginInvokeOnMainThread(() => SpotList = resultSpotList);
 				}
 				else
 				{
@@ -1379,7 +1380,8 @@ namespace MapFan.ViewModels.Bookmark
 			{
 				if (y.IsCompleted)
 				{
-					RouteList = y.Result;
+					var resultRouteList = y.Result;
+					Device.BeginInvokeOnMainThread(() => RouteList = resultRouteList);
 				}
 				else
 				{
@@ -1389,7 +1391,7 @@ namespace MapFan.ViewModels.Bookmark
 
 			await Task.WhenAll(taskSpot, taskRoute).ContinueWith(taskAll =>
 			{
-				this.ChangeVisibleParts(true, false);
+				Device.BeginInvokeOnMainThread(() => this.ChangeVisibleParts(true, false));
 			});
 
 			return true;
@@ -1470,7 +1472,7 @@ namespace MapFan.ViewModels.Bookmark
 				{
 					ViewBookmarkList().ContinueWith(taskDelete =>
 					{
-						ShowIndicator = false;
+						Device.BeginInvokeOnMainThread(() => ShowIndicator = false);
 					});
 				}
 				return;
@@ -1510,7 +1512,7 @@ namespace MapFan.ViewModels.Bookmark
 						}
 						await ViewBookmarkList().ContinueWith(taskDelete =>
 						{
-							ShowIndicator = false;
+							Device.BeginInvokeOnMainThread(() => ShowIndicator = false);
 						});
 					});
 				}
