@@ -320,8 +320,8 @@ namespace MapFan.ViewModels.DataManager
             // ダウンロードに必要なサイズ
             // 空き容量と比較
             Int64 freeSizeInternalStorage = this.downloadModel.FreeSizeInternalStorage;
-            // QueryServerDataInfoResultObject must be non-null here. OnOKButton only calls this
-            // after both query statuses are Finish.
+            // QueryServerDataInfoResultObject and its DataInfo must be non-null here. OnOKButton
+            // checks both before calling this.
             var data = this.downloadModel.QueryServerDataInfoResultObject.DataInfo;
             Int64 necessaryDownloadSize_byte = Convert.ToInt64((data.TotalDecompressFileSize + data.MaxZipFileSize) * 1.01);
             if (freeSizeInternalStorage < necessaryDownloadSize_byte)
@@ -490,6 +490,13 @@ namespace MapFan.ViewModels.DataManager
             // From here the flag stays false until a dialog's OK or the next OnAppearing turns it
             // back on.
             this.canExecuteCommand = false;
+
+            if (this.downloadModel.QueryServerDataInfoResultObject == null
+                || this.downloadModel.QueryServerDataInfoResultObject.DataInfo == null)
+            {
+                this.ShowErrorAlertDialog();
+                return;
+            }
 
             // 空き容量不足判定
             if (this.CheckShortageDiskspace())
