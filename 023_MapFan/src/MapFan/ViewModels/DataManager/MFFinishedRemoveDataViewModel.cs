@@ -247,9 +247,13 @@ namespace MapFan.ViewModels.DataManager
             }
             else if (ToPageType == RemoveDataToPageType.DataManagerList)
             {
-                // Any ToPageType not matched above, ConfirmDonwload for example, leaves the popup
-                // open with nothing done.
                 PopToCinfirmDownloadPage();
+            }
+            else
+            {
+                // Any ToPageType not matched above, ConfirmDonwload for example, just closes the
+                // popup.
+                navigation.PopAsync();
             }
             return;
         }
