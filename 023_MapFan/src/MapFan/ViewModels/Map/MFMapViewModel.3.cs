@@ -445,6 +445,11 @@ namespace MapFan.ViewModels.Map
         }
 
         /// <summary>
+        ///     ブックマークのプロット開始を一つずつに制限するためのロック
+        /// </summary>
+        private readonly object plotBookmarkLock = new object();
+
+        /// <summary>
         ///     ブックマークのプロットを行う（別タスク）。
         /// </summary>
         private void PlotBookmarkBackgroundTask(MFPlotBookmarkParameter parameter)
@@ -466,28 +471,31 @@ namespace MapFan.ViewModels.Map
                 });
             }
 
-            // プロットのキャンセルを行う。
-            if (plotBookmarkTokenSource != null)
+            lock (plotBookmarkLock)
             {
-                // Cancelling makes the earlier run's loop throw at its next
-                // ThrowIfCancellationRequested, which ends that run and reaches its finally.
-                plotBookmarkTokenSource.Cancel();
-                // Polls every 500 ms until the earlier run's finally block sets the source back to
-                // null, so two plot runs never share one token source. This blocks the worker
-                // thread from Task.Run, not the UI thread.
-                while (true)
+                // プロットのキャンセルを行う。
+                if (plotBookmarkTokenSource != null)
                 {
-                    if (plotBookmarkTokenSource == null)
+                    // Cancelling makes the earlier run's loop throw at its next
+                    // ThrowIfCancellationRequested, which ends that run and reaches its finally.
+                    plotBookmarkTokenSource.Cancel();
+                    // Polls every 500 ms until the earlier run's finally block sets the source back to
+                    // null, so two plot runs never share one token source. This blocks the worker
+                    // thread from Task.Run, not the UI thread.
+                    while (true)
                     {
-                        break;
+                        if (plotBookmarkTokenSource == null)
+                        {
+                            break;
+                        }
+
+                        Task.Delay(500).Wait();
                     }
-
-                    Task.Delay(500).Wait();
                 }
-            }
 
-            // CancelleationTokenSourceのインスタンス作成
-            plotBookmarkTokenSource = new CancellationTokenSource();
+                // CancelleationTokenSourceのインスタンス作成
+                plotBookmarkTokenSource = new CancellationTokenSource();
+            }
 
             // プロットがキャンセルされた時に、プロット中の画像が表示されないようしているフラグを一時的にFalseにする。
             MFGeometryModel.Instance.VisibleBookmarkSpot(false);
