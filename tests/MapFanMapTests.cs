@@ -840,6 +840,27 @@ namespace Tests
 		}
 
 		[Fact]
+		public void TheMapCachesTheOnlineMapAgainWhenTheGuidanceEnds()
+		{
+			MainActivity activity;
+			var result = SearchTokyoViaShinjukuToYokohama(out activity);
+			StartGuidance(result, Strings.CommonPartsOK);
+			var layout = MapLayout();
+			var map = ((AbsoluteLayout)layout.FindByName("mapAbsoluteLayout")).Children.OfType<MFXMapView>().Single();
+			Assert.True(WaitUntil(() => Field(layout, "routeGuideProcessView") is View progress && Shown(progress)));
+			// The guidance caches none of the maps it gets.
+			Assert.False(map.Cache.CacheEnabled);
+
+			Tap(layout, MFRouteGuideProcessViewModel.Instance.MenuImageTappedCommand);
+			TapLabel(Descendants(layout).OfType<MFRouteGuideMenuView>().Single(), Strings.RouteGuideFinish);
+
+			// Back on the plain map, the maps got are cached again.
+			Assert.True(WaitUntil(() => !MFGuideModel.GetInstance().IsGuiding));
+			Assert.True(map.Cache.CacheEnabled);
+			OnMainThread(activity.PerformPause);
+		}
+
+		[Fact]
 		public void CancelInTheGuidanceConfirmationStartsNoGuidance()
 		{
 			MainActivity activity;

@@ -568,8 +568,8 @@ namespace MapFan.ViewModels.Map
             //　状態を初期化
             Status &= ~(MFMapStatus.AllGuiding);
 
-            // 取得した地図にキャッシュしない
-            SetEnabledOnlineCache(false);
+            // 取得した地図にキャッシュする
+            SetEnabledOnlineCache(true);
 
             // 地図のスタイル設定（通常に戻している）
             MFMapControlModel.Instance.SetMapStyle(MFUserPreferenceModel.Instance.MapDesign, false);
