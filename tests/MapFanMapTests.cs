@@ -642,6 +642,22 @@ namespace Tests
 		}
 
 		[Fact]
+		public void SevenLanesAreAllShownWithNoOmittedLane()
+		{
+			// A road of seven lanes, the middle one straight on and the others turning left.
+			var info = new MFRouteGuideLaneInfoDataModel { Distance = 300 };
+			for (int i = 0; i < 7; i++)
+				info.Lanes.Add(new MFRouteGuideLaneDataModel { Types = new List<MFLaneDirectionType> { i == 3 ? MFLaneDirectionType.StraightAlignCenter : MFLaneDirectionType.LeftAlignCenterShort } });
+			var board = MFRouteGuideLaneInfoViewModel.Instance;
+
+			Assert.True(board.UpdateGuideLane(info));
+
+			// Seven lanes fill the seven slots; none is replaced by the omitted-lane mark.
+			Assert.All(board.RouteGuideLaneViewModelList, lane => Assert.True(lane.IsLaneVisible && !lane.IsOmitImageVisible));
+			Assert.True(board.RouteGuideLaneViewModelList[3].IsDirection000CenterImageVisible);
+		}
+
+		[Fact]
 		public async System.Threading.Tasks.Task GoHomeFromTheMenuSearchesTheRouteToTheHomeBookmark()
 		{
 			// A member signed in on an earlier run keeps a home bookmark in Yokohama.

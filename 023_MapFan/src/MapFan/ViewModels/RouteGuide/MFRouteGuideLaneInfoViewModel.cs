@@ -129,8 +129,8 @@ namespace MapFan.ViewModels.RouteGuide
                 int viewModelIndex = 0;
                 bool isFirstLaneHighlight = true;
 
-                // 実際の数がMaxDisplayLane未満なら
-                if (routeGuideLaneInfoData.Lanes.Count < MaxDisplayLane)
+                // 実際の数がMaxDisplayLane以下なら
+                if (routeGuideLaneInfoData.Lanes.Count <= MaxDisplayLane)
                 {
                     // Fewer lanes are right-aligned: the leading slots are hidden. For example, 3
                     // lanes fill slots 4 to 6 and slots 0 to 3 are hidden.
@@ -154,7 +154,7 @@ namespace MapFan.ViewModels.RouteGuide
                 }
                 else
                 {
-                    // MaxDisplayLaneで指定した数以上の時は端を表示して真ん中にOmitLaneを入れる
+                    // MaxDisplayLaneで指定した数より多い時は端を表示して真ん中にOmitLaneを入れる
                     var l = MaxDisplayLane / 2;
                     // 左側を表示
                     for (int i = 0; i < l; i++)
