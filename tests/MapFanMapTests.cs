@@ -927,6 +927,25 @@ namespace Tests
 		}
 
 		[Fact]
+		public void ATapOnASpotsSiteWithoutASchemeLeavesTheSpotInfoOpen()
+		{
+			MainActivity activity;
+			StartOnTheMap(out activity);
+			var layout = MapLayout();
+			var spotInfo = LongPress(layout, 35.681, 139.767);
+			var detail = MFSpotInfoViewModel.Instance.SpotInfoDetailViewModel;
+			// A search result whose site the search server gives without a scheme.
+			OnMainThread(() => detail.SetSpotInfoDetail(new MFSpotInfoModel(new MFLocation(139.767, 35.681), "東京都 千代田区") { Type = SpotType.GeneralSearchResult, Title = "東京駅", Url = "www.tokyostation-city.com" }));
+			var list = Descendants(spotInfo).OfType<ListView>().Single();
+
+			OnMainThread(() => list.NotifyRowTapped(detail.SpotInfoDetailList.IndexOf(detail.SpotInfoDetailList.Single(item => item.SpotInfo == MFSpotInfo.Url)), null));
+
+			Assert.True(Shown(spotInfo));
+			Back(layout);
+			OnMainThread(activity.PerformPause);
+		}
+
+		[Fact]
 		public async Task SpotInfosBookmarkAddsTheSpotToTheBookmarks()
 		{
 			using (var server = new TestServer(new MapFanRestTests.BookmarkServer().Answer))

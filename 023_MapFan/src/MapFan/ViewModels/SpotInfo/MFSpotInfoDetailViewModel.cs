@@ -758,9 +758,17 @@ namespace MapFan.ViewModels.SpotInfo
                 // デバッグ
                 LibLog.MFLibLog.Instance.LogWrite(LibLog.MFLibLog.LogLevel.Debug, string.Format("item.Label={0}", item.Label));
 
-                // The label is used as the whole URI, with no scheme added. This branch has no try
-                // block.
-                Device.OpenUri(new Uri(item.Label));
+                // The label is used as the whole URI, with no scheme added. An exception here is
+                // logged and not rethrown.
+                try
+                {
+                    Device.OpenUri(new Uri(item.Label));
+                }
+                catch (Exception ex)
+                {
+                    // エラー
+                    LibLog.MFLibLog.Instance.LogWrite(LibLog.MFLibLog.LogLevel.Error, string.Format("{0},{1}", ex.Message, ex.StackTrace));
+                }
             }
         }
 
