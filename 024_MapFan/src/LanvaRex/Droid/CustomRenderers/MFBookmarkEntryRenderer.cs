@@ -36,7 +36,10 @@ namespace LanvaRex.Droid.CustomRenderers
                 this.Control.Background.SetAlpha(0);
             }
 
-            this.SetMaxLength((MFBookmarkEntry)this.Element);
+            if ((this.Control != null) && (this.Element != null))
+            {
+                this.SetMaxLength((MFBookmarkEntry)this.Element);
+            }
         }
 
         /// <summary>
