@@ -486,6 +486,8 @@ namespace LanvaRex.Droid.DependencyServices.Bookmark
                         MFBookmarkRouteItem addData = new MFBookmarkRouteItem ();
                         // ブックマーク名
                         long bookmarkId = cursor.GetLong (BookmarkRouteBookmarkId);
+                        // 物理IDフォルダIDから論理フォルダIDを取得してここでセットする
+                        addData.FolderId = GetNewFolderId (bookmarkId);
                         addData.Name = cursor.GetString (BookmarkRouteTitle);
                         // 徒歩/車のいずれか
                         int routeKind = cursor.GetInt (BookmarkRouteRouteKind);
@@ -699,7 +701,7 @@ namespace LanvaRex.Droid.DependencyServices.Bookmark
         /// <returns>新フォルダID</returns>
         private string GetNewFolderId(long bookmarkId)
         {
-            // フォルダとスポット以外が取得できなくなるが対象のデータではないため問題ない。
+            // フォルダ、スポットとルート以外が取得できなくなるが対象のデータではないため問題ない。
             if (!bookmarkIdFolderIdLinkDictionary.ContainsKey(bookmarkId))
             {
                 // 親フォルダがない場合。
