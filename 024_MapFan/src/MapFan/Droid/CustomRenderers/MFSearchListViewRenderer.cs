@@ -18,9 +18,12 @@ namespace MapFan.Droid.CustomRenderers
         {
             base.OnElementChanged(e);
 
-            // The element must be an MFSearchListView; otherwise the null result fails on the next
-            // line.
+            // The delegate is set only when the element is an MFSearchListView.
             var mfListView = Element as MFSearchListView;
+            if (mfListView == null)
+            {
+                return;
+            }
             // SetSelection brings the row at position to the top of the list.
             mfListView.ScrollDelegate = (int position) => {
                 (Control as ListView)?.SetSelection(position);
