@@ -65,9 +65,9 @@ namespace MapFan.Droid.CustomRenderers
             private MFWebView formsWebView;
             private MFWebViewRenderers renderers;
             /// <summary>
-            /// Result of the current load: reset to Success when a URL passes through
-            /// ShouldOverrideUrlLoading, overwritten by OnReceivedError, and reported by
-            /// OnPageFinished.
+            /// Result of the current load: reset to Success when a page starts loading or a URL
+            /// passes through ShouldOverrideUrlLoading, overwritten by OnReceivedError, and reported
+            /// by OnPageFinished.
             /// </summary>
             private WebNavigationResult navigationResult = WebNavigationResult.Success;
 
@@ -125,6 +125,7 @@ namespace MapFan.Droid.CustomRenderers
             public override void OnPageStarted(WebView view, string url, Bitmap favicon)
             {
                 base.OnPageStarted(view, url, favicon);
+                navigationResult = WebNavigationResult.Success;
             }
 
             /// <summary>
