@@ -181,6 +181,31 @@ namespace Tests
 			Assert.False(closed.IsSelected);
 		}
 
+		// Android answers an interrupted permission request with empty arrays: whoever waits for the answer is
+		// answered as denied (the start waits for storage and location, the contact search for read contacts).
+		[Fact]
+		public void InterruptedPermissionRequestIsAnsweredAsDenied()
+		{
+			var activity = new MainActivity();
+			Xamarin.Forms.Forms.Init(activity, null);
+			var callback = (Android.Support.V4.App.ActivityCompat.IOnRequestPermissionsResultCallback)activity;
+			string finish = activity.GetString(Resource.String.app_finish_insted);
+			var before = HostScreen.Dialogs;
+			bool denied = false;
+			var subscriber = new object();
+			MessagingCenter.Subscribe<LanvaRex.Common.Message.MFSearchMessage>(subscriber,
+				LanvaRex.Common.Message.MFSearchMessage.MFMessage.DeniedReadContacts.ToString(), sender => denied = true);
+
+			callback.OnRequestPermissionsResult((int)MainActivity.PermissionRequestCode.ReadContacts, new string[0], new Android.Content.PM.Permission[0]);
+			callback.OnRequestPermissionsResult((int)MainActivity.PermissionRequestCode.Storage, new string[0], new Android.Content.PM.Permission[0]);
+
+			MessagingCenter.Unsubscribe<LanvaRex.Common.Message.MFSearchMessage>(subscriber,
+				LanvaRex.Common.Message.MFSearchMessage.MFMessage.DeniedReadContacts.ToString());
+			Assert.True(denied);
+			var dialog = HostScreen.Dialogs.Except(before).OfType<AlertDialog>().Single(d => d.Message == finish);
+			dialog.Dismiss();
+		}
+
 		[Fact]
 		public void NetworkChangeIsAnnouncedOncePerState()
 		{

@@ -249,13 +249,29 @@ namespace MapFan.Droid
         //Permission許諾ユーザー応答定義メソッド
         void Android.Support.V4.App.ActivityCompat.IOnRequestPermissionsResultCallback.OnRequestPermissionsResult(int requestCode, string[] permissions, Android.Content.PM.Permission[] grantResults)
         {
+            // 中断されたリクエスト(空の結果)はキャンセル。応答を待つ側には拒否として答える
+            // (WriteContactsは待つ側がないので何もしない)
+            if (grantResults.Length == 0)
+            {
+                if ((int)(requestCode) == (int)(PermissionRequestCode.ReadContacts))
+                {
+                    MessagingCenter.Send(new MFSearchMessage { Message = MFSearchMessage.MFMessage.DeniedReadContacts },
+                        MFSearchMessage.MFMessage.DeniedReadContacts.ToString());
+                }
+                else if (((int)(requestCode) == (int)(PermissionRequestCode.Storage)) ||
+                         ((int)(requestCode) == (int)(PermissionRequestCode.Location)))
+                {
+                    ShowFinishAppDialog();
+                }
+                return;
+            }
 
             if (((int)(requestCode) == (int)(PermissionRequestCode.ReadContacts)) ||
                 ((int)(requestCode) == (int)(PermissionRequestCode.WriteContacts)))
             {
 
                 // Only the first grant result is read, so each request is assumed to ask for
-                // exactly one permission. An empty array would throw.
+                // exactly one permission. An empty array (interrupted request) is answered above.
                 if (grantResults[0] == Android.Content.PM.Permission.Granted)
                 {//PermissionカコンタクトptionがGranted（許可された）場合
                     if ((int)(requestCode) == (int)(PermissionRequestCode.ReadContacts))
