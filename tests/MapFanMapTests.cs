@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
 using System.Reflection;
 using System.Threading.Tasks;
@@ -530,6 +531,20 @@ namespace Tests
 			// The link is acted on once.
 			Assert.Equal("", MFUserPreferenceModel.Instance.URLSchemeData);
 			activity.PerformPause();
+		}
+
+		[Fact]
+		public void UrlSchemePointsAreReadAlikeInACommaDecimalCulture()
+		{
+			var culture = CultureInfo.CurrentCulture;
+			CultureInfo.CurrentCulture = new CultureInfo("de-DE");
+			try {
+				var location = MFLocation.ConvertStringToMFXLocationForUrlScheme("35.6,139.7");
+				Assert.Equal(35.6, location.Latitude);
+				Assert.Equal(139.7, location.Longitude);
+			} finally {
+				CultureInfo.CurrentCulture = culture;
+			}
 		}
 
 		/// <summary>

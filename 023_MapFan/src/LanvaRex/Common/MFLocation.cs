@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using LibMapFanSdk.Common;
 
 namespace LanvaRex.Common
@@ -61,11 +62,11 @@ namespace LanvaRex.Common
                 // Exactly two parts are required. "35.6,139.7" parses, while "35.6,139.7,0" or
                 // "35.6," returns null.
                 String[] split = scheme.Split(',');
-                // The first value is the latitude. Parsing follows the current culture's number
-                // format.
+                // The first value is the latitude. Parsing follows the invariant number format,
+                // so a comma-decimal culture does not misread the dot-decimal values.
                 if (split.Length == 2 &&
-                    double.TryParse(split[0], out latitude) &&
-                    double.TryParse(split[1], out longitude))
+                    double.TryParse(split[0], NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out latitude) &&
+                    double.TryParse(split[1], NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out longitude))
                 {
                     var location = new MFXLocation(latitude, longitude);
                     return location;
