@@ -31,20 +31,20 @@ namespace LanvaRex.Droid.CustomRenderers
 			//移動用ハンドルをタッチしているかどうかの判定
 			this.Control.Touch += ( s, args ) => 
             {
-                bool onHandle = false;
+                bool offHandle = false;
 
                 if ( args.Event.Action == MotionEventActions.Down )
                 {
                     float x = args.Event.GetX();
 
-                    // 画面右側でないなら移動用ハンドルから離れているのでフレームワーク付属の処理を実行する
+                    // 画面右側でないなら移動用ハンドルから離れているのでフレームワーク付属の処理（長押しによるドラッグ開始）を実行しない
                     if ( x <= this.Control.Width - MFSortListViewRenderer.HandleWidthPx || this.Control.Width < x )
                     {
-                        onHandle = true;
+                        offHandle = true;
                     }
                 }
 
-                if ( !onHandle )
+                if ( !offHandle )
                 {
                     this.Control.OnTouchEvent( args.Event );
                 }
