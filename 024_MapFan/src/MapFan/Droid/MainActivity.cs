@@ -253,28 +253,28 @@ namespace MapFan.Droid
             // (WriteContactsは待つ側がないので何もしない)
             if (grantResults.Length == 0)
             {
-                if ((int)(requestCode) == (int)(PermissionRequestCode.ReadContacts))
+                if (requestCode == (int)(PermissionRequestCode.ReadContacts))
                 {
                     MessagingCenter.Send(new MFSearchMessage { Message = MFSearchMessage.MFMessage.DeniedReadContacts },
                         MFSearchMessage.MFMessage.DeniedReadContacts.ToString());
                 }
-                else if (((int)(requestCode) == (int)(PermissionRequestCode.Storage)) ||
-                         ((int)(requestCode) == (int)(PermissionRequestCode.Location)))
+                else if ((requestCode == (int)(PermissionRequestCode.Storage)) ||
+                         (requestCode == (int)(PermissionRequestCode.Location)))
                 {
                     ShowFinishAppDialog();
                 }
                 return;
             }
 
-            if (((int)(requestCode) == (int)(PermissionRequestCode.ReadContacts)) ||
-                ((int)(requestCode) == (int)(PermissionRequestCode.WriteContacts)))
+            if ((requestCode == (int)(PermissionRequestCode.ReadContacts)) ||
+                (requestCode == (int)(PermissionRequestCode.WriteContacts)))
             {
 
                 // Only the first grant result is read, so each request is assumed to ask for
                 // exactly one permission. An empty array (interrupted request) is answered above.
                 if (grantResults[0] == Android.Content.PM.Permission.Granted)
                 {//PermissionカコンタクトptionがGranted（許可された）場合
-                    if ((int)(requestCode) == (int)(PermissionRequestCode.ReadContacts))
+                    if (requestCode == (int)(PermissionRequestCode.ReadContacts))
                     {
 
                         //文脈ビュー呼び出し状態の更新
@@ -288,7 +288,7 @@ namespace MapFan.Droid
                         DependencyService.Get<MFIAddContact>().AddSpotToContactsNoPermissionCheck(addSpotInfo);
                     }
                 }
-                else if ((int)(Android.Content.PM.Permission.Denied) == (int)grantResults[0])
+                else if (grantResults[0] == Android.Content.PM.Permission.Denied)
                 {//PermissionカコンタクトptionがDenied（拒否された）場合
                     // The rationale is always checked against ReadContacts, even when the denied
                     // request was WriteContacts.
@@ -307,7 +307,7 @@ namespace MapFan.Droid
                         toast.Show(this.GetString(Resource.String.search_contact_approval_ng_after_the_2nd_time), (int)MFToast_Droid.LengthType.LENGTH_SHORT);
                     }
 
-                    if ((int)(requestCode) == (int)(PermissionRequestCode.ReadContacts))
+                    if (requestCode == (int)(PermissionRequestCode.ReadContacts))
                     {
                         // 拒否された場合は、文脈ビューを起動しないようにするため、Refresh
                         MessagingCenter.Send(new MFSearchMessage { Message = MFSearchMessage.MFMessage.DeniedReadContacts },
@@ -317,7 +317,7 @@ namespace MapFan.Droid
             }
             else
             {
-                if ((int)(requestCode) == (int)(PermissionRequestCode.Storage))
+                if (requestCode == (int)(PermissionRequestCode.Storage))
                 {//リクエストコードがストレージアクセスリクエストの場合
 
                     if (grantResults[0] == Android.Content.PM.Permission.Granted)
@@ -335,7 +335,7 @@ namespace MapFan.Droid
                                 MFSetupMainPageMessage.MFMessage.MasterDetailPage.ToString());
                         }
                     }
-                    else if ((int)(Android.Content.PM.Permission.Denied) == (int)grantResults[0])
+                    else if (grantResults[0] == Android.Content.PM.Permission.Denied)
                     {//PermissionオプションがDenied（拒否された）場合
                         // The app cannot run without storage access, so a denial leads to the exit
                         // dialog.
@@ -345,7 +345,7 @@ namespace MapFan.Droid
                     // 表示済みにする
                     MFUserPreferenceModel.Instance.StoragePermissionDialogDisplayStatus = true;
                 }
-                else if ((int)(requestCode) == (int)(PermissionRequestCode.Location))
+                else if (requestCode == (int)(PermissionRequestCode.Location))
                 {//リクエストコードがLocationの場合
                     if (grantResults[0] == Android.Content.PM.Permission.Granted)
                     {// PermissionオプションがGranted（許可された）場合
@@ -354,7 +354,7 @@ namespace MapFan.Droid
                             new MFSetupMainPageMessage { Message = MFSetupMainPageMessage.MFMessage.MasterDetailPage },
                                 MFSetupMainPageMessage.MFMessage.MasterDetailPage.ToString());
                     }
-                    else if ((int)(Android.Content.PM.Permission.Denied) == (int)grantResults[0])
+                    else if (grantResults[0] == Android.Content.PM.Permission.Denied)
                     {// PermissionオプションがDenied（拒否された）場合
                         ShowFinishAppDialog();
                     }
