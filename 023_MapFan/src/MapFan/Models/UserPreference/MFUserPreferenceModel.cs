@@ -2297,7 +2297,7 @@ namespace MapFan.Models.UserPreference
             {  
                 // The cast to int is redundant with GetValue<int>; the default 0 is returned when
                 // no value is stored.
-                return (int)this.manager.GetValue<int>(PreferenceNameDataManager,
+                return this.manager.GetValue<int>(PreferenceNameDataManager,
                              KeyDownloadedMapType,
                              DefaultValueDownloadedMapType);
             }
@@ -2324,7 +2324,7 @@ namespace MapFan.Models.UserPreference
         {
             get
             {  
-                return (bool)this.manager.GetValue<bool>(PreferenceNameDataManager,
+                return this.manager.GetValue<bool>(PreferenceNameDataManager,
                              KeyCheckNeedMatchedUpdateMapData,
                              DefaultValueCheckNeedMatchedUpdateMapData);
             }
@@ -2384,7 +2384,7 @@ namespace MapFan.Models.UserPreference
         {
             get
             {
-                return (bool)this.manager.GetValue<bool>(PreferenceNameGeneral,
+                return this.manager.GetValue<bool>(PreferenceNameGeneral,
                              KeyTermsAgreeStatus,
                              DefaultValueTermsAgreeStatus);
             }
@@ -2410,7 +2410,7 @@ namespace MapFan.Models.UserPreference
         {
             get
             {
-                return (bool)this.manager.GetValue<bool>(PreferenceNameGeneral,
+                return this.manager.GetValue<bool>(PreferenceNameGeneral,
                              KeyLoginNotDisplayAgainStatus,
                              DefaultValueLoginNotDisplayAgainStatus);
             }
@@ -2437,7 +2437,7 @@ namespace MapFan.Models.UserPreference
             {
                 // This holds the grant state as it was when last stored, not the live permission
                 // state.
-                return (bool)this.manager.GetValue<bool>(PreferenceNameGeneral,
+                return this.manager.GetValue<bool>(PreferenceNameGeneral,
                              KeyStoragePermissionGrantedStatus,
                              DefaultValueStoragePermissionGrantedStatus);
             }
@@ -2462,7 +2462,7 @@ namespace MapFan.Models.UserPreference
         {
             get
             {
-                return (bool)this.manager.GetValue<bool>(PreferenceNameGeneral,
+                return this.manager.GetValue<bool>(PreferenceNameGeneral,
                              KeyLocationPermissionGrantedStatus,
                              DefaultValueLocationPermissionGrantedStatus);
             }
@@ -2487,7 +2487,7 @@ namespace MapFan.Models.UserPreference
         {
             get
             {
-                return (bool)this.manager.GetValue<bool>(PreferenceNameGeneral,
+                return this.manager.GetValue<bool>(PreferenceNameGeneral,
                              KeyContactsPermissionGrantedStatus,
                              DefaultValueContactsPermissionGrantedStatus);
             }
@@ -2515,7 +2515,7 @@ namespace MapFan.Models.UserPreference
             {
                 // The default is false until the first-start permission dialog has been run and
                 // this flag is stored.
-                return (bool)this.manager.GetValue<bool>(PreferenceNameGeneral,
+                return this.manager.GetValue<bool>(PreferenceNameGeneral,
                              KeyStoragePermissionDialogDisplayStatus,
                              DefaultValueStoragePermissionDialogDisplayStatus);
             }
@@ -2541,7 +2541,7 @@ namespace MapFan.Models.UserPreference
         {
             get
             {
-                return (bool)this.manager.GetValue<bool>(PreferenceNameGeneral,
+                return this.manager.GetValue<bool>(PreferenceNameGeneral,
                              KeyLocationPermissionDialogDisplayStatus,
                              DefaultValueLocationPermissionDialogDisplayStatus);
             }
@@ -2565,7 +2565,7 @@ namespace MapFan.Models.UserPreference
         {
             get
             {
-                return (bool)this.manager.GetValue<bool>(PreferenceNameGeneral,
+                return this.manager.GetValue<bool>(PreferenceNameGeneral,
                              KeyIsDownloadedMapResource,
                              DefaultValueIsDownloadedMapResource);
             }
@@ -2593,7 +2593,7 @@ namespace MapFan.Models.UserPreference
             get
             {
                 // The default is an empty string when no URL scheme was held at launch.
-                return (string)this.manager.GetValue<string>(PreferenceNameGeneral,
+                return this.manager.GetValue<string>(PreferenceNameGeneral,
                              KeyURLSchemeData,
                              DefaultValueURLSchemeData);
             }
@@ -2617,7 +2617,7 @@ namespace MapFan.Models.UserPreference
         {
             get
             {
-                return (bool)this.manager.GetValue<bool>(PreferenceNameGeneral,
+                return this.manager.GetValue<bool>(PreferenceNameGeneral,
                              KeyRouteGuideDontAskFutureStatus,
                              DefaultValueRouteGuideDontAskFutureStatus);
             }
@@ -2641,7 +2641,7 @@ namespace MapFan.Models.UserPreference
         {
             get
             {
-                return (bool)this.manager.GetValue<bool>(PreferenceNameGeneral,
+                return this.manager.GetValue<bool>(PreferenceNameGeneral,
                              KeyProbeServiceTermsAgreeStatus,
                              DefaultValueProbeServiceTermsAgreeStatus);
             }
@@ -2665,7 +2665,7 @@ namespace MapFan.Models.UserPreference
         {
             get
             {
-                return (string)this.manager.GetValue<string>(PreferenceNameGeneral,
+                return this.manager.GetValue<string>(PreferenceNameGeneral,
                              KeyProbeServiceTermsVersion,
                              DefaultValueProbeServiceTermsVersion);
             }
@@ -2691,7 +2691,7 @@ namespace MapFan.Models.UserPreference
         {
             get
             {
-                return (string)this.manager.GetValue<string>(PreferenceNameUserInfo,
+                return this.manager.GetValue<string>(PreferenceNameUserInfo,
                              KeyTicketHistory,
 				             DefaultValueTicketHistory);
             }
@@ -2717,7 +2717,7 @@ namespace MapFan.Models.UserPreference
             {
                 // The default 0 stands for no stored expiry. Values are longs, so they must be
                 // written with SetValue<long> to keep the stored type consistent.
-                return (long)this.manager.GetValue<long>(PreferenceNameUserInfo,
+                return this.manager.GetValue<long>(PreferenceNameUserInfo,
                              KeySubscriptionExpiryTime,
 				             DefaultValueSubscriptionExpiryTime);
             }
@@ -2740,7 +2740,7 @@ namespace MapFan.Models.UserPreference
         {
             get
             {
-                return (long)this.manager.GetValue<long>(PreferenceNameUserInfo,
+                return this.manager.GetValue<long>(PreferenceNameUserInfo,
                              KeyMfidExpiryTime,
                              DefaultValueMfidExpiryTime);
             }
@@ -2764,7 +2764,7 @@ namespace MapFan.Models.UserPreference
             get
             {
                 // The default is an empty string when no token is stored.
-                return (string)this.manager.GetValue<string>(PreferenceNameUserInfo,
+                return this.manager.GetValue<string>(PreferenceNameUserInfo,
                              KeyMfidAccessToken,
                              DefaultValueMfidAccessToken);
             }
@@ -2786,7 +2786,7 @@ namespace MapFan.Models.UserPreference
         {
             get
             {
-                return (string)this.manager.GetValue<string>(PreferenceNameUserInfo,
+                return this.manager.GetValue<string>(PreferenceNameUserInfo,
                              KeyMfidRefreshToken,
                              DefaultValueMfidRefreshToken);
             }
@@ -2809,7 +2809,7 @@ namespace MapFan.Models.UserPreference
         {
             get
             {
-                return (long)this.manager.GetValue<long>(PreferenceNameUserInfo,
+                return this.manager.GetValue<long>(PreferenceNameUserInfo,
                              KeyMfidTokenExpiryTime,
                              DefaultValueMfidTokenExpiryTime);
             }
@@ -2833,7 +2833,7 @@ namespace MapFan.Models.UserPreference
         {
             get
             {
-                return (string)this.manager.GetValue<string>(PreferenceNameUserInfo,
+                return this.manager.GetValue<string>(PreferenceNameUserInfo,
                              KeyUuid,
                              DefaultValueUuid);
             }
@@ -2857,7 +2857,7 @@ namespace MapFan.Models.UserPreference
         {
             get
             {
-                return (string)this.manager.GetValue<string>(PreferenceNameUserInfo,
+                return this.manager.GetValue<string>(PreferenceNameUserInfo,
                              KeyMfidUserId,
                              DefaultValueMfidUserId);
             }
@@ -2880,7 +2880,7 @@ namespace MapFan.Models.UserPreference
         {
             get
             {
-                return (string)this.manager.GetValue<string>(PreferenceNameUserInfo,
+                return this.manager.GetValue<string>(PreferenceNameUserInfo,
                              KeyMfCustomerId,
                              DefaultValueMfCustomerId);
             }
@@ -2905,7 +2905,7 @@ namespace MapFan.Models.UserPreference
             {
 				// The default membership status is 1, not 0. The subscription and MFID statuses
 				// use 1 as well.
-				return (int)this.manager.GetValue<int>(
+				return this.manager.GetValue<int>(
 							PreferenceNameUserInfo,
                             KeyMemberStatusOfTicket,
 					        DefaultValueMemberStatusOfTicket);
@@ -2927,7 +2927,7 @@ namespace MapFan.Models.UserPreference
         {
             get
             {
-                return (int)this.manager.GetValue<int>(
+                return this.manager.GetValue<int>(
 							PreferenceNameUserInfo,
                             KeyMemberStatusOfSubscription,
 							DefaultValueMemberStatusOfSubscription);
@@ -2950,7 +2950,7 @@ namespace MapFan.Models.UserPreference
         {
             get
             {
-                return (int)this.manager.GetValue<int>(
+                return this.manager.GetValue<int>(
 							PreferenceNameUserInfo,
 							KeyMemberStatusOfMFID,
 							DefaultValueMemberStatusOfMFID);
@@ -2975,7 +2975,7 @@ namespace MapFan.Models.UserPreference
 			get
 			{
 				// The default 0 means no update time has been stored.
-				return (long)this.manager.GetValue<long>(
+				return this.manager.GetValue<long>(
 							PreferenceNameUserInfo,
 							KeyMemberStatusOfMFIDUpdateTime,
 							DefaultValueMemberStatusOfMFIDUpdateTime);
