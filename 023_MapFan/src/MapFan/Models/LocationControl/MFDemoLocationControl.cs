@@ -264,20 +264,20 @@ namespace MapFan.Models.LocationControl
         /// <returns>距離</returns>
         private double[] CalculateCoefficient(double latitude) {
 
-            double majaraRadius = 6378137.0;
-            // Used as an ellipsoid flattening value; d2 below is then the squared eccentricity.
-            double jindanRadius = 0.003352810681182319;
+            double equatorialRadius = 6378137.0;
+            // d2 below is the squared eccentricity.
+            double flattening = 0.003352810681182319;
 
             //  算出用係数取得
-            double d2 = jindanRadius * (2 - jindanRadius);
+            double d2 = flattening * (2 - flattening);
             double d3 = Math.Cos(ToRadians(latitude));
             double d4 = Math.Sin(ToRadians(latitude));
             // Metres per degree of longitude at this latitude; at the equator about 111320 m,
             // shrinking with the cosine toward the poles.
-            double a1 = 1.0 / 180 * Math.PI * (majaraRadius * d3) / Math.Sqrt(1 - d2 * (d4 * d4));
+            double a1 = 1.0 / 180 * Math.PI * (equatorialRadius * d3) / Math.Sqrt(1 - d2 * (d4 * d4));
             // Metres per degree of latitude (meridian arc); about 110574 m at the equator, rising
             // slightly toward the poles.
-            double a2 = 1.0 / 180 * Math.PI * majaraRadius * (1 - d2) / Math.Pow((1 - d2 * (d4 * d4)), 1.5);
+            double a2 = 1.0 / 180 * Math.PI * equatorialRadius * (1 - d2) / Math.Pow((1 - d2 * (d4 * d4)), 1.5);
 
             return new double[] { a1 , a2 };
         }
