@@ -2350,23 +2350,23 @@ namespace MapFan
         /// </summary>
         private bool CheckPermissions()
         {
-            CheckStoragePermissionResult ckspResult = DependencyService.Get<MFIStoragePermissionControl>().CheckPermissionGranted();
-            if (ckspResult == CheckStoragePermissionResult.Denied)
+            CheckStoragePermissionResult storagePermissionResult = DependencyService.Get<MFIStoragePermissionControl>().CheckPermissionGranted();
+            if (storagePermissionResult == CheckStoragePermissionResult.Denied)
             {
                 return false;
             }
-            else if (ckspResult == CheckStoragePermissionResult.PersistentDenied)
+            else if (storagePermissionResult == CheckStoragePermissionResult.PersistentDenied)
             {
                 ShowFinishAppDialog(Strings.InformFinishAppForStoragePermissionDenied);
                 return false;
             }
 
-            CheckLocationPermissionResult cklpResult = DependencyService.Get<MFILocationPermissionControl>().CheckPermissionGranted();
-            if (cklpResult == CheckLocationPermissionResult.Denied)
+            CheckLocationPermissionResult locationPermissionResult = DependencyService.Get<MFILocationPermissionControl>().CheckPermissionGranted();
+            if (locationPermissionResult == CheckLocationPermissionResult.Denied)
             {
                 return false;
             }
-            else if (cklpResult == CheckLocationPermissionResult.PersistentDenied)
+            else if (locationPermissionResult == CheckLocationPermissionResult.PersistentDenied)
             {
                 ShowFinishAppDialog(Strings.InformFinishAppForLocationPermissionDenied);
                 return false;
