@@ -192,7 +192,7 @@ namespace MapFan.ViewModels.Map
 
             // Set by any step whose change needs a redraw. A map design change forces the refresh
             // on its own.
-            bool reloadf = false;
+            bool needsReload = false;
 
             // Switch online offline
             SetEnabledOnlineCache(false);
@@ -212,7 +212,7 @@ namespace MapFan.ViewModels.Map
                     // guidance ends applies it.
                     currentAnnotationZoom = MFUserPreferenceModel.Instance.MapFontSize;
                     MFMapControlModel.Instance.SetAnnotationZoom(currentAnnotationZoom);
-                    reloadf = true;
+                    needsReload = true;
                 }
 
                 // Set a logomark
@@ -222,7 +222,7 @@ namespace MapFan.ViewModels.Map
                     // applied on the first call after guidance ends.
                     currentLogoMarkEnabled = MFUserPreferenceModel.Instance.LogoIcon;
                     MFMapControlModel.Instance.SetLogoMarkEnabled(currentLogoMarkEnabled);
-                    reloadf = true;
+                    needsReload = true;
                 }
             }
 
@@ -249,7 +249,7 @@ namespace MapFan.ViewModels.Map
             // VICS·ORBIS
             if (MFMapVicsOrbisViewModel.Instance.VicsModel.ReloadVicsSetting())
             {
-                reloadf = true;
+                needsReload = true;
             }
             // Only GoalDirection 1 enables the line. The old line is removed before drawing, so a
             // turned-off setting clears it and a turned-on one is not drawn twice.
@@ -260,14 +260,14 @@ namespace MapFan.ViewModels.Map
             // Regenerate label
             if (MFGeometryModel.Instance.RefreshGasStationFeeLabel())
             {
-                reloadf = true;
+                needsReload = true;
             }
 
             // Timeout setting
             MFUtility.AlwaysScreen(MFUserPreferenceModel.Instance.AlwaysScreen);
 
             // Update
-            if (isMapDesignChanged || reloadf)
+            if (isMapDesignChanged || needsReload)
             {
                 // Skipped when nothing changed, which avoids a redraw on every preference reload.
                 mapView.Refresh(true);
