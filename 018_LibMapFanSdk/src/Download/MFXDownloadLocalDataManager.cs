@@ -692,7 +692,7 @@ namespace LibMapFanSdk.Download
 					this.MoveLocalDataModel.CopyFileSize += transferSize;
 					// Notifies on the first chunk and then every fifth, which limits main-thread
 					// posts for large files.
-					if (notificationCount % 5 == 0) {
+					if (notificationCount % CopyFileNotificationInterval == 0) {
 						Device.BeginInvokeOnMainThread (() => 
 							{ this.DataManagerMoveData?.Invoke(this, this.MoveLocalDataModel); }
 						);
