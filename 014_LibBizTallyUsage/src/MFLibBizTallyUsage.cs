@@ -14,7 +14,7 @@ namespace LibBizTallyUsage
         private const string ParamTypeValueMapOnLine = "0100";
         private const string ParamTypeValueMapOffLine = "0101";
         private const string ParamTypeValueInfomationVics = "0200";
-        private const string ParamTypeValueInfomationOrvis = "0300";
+        private const string ParamTypeValueInfomationOrbis = "0300";
         private const string ParamMemberValueStore = "STORE";
         private const string ParamMemberValueMf = "MF";
         private const string ParamMemberValueFree = "FREE";
@@ -167,8 +167,8 @@ namespace LibBizTallyUsage
                 case MFLibBizTallyUsageType.VICS:
                     value = ParamTypeValueInfomationVics;
                     break;
-                case MFLibBizTallyUsageType.Orvis:
-                    value = ParamTypeValueInfomationOrvis;
+                case MFLibBizTallyUsageType.Orbis:
+                    value = ParamTypeValueInfomationOrbis;
                     break;
             }
             return value;
@@ -210,7 +210,7 @@ namespace LibBizTallyUsage
             DataOnline,
             DataOffline,
             VICS,
-            Orvis,
+            Orbis,
             /// <summary>
             /// Default for unset fields; it maps to no code, so a query can't be built while a
             /// field still holds it.

@@ -302,7 +302,7 @@ namespace LanvaRex.Models.Map
                 this.SetOrbisVisible (this.isUseOrbis);
                 MFTallyUsageModel tu = new MFTallyUsageModel ();
                 // Usage is recorded only after data has loaded successfully.
-                tu.SendUsage (MFLibBizTallyUsage.MFLibBizTallyUsageType.Orvis);
+                tu.SendUsage (MFLibBizTallyUsage.MFLibBizTallyUsageType.Orbis);
                 if (MFGuideModel.GetInstance ().IsGuiding) {
                     MFGuideModel.GetInstance ().SetUseOrbis (this.isUseOrbis);
                 }
