@@ -171,7 +171,7 @@ namespace MapFan.ViewModels.DataManager
         /// <summary>
         /// データ管理一覧ページまで戻る
         /// </summary>
-        private void PopToCinfirmDownloadPage()
+        private void PopToDataManagerListPage()
         {
             List<Page> pages = new List<Page>();
 
@@ -247,7 +247,7 @@ namespace MapFan.ViewModels.DataManager
             }
             else if (ToPageType == RemoveDataToPageType.DataManagerList)
             {
-                PopToCinfirmDownloadPage();
+                PopToDataManagerListPage();
             }
             else
             {
