@@ -9,6 +9,7 @@ using MapFan.Models.RouteGuide;
 using MapFan.Models.RouteSearch;
 using MapFan.Models.Bookmark;
 using MapFan.Models.UserPreference;
+using MapFan.Models.Settings;
 using MapFan.Common;
 using LanvaRex.Common.Message;
 using LanvaRex.Common.Message.Parameter;
@@ -251,9 +252,9 @@ namespace MapFan.ViewModels.Map
             {
                 needsReload = true;
             }
-            // Only GoalDirection 1 enables the line. The old line is removed before drawing, so a
+            // Only IndicatingLine enables the line. The old line is removed before drawing, so a
             // turned-off setting clears it and a turned-on one is not drawn twice.
-            isDrawIndicatingLine = (MFUserPreferenceModel.Instance.GoalDirection == 1);
+            isDrawIndicatingLine = (MFUserPreferenceModel.Instance.GoalDirection == (int)MFSettingsGoalDirection.IndicatingLine);
             RemoveRouteGuideIndicatingLineIfNeeded();
             DrawRouteGuideIndicatingLineIfNeeded();
 

@@ -29,6 +29,7 @@ using MapFan.Selectors;
 using LibMapFanSdk.Download;
 using MapFan.Models.Billing;
 using MapFan.Models.Bookmark;
+using MapFan.Models.Settings;
 using LibBizBookmark;
 using LibLog;
 using LibGoogleAnalytics;
@@ -526,7 +527,7 @@ namespace MapFan.ViewModels.Map
                 MFMapControlModel.Instance.SetMapStyle(MFUserPreferenceModel.Instance.MapDesign, true);
 
                 // 引いたラインの状態
-                this.isDrawIndicatingLine = (MFUserPreferenceModel.Instance.GoalDirection == 1);
+                this.isDrawIndicatingLine = (MFUserPreferenceModel.Instance.GoalDirection == (int)MFSettingsGoalDirection.IndicatingLine);
 
                 // 引いたラインを描画する条件を満たす場合は描画する
                 DrawRouteGuideIndicatingLineIfNeeded();
