@@ -8,6 +8,7 @@ using MapFan.Base;
 using MapFan.Models.RouteGuide;
 using MapFan.Models.RouteSearch;
 using MapFan.Models.Search;
+using MapFan.Models.Settings;
 using MapFan.Models.SpotInfo;
 using MapFan.Models.UserPreference;
 using MapFan.Resources;
@@ -502,7 +503,7 @@ namespace MapFan.Models.Map
 			}
 
 			// ガソリン価格表示フラグ初期化
-			this.isRegularFeeDisplay = 0 == MFUserPreferenceModel.Instance.GasStationFee;
+			this.isRegularFeeDisplay = (int)MFSettingsGasStationFee.Regular == MFUserPreferenceModel.Instance.GasStationFee;
 
 			string highlightKey = string.Empty;
 			
@@ -605,7 +606,7 @@ namespace MapFan.Models.Map
 			}
 
 			// ユーザ設定と画面上の設定不一致時のみ、リフレッシュ処理をする
-			bool isRegularFee = 0 == MFUserPreferenceModel.Instance.GasStationFee;
+			bool isRegularFee = (int)MFSettingsGasStationFee.Regular == MFUserPreferenceModel.Instance.GasStationFee;
 			// The labels are rewritten only when the preference has changed since the spots were
 			// drawn or last refreshed.
 			if (this.isRegularFeeDisplay == isRegularFee)
@@ -1102,7 +1103,7 @@ namespace MapFan.Models.Map
 		private MFGeometryModel()
 		{
 			this.highlightSpotKey = string.Empty;
-			this.isRegularFeeDisplay = 0 == MFUserPreferenceModel.Instance.GasStationFee;
+			this.isRegularFeeDisplay = (int)MFSettingsGasStationFee.Regular == MFUserPreferenceModel.Instance.GasStationFee;
 			this.bookmarkSpotInfoDictionary = new ConcurrentDictionary<string, MFSpotInfoModel>();
 			this.searchSpotInfoDictionary = new ConcurrentDictionary<string, MFSpotInfoModel>();
 			this.historySpotInfoDictionary = new ConcurrentDictionary<string, MFSpotInfoModel>();

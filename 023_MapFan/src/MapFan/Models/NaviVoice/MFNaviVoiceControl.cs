@@ -481,7 +481,7 @@ namespace MapFan.Models.NaviVoice
 				{
 					// Orbis warnings play only when this preference is 0; any other value discards
 					// the queue as if muted.
-					if (MFUserPreferenceModel.Instance.Orbis == 0)
+					if (MFUserPreferenceModel.Instance.Orbis == (int)MFSettingsOrbisAlert.OnRouteGuide)
 					{
 						this.SetEnableDucking(true);
 						// The orbis voice types of one event are played one after another; the
