@@ -296,7 +296,7 @@ namespace MapFan.Layouts.Map
             this.CreateMapChangeScaleView();
 
             // 表示切替え画像作成
-            this.CreateChangeViewImagew();
+            this.CreateChangeViewImage();
 
             // トレース表示ボタン画像作成
             this.CreateTraceImage();
@@ -311,7 +311,7 @@ namespace MapFan.Layouts.Map
             this.CreateBackImage();
 
             // // 共通のトランスペアレントラベル作成
-            this.CreateCommonTransparentLabe();
+            this.CreateCommonTransparentLabel();
 
             // 地物情報バー作成
             this.CreateSpotInfoView();
@@ -534,7 +534,7 @@ namespace MapFan.Layouts.Map
         /// <summary>
         /// 表示切替え画像作成
         /// </summary>
-        private void CreateChangeViewImagew()
+        private void CreateChangeViewImage()
         {
             if (this.changeViewImage == null)
             {
@@ -649,7 +649,7 @@ namespace MapFan.Layouts.Map
         /// <summary>
         /// 共通のトランスペアレントラベル作成
         /// </summary>
-        private void CreateCommonTransparentLabe()
+        private void CreateCommonTransparentLabel()
         {
             if (this.commonTransparentLabe == null)
             {
