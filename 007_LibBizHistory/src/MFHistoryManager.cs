@@ -49,8 +49,7 @@ namespace LibBizHistory
         {
             try
             {
-                var count = await this.sqliteManager.GetTable<MFHistorySpotItem>().CountAsync();
-                return count;
+                return await this.sqliteManager.GetTable<MFHistorySpotItem>().CountAsync();
             }
             catch
             {
@@ -66,8 +65,7 @@ namespace LibBizHistory
             {
                 // Newest first: rows sort on CreatedAt descending, so callers must set CreatedAt
                 // before inserting.
-                var list = await this.sqliteManager.GetTable<MFHistorySpotItem>().OrderByDescending(m => m.CreatedAt).ToListAsync();
-                return list;
+                return await this.sqliteManager.GetTable<MFHistorySpotItem>().OrderByDescending(m => m.CreatedAt).ToListAsync();
             }
             catch
             {
@@ -82,8 +80,7 @@ namespace LibBizHistory
             {
                 // Same newest-first order as GetSpotList, cut to summaryCount rows (5), so it is
                 // always a prefix of the full list.
-                var list = await this.sqliteManager.GetTable<MFHistorySpotItem>().OrderByDescending(m => m.CreatedAt).Take(MFHistroyCommon.summaryCount).ToListAsync();
-                return list;
+                return await this.sqliteManager.GetTable<MFHistorySpotItem>().OrderByDescending(m => m.CreatedAt).Take(MFHistroyCommon.summaryCount).ToListAsync();
             }
             catch
             {

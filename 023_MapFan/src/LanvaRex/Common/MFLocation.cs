@@ -68,8 +68,7 @@ namespace LanvaRex.Common
                     double.TryParse(split[0], NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out latitude) &&
                     double.TryParse(split[1], NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out longitude))
                 {
-                    var location = new MFXLocation(latitude, longitude);
-                    return location;
+                    return new MFXLocation(latitude, longitude);
                 }
             }
             // Any parse failure gives null rather than an exception, so callers must check for

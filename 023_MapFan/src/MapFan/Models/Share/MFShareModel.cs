@@ -273,15 +273,13 @@ namespace MapFan.Models.Share
         /// and 139.7 give "35.5,139.7".
         /// </summary>
         private string LocationString(double latitude, double longitude) {
-            var locString = latitude + "," + longitude;
-            return locString;
+            return latitude + "," + longitude;
         }
 
         private string DateString() {
             // Local time at share time. For example, 2:05:09 PM on the 3rd day of a month is
             // formatted as yyyyMMdd_140509.
-            var dateString = DateTime.Now.ToString("yyyyMMdd_HHmmss");
-            return dateString;
+            return DateTime.Now.ToString("yyyyMMdd_HHmmss");
         }
 
         /// <summary>

@@ -42,8 +42,7 @@ namespace MapFan.Models.UserPreference
             {
                 // Lazy<T> built with only a factory uses the thread-safe ExecutionAndPublication
                 // mode. Concurrent first callers therefore all receive the same single instance.
-                MFUserPreferenceModel ret = MFUserPreferenceModel.instance.Value;
-                return ret;
+                return MFUserPreferenceModel.instance.Value;
             }
         }
 
