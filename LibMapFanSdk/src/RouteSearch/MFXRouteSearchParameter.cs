@@ -16,8 +16,8 @@ namespace LibMapFanSdk.RouteSearch
 	{
         private RouteSearchParameter Instance;
         /// <summary>
-        /// Pattern used when passing the start date to the SDK and reading it back, so that both
-        /// sides get a fixed layout.
+        /// Pattern used only when reading the start date back, so that DateTime.Parse gets a fixed
+        /// layout.
         /// </summary>
         private readonly string DateFormat = "yyyy-MM-dd HH:mm:ss";
 
@@ -152,11 +152,11 @@ namespace LibMapFanSdk.RouteSearch
         }
 
         /// <summary>
-        /// The date is written in the fixed DateFormat layout with the invariant culture and parsed
-        /// back with the same pattern, so the result does not depend on the device culture.
+        /// The date is handed to the SDK as its instant (milliseconds since 1970), so no text and no
+        /// device culture comes between.
         /// </summary>
         public bool SetStartingDate(DateTime startDate) {
-            Date temp = new SimpleDateFormat(DateFormat, Locale.Us).Parse(startDate.ToString(DateFormat, System.Globalization.CultureInfo.InvariantCulture));
+            Date temp = new Date(new DateTimeOffset(startDate).ToUnixTimeMilliseconds());
             return Instance.SetStartingDate(temp);
         }
 

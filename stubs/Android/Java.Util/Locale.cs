@@ -8,8 +8,6 @@ namespace Java.Util
 	[Register("java/util/Locale", DoNotGenerateAcw = true)]
 	public sealed class Locale : Java.Lang.Object
 	{
-		public static Locale Us { get; } = new Locale("en", "US");
-
 		public Locale(string language)
 			: this(language, "", "")
 		{
