@@ -479,18 +479,14 @@ namespace MapFan.Models.NaviVoice
 				this.PlayVibrationIfNeeded();
 				if (!this.IsTemporaryMute)
 				{
-					// Orbis warnings play only when this preference is 0; any other value discards
+					// Orbis warnings play only when this preference is OnRouteGuide; any other value discards
 					// the queue as if muted.
 					if (MFUserPreferenceModel.Instance.Orbis == (int)MFSettingsOrbisAlert.OnRouteGuide)
 					{
 						this.SetEnableDucking(true);
 						// The orbis voice types of one event are played one after another; the
 						// queue advances only after the last one completes.
-						this.restOrbisVoiceTypes = new List<MFXOrbisVoiceType>();
-						foreach (MFXOrbisVoiceType voiceType in args.OrbisVoiceList)
-						{
-							this.restOrbisVoiceTypes.Add(voiceType);
-						}
+						this.restOrbisVoiceTypes = new List<MFXOrbisVoiceType>(args.OrbisVoiceList);
 						this.PlayNextOrbisVoiceIfNeeded();
 						return;
 					}

@@ -2294,8 +2294,7 @@ namespace MapFan.Models.UserPreference
         {
             get
             {  
-                // The cast to int is redundant with GetValue<int>; the default 0 is returned when
-                // no value is stored.
+                // The default 0 is returned when no value is stored.
                 return this.manager.GetValue<int>(PreferenceNameDataManager,
                              KeyDownloadedMapType,
                              DefaultValueDownloadedMapType);
