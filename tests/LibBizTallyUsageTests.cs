@@ -1,3 +1,5 @@
+using System;
+using System.Threading;
 using LibBizTallyUsage;
 using Xunit;
 using static LibBizTallyUsage.MFLibBizTallyUsage;
@@ -9,12 +11,19 @@ namespace Tests
 		[Fact]
 		public void SendReportsTheUsageAsQuery()
 		{
-			using (var server = new TestServer(r => TestServer.Text(200, "text/plain", "")))
+			var answer = new ManualResetEventSlim();
+			using (var server = new TestServer(r => { answer.Wait(TimeSpan.FromSeconds(10)); return TestServer.Text(200, "text/plain", ""); }))
 			{
 				var tally = new MFLibBizTallyUsage(server.Url + "tally");
 				Assert.True(tally.SetParam("uuid-1", MFLibBizTallyUsageType.DataOffline, MFLibBizTallyUsageMember.Free, MFLibBizTallyUsageDataDownload.Pay, null));
 				tally.Send();
-				Assert.Equal("/tally?UUID=uuid-1&TYPE=0101&MEMBER=FREE&DL=PAY", server.Next().PathAndQuery);
+				// A second report while the first is still unanswered goes out too.
+				Assert.True(tally.SetParam("uuid-1", MFLibBizTallyUsageType.VICS, MFLibBizTallyUsageMember.MF, MFLibBizTallyUsageDataDownload.Invalid, "mf-1"));
+				tally.Send();
+				answer.Set();
+				var sent = new[] { server.Next().PathAndQuery, server.Next().PathAndQuery };
+				Assert.Contains("/tally?UUID=uuid-1&TYPE=0101&MEMBER=FREE&DL=PAY", sent);
+				Assert.Contains("/tally?UUID=uuid-1&TYPE=0200&MEMBER=MF&MFUID=mf-1", sent);
 			}
 		}
 

@@ -80,6 +80,9 @@ namespace LibBizTallyUsage
         {
             if (query != null)
             {
+                // A manager refuses a request while its last one is in flight, so each report gets
+                // its own and a report sent soon after another is not lost.
+                httpManager = new MFHttpManager();
                 httpManager.RequestWithParam(url, query);
             }
             // Only the inputs are reset, not the built query. A second Send without a new SetParam
