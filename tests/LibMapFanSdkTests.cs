@@ -166,20 +166,38 @@ namespace Tests
 			Assert.DoesNotContain(progress, p => p.Status == MFXMoveLocalDataStatus.Waiting);
 		}
 
+		class CancelOnLog : System.Diagnostics.TraceListener
+		{
+			readonly string mark;
+			bool cancelled;
+
+			public CancelOnLog(string mark)
+			{
+				this.mark = mark;
+			}
+
+			public override void Write(string message)
+			{
+			}
+
+			public override void WriteLine(string message)
+			{
+				if (!cancelled && message.Contains(mark)) {
+					cancelled = true;
+					MFXDownload.Instance.CancelMoveData();
+				}
+			}
+		}
+
 		[Fact]
 		public async Task AMoveCancelledWhileTheInfoFilesAreCopiedLeavesTheNextMoveUncancelled()
 		{
 			Download();
 			var files = WriteLocalData(InternalRoot);
-			Write(InternalRoot, "datainfo.def", new byte[64 * 1048576]);
-			bool cancelled = false;
-			MoveDataHandler cancel = (sender, args) => {
-				if (args.Status == MFXMoveLocalDataStatus.Copy && !cancelled) {
-					cancelled = true;
-					MFXDownload.Instance.CancelMoveData();
-				}
-			};
-			MFXDownload.Instance.MoveData += cancel;
+			// The user cancels as the copy starts. The copy's own log line marks that moment on the copying thread,
+			// so the cancel lands before the info files are done however late the main thread runs.
+			var cancel = new CancelOnLog("Start copy");
+			System.Diagnostics.Trace.Listeners.Add(cancel);
 			try
 			{
 				var (first, _) = await Move(d => d.StartMoveData(MFXDownloadSaveFolderType.InternalStorage, MFXDownloadSaveFolderType.SdCard));
@@ -187,7 +205,7 @@ namespace Tests
 			}
 			finally
 			{
-				MFXDownload.Instance.MoveData -= cancel;
+				System.Diagnostics.Trace.Listeners.Remove(cancel);
 			}
 
 			var (finish, _) = await Move(d => d.StartMoveData(MFXDownloadSaveFolderType.InternalStorage, MFXDownloadSaveFolderType.SdCard));
