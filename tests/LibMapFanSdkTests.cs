@@ -220,15 +220,17 @@ namespace Tests
 			var download = Download();
 			var finished = new TaskCompletionSource<FinishDownloadEventArgs>(TaskCreationOptions.RunContinuationsAsynchronously);
 			var queried = new TaskCompletionSource<FinishQueryEventArgs>(TaskCreationOptions.RunContinuationsAsynchronously);
-			DownloadEventHandler onProgress = (sender, args) => download.StopDownload(true);
 			FinishDownloadHandler onFinish = (sender, args) => finished.TrySetResult(args);
 			FinishQueryHandler onQuery = (sender, args) => queried.TrySetResult(args);
-			download.ChangeDownloadProgress += onProgress;
 			download.FinishDownload += onFinish;
 			download.FinishQuery += onQuery;
 			try
 			{
+				// The user cancels once part of the data is in. That is read off the downloader, not off a progress
+				// event, which waits for the main thread while the download goes on.
 				download.StartDownload();
+				Assert.True(System.Threading.SpinWait.SpinUntil(() => download.DownloadDataSize > 0, TimeSpan.FromSeconds(30)), "nothing was downloaded");
+				download.StopDownload(true);
 				Assert.True(await Task.WhenAny(finished.Task, Task.Delay(TimeSpan.FromSeconds(30))) == finished.Task, "the download never reported its end");
 				Assert.Equal(MFXDownloadErrorCode.Cancelled, finished.Task.Result.ErrorCode);
 
@@ -238,7 +240,6 @@ namespace Tests
 			}
 			finally
 			{
-				download.ChangeDownloadProgress -= onProgress;
 				download.FinishDownload -= onFinish;
 				download.FinishQuery -= onQuery;
 			}
