@@ -253,6 +253,10 @@ namespace Tests
 					WaitFor(() => alerts.Count == 2 && !viewModel.ShowIndicator && Uncategorized(viewModel).Count == 0);
 					Assert.Empty(await manager.GetSpotList());
 					Assert.Empty(OpenedSpots(viewModel));
+
+					// The user leaves the screen (the first back ends edit mode), so it takes no more of the list's messages.
+					OnMainThread(() => viewModel.BackButtonTappedCommand.Execute(null));
+					OnMainThread(() => viewModel.BackButtonTappedCommand.Execute(null));
 				}
 				finally
 				{
@@ -345,6 +349,7 @@ namespace Tests
 					OnMainThread(() => viewModel.ReloadButtonTappedCommand.Execute(null));
 					WaitFor(() => !viewModel.ShowIndicator);
 					Assert.Empty(offMainThread);
+					OnMainThread(() => viewModel.BackButtonTappedCommand.Execute(null));
 				}
 				finally
 				{
