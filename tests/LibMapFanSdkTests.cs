@@ -169,7 +169,6 @@ namespace Tests
 		class CancelOnLog : System.Diagnostics.TraceListener
 		{
 			readonly string mark;
-			bool cancelled;
 
 			public CancelOnLog(string mark)
 			{
@@ -182,8 +181,7 @@ namespace Tests
 
 			public override void WriteLine(string message)
 			{
-				if (!cancelled && message.Contains(mark)) {
-					cancelled = true;
+				if (message.Contains(mark)) {
 					MFXDownload.Instance.CancelMoveData();
 				}
 			}
